@@ -1,0 +1,3 @@
+using Boo.Lang;
+public partial class PiecesEconomy : UnityEngine.MonoBehaviour {
+}

@@ -1,0 +1,11 @@
+using SimpleJSON;
+using UnityEngine;
+namespace TordaRo
+{
+	public class IosService : MonoBehaviour
+	{				
+		public IosService ()
+		{				
+		}
+	}
+}

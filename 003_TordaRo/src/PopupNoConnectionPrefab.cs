@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace TordaRo
+{
+	/// <summary>
+	/// Both the background and the button lead back to MainScene; only the button closes the popup
+	/// first.
+	/// </summary>
+	public class PopupNoConnectionPrefab : MonoBehaviour {
+
+		public tk2dUIItem bg;
+		public tk2dUIItem btn;
+
+		// Use this for initialization
+		void Start () {
+			bg.OnClickUIItem += BackgroundOnClick;
+			btn.OnClickUIItem += btnOnClick;
+		}
+
+		private void BackgroundOnClick(tk2dUIItem itemSelected) {
+			Manager.Instance.LoadSceneAsync("MainScene");
+		}
+
+		private void btnOnClick(tk2dUIItem itemSelected) {
+			Manager.Instance.popup.ClosePopup();
+			Manager.Instance.LoadSceneAsync("MainScene");
+		}
+	}
+}
