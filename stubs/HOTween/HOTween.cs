@@ -55,12 +55,14 @@ namespace Holoville.HOTween
 
 		internal static void Play(ABSTweenComponent c)
 		{
-			if (!live.Contains(c)) live.Add(c);
 			if (!runner) {
+				// A new runner (first use, or the engine was reset) starts with no live tweens.
+				live.Clear();
 				GameObject go = new GameObject("HOTween");
 				UnityEngine.Object.DontDestroyOnLoad(go);
 				runner = go.AddComponent<Runner>();
 			}
+			if (!live.Contains(c)) live.Add(c);
 		}
 
 		internal class Runner : MonoBehaviour
