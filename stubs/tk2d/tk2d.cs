@@ -140,7 +140,7 @@ public class tk2dUIItem : MonoBehaviour
 	public event Action<tk2dUIItem> OnClickUIItem;
 	public event Action<tk2dUIItem> OnDownUIItem;
 	public event Action<tk2dUIItem> OnReleaseUIItem;
-	public tk2dUITouch Touch { get; private set; }
+	public tk2dUITouch Touch { get; }
 
 	// A scene with UI items has the UI manager.
 	void Awake() { _ = tk2dUIManager.Instance; }
