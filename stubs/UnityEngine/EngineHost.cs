@@ -283,9 +283,9 @@ namespace UnityEngine
 		static bool IsReference(Type t) { return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t); }
 
 		// The placeholder rule: each empty serialized GameObject/Component field (or array of them, its length from
-		// ArrayLengths) gets a child GameObject named after the field carrying that component; a field typed as one of
-		// the game's own MonoBehaviours gets the scene's instance of that type when there is one. Placeholders' own
-		// components are filled the same way; `types` guards against cycles.
+		// ArrayLengths, each element its own placeholder) gets a child GameObject named after the field carrying that
+		// component; a field typed as one of the game's own MonoBehaviours gets the scene's instance of that type (not a
+		// placeholder) when there is one. Placeholders' own components are filled the same way; `types` guards cycles.
 		internal static void Fill(Component c, HashSet<Type> types)
 		{
 			Type type = c.GetType();
@@ -307,7 +307,7 @@ namespace UnityEngine
 		static object Make(Component owner, Type type, string name, HashSet<Type> types, bool shared)
 		{
 			if (shared && type.Assembly != typeof(Object).Assembly) {
-				Component found = objects.Where(g => !g.asset && !g.destroyed).SelectMany(g => g.components).FirstOrDefault(x => type.IsInstanceOfType(x));
+				Component found = objects.Where(g => !g.asset && !g.placeholder).SelectMany(g => g.components).FirstOrDefault(x => type.IsInstanceOfType(x));
 				if (found != null) return found;
 			}
 			if (type.IsAbstract || types.Contains(type)) return null;
