@@ -25,7 +25,7 @@ public class NFCFindOpponentsPrefab : MonoBehaviour
 	
 	public tk2dUIItem ballonButton;
 
-	private Class1 nfc;
+	private PhoneMessagingPlugin nfc;
 
 	private bool messageReceivedStopUpdate=false;
 
@@ -85,12 +85,12 @@ public class NFCFindOpponentsPrefab : MonoBehaviour
 	private void btnJoinFightOnClick (tk2dUIItem item)
 	{
 
-		// Both role buttons are hidden so a second Class1 cannot be created for this popup.
+		// Both role buttons are hidden so a second PhoneMessagingPlugin cannot be created for this popup.
 		this.NFCJoinFightButton.SetActive(false);
 		
 		this.NFCHostFightButton.SetActive(false);
 
-		nfc = new Class1();
+		nfc = new PhoneMessagingPlugin();
 
 		if(!nfc.supportNFC)
 		{
@@ -109,7 +109,7 @@ public class NFCFindOpponentsPrefab : MonoBehaviour
 		
 		this.NFCHostFightButton.SetActive(false);
 
-		nfc = new Class1();
+		nfc = new PhoneMessagingPlugin();
 
 		if(!nfc.supportNFC)
 		{

@@ -7,13 +7,13 @@ namespace TordaRo
 	public class OpenAppDeals : MonoBehaviour
 	{
 		private tk2dUIItem btn;
-		private Class1 plugin;
+		private PhoneMessagingPlugin plugin;
 		public string num;
 		
 
 		void Awake(){
 			btn = gameObject.GetComponent<tk2dUIItem>();
-			plugin = new Class1();
+			plugin = new PhoneMessagingPlugin();
 		}
 		
 		private void OnEnable(){

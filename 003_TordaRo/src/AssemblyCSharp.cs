@@ -1,0 +1,4 @@
+// Some views import this namespace; nothing is taken from it.
+namespace AssemblyCSharp
+{
+}
