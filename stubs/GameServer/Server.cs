@@ -709,7 +709,7 @@ namespace GameServer
 			return j;
 		}
 
-		JsonObject MissionJson(Job m) => new JsonObject { ["id_user_mission"] = m.Id, ["id_character"] = m.Char, ["type_mission"] = m.Type, ["coins_prize"] = m.Coins, ["kokoro_prize"] = m.Kokoro, ["timeout"] = Left(m.End) };
+		JsonObject MissionJson(Job m) => new JsonObject { ["id_user_mission"] = m.Id, ["id_character"] = m.Char, ["type_mission"] = m.Type, ["coins"] = m.Coins, ["kokoro"] = m.Kokoro, ["timeout"] = Left(m.End) };
 		JsonObject ProdJson(Job p) => new JsonObject { ["id_item_production"] = p.Id, ["id_item"] = p.Item, ["id_forge"] = p.Char, ["timeout"] = Left(p.End) };
 		JsonObject DeckJson(User u) => new JsonObject { ["id_user"] = u.Id, ["characters"] = Arr(u.DeckC), ["dengens"] = Arr(u.DeckD) };
 		JsonArray Items(User u) => Arr(u.Items.Select(kv => new JsonObject { ["id_item"] = kv.Key, ["quantity"] = kv.Value }));

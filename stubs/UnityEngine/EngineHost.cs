@@ -24,6 +24,8 @@ namespace UnityEngine
 		// the Resources folder; Resources folder -> type of the blank placeholder ("music" -> AudioClip).
 		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>();
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
+		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
+		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -32,6 +34,8 @@ namespace UnityEngine
 		public static bool QuitCalled;
 		public static string LoadedScene { get; private set; }
 		public static int PendingRequests { get { return requests.Count; } }
+		// Blocks until the web requests in flight have their answers (the frame loop then takes them over).
+		public static void AwaitRequests(int timeoutMs) { System.Threading.Tasks.Task.WaitAll(requests.Select(w => w.task).ToArray(), timeoutMs); }
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
@@ -292,7 +296,14 @@ namespace UnityEngine
 			if (!types.Add(type)) return;
 			foreach (FieldInfo f in Fields(type, false)) {
 				if (f.GetValue(c) != null) continue;
-				if (IsReference(f.FieldType))
+				Type[] prefab;
+				if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
+					GameObject go = new GameObject(f.Name) { asset = true, placeholder = true };
+					go.transform.SetParent(c.transform);
+					foreach (Type t in prefab) Fill(go.Add(t, false), types);
+					f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
+				}
+				else if (IsReference(f.FieldType))
 					f.SetValue(c, Make(c, f.FieldType, f.Name, types, true));
 				else if (f.FieldType.IsArray && IsReference(f.FieldType.GetElementType())) {
 					int n;

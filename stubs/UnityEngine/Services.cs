@@ -135,7 +135,7 @@ namespace UnityEngine
 	public class WWW : IDisposable
 	{
 		static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseCookies = false });
-		readonly Task task;
+		internal readonly Task task;
 		byte[] gotBytes = new byte[0];
 		string gotError;
 		Dictionary<string, string> gotHeaders = new Dictionary<string, string>();

@@ -1,0 +1,100 @@
+// The scene table: what Unity's scenes and prefabs would hold, as far as the game's code needs it. Each scene is its
+// root objects (named as the game finds them) with the game's view classes; serialized reference fields left empty are
+// filled with placeholders by the engine stand-in. Also the lengths of the array fields the views index, the
+// components of the prefab fields the game instantiates, and the placeholder type of each Resources folder.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using TordaRo;
+
+namespace Host
+{
+	public static class Scenes
+	{
+		public static void Register()
+		{
+			EngineHost.Scenes.Clear();
+			Add("MainScene", typeof(ViewMainSceneController));
+			Add("Tutorial", typeof(TutorialViewController));
+			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
+			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager), typeof(ButtonFreeCoinsWithAdv));
+			Add("Deck", typeof(DeckViewSceneController), typeof(DeckSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
+				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
+			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
+				typeof(ViewMarketDengens));
+			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
+				typeof(ViewBloodlineBalance));
+			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
+				typeof(ViewFindOpponentsController));
+			Add("FightPvP", typeof(ViewFightPVPRoundController));
+			Add("FightAmbush", typeof(ViewFightAmbushController));
+			Add("Settings", typeof(ViewSettingsController));
+			Add("Credits", typeof(ViewCreditsController));
+
+			Dictionary<string, int> lengths = new Dictionary<string, int> {
+				{ "ViewFightPVPRoundController.fields", 6 }, { "TutorialViewController.pvpExagons", 6 },
+				{ "DeckNavigationMenu.cardIconsArray", 20 }, { "DailyPrizesListPrefab.dayPrize", 6 }, { "DailyPrizesListPrefab.dayImage", 6 },
+				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
+				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
+				{ "ViewFightAmbushController.userDengens", 5 },
+			};
+			EngineHost.ArrayLengths.Clear();
+			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
+
+			EngineHost.Prefabs.Clear();
+			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
+			Prefab("PopupManagerPrefab.moreCoinsPopup", typeof(PopupMoreCoinsPrefab));
+			Prefab("PopupManagerPrefab.moreCrystalsPopup", typeof(PopupMoreCrystalsPrefab));
+			Prefab("PopupManagerPrefab.moreEnergyPopup", typeof(PopupMoreEnergyPrefab));
+			Prefab("PopupManagerPrefab.moreCardsPopup", typeof(PopupMoreCardsPrefab));
+			Prefab("PopupManagerPrefab.topBarDetailsPopup", typeof(PopupBarControllerPrefab));
+			Prefab("PopupManagerPrefab.NFCFindOpponentsPopup", typeof(NFCFindOpponentsPrefab));
+			Prefab("PopupManagerPrefab.NoConnectionPopup", typeof(PopupNoConnectionPrefab));
+			Prefab("PopupManagerPrefab.LevelUpPopup", typeof(PopupLevelUpPrefab));
+			Prefab("PopupManagerPrefab.ExitPopup", typeof(PopupMessageExitPrefab));
+			Prefab("PopupManagerPrefab.MessagePopup", typeof(PopupMessagePrefab));
+			Prefab("PopupManagerPrefab.ReviewPopup", typeof(PopupMessageReviewPrefab));
+			Prefab("PopupManagerPrefab.UpdatePopup", typeof(PopupMessageUpdatePrefab));
+			Prefab("PopupManagerPrefab.ChangeNickPopup", typeof(PopupChangeNicknamePrefab));
+			Prefab("PopupManagerPrefab.SearchUserPopup", typeof(PopupSearchUserPrefab));
+			Prefab("PopupManagerPrefab.InviteFriends", typeof(PopupInviteFriends));
+			Prefab("PopupManagerPrefab.PopupSell", typeof(PopupSellPrefab));
+			Prefab("PopupManagerPrefab.HelpPopup", typeof(PopupHelpPrefab));
+			Prefab("PopupManagerPrefab.PushNotificationPopup", typeof(PopupPushNotificationPrefab));
+			Prefab("PopupManagerPrefab.DailyRewardPopup", typeof(PopupDailyRewardPrefab));
+			Prefab("PopupManagerPrefab.WeeklyRewardPopup", typeof(PopupWeeklyRewardPrefab));
+			Prefab("PopupManagerPrefab.PinToStartPopup");
+			Prefab("PopupManagerPrefab.MaintenancePopup", typeof(PopupMessageMaintenancePrefab));
+			Prefab("PopupManagerPrefab.PromotionPopup", typeof(PopupPromotionPrefab));
+			Prefab("PopupManagerPrefab.MarketPromotionPopup", typeof(PopupMarketPromotionPrefab));
+			Prefab("PopupManagerPrefab.BuyGoldAccountPopup", typeof(PopupGoldAccountPrefab));
+			Prefab("PopupManagerPrefab.noFacebook", typeof(PopupNoFacebookPrefab));
+			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
+			Prefab("PopupManagerPrefab.LoadingPopupSimple");
+			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+
+			EngineHost.PlaceholderTypes.Clear();
+			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
+			EngineHost.PlaceholderTypes["font"] = typeof(GameObject);
+			EngineHost.PlaceholderTypes["e"] = typeof(Texture2D);
+			EngineHost.PlaceholderTypes["d"] = typeof(Texture2D);
+		}
+
+		// A scene: its views, plus the popup manager, the top bar and the back button every scene holds.
+		static void Add(string name, params Type[] views)
+		{
+			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
+			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
+			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
+			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
+			EngineHost.Scenes[name] = roots.ToArray();
+			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		static void Prefab(string field, params Type[] components)
+		{
+			EngineHost.Prefabs[field] = components;
+		}
+	}
+}

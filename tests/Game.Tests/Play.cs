@@ -1,0 +1,44 @@
+extern alias server;
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+using UnityEngine;
+
+// The engine stand-in is one static world: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	// A game as the player runs it: the server stand-in in-process on a free port, the Host's start, typed commands.
+	public static class Play
+	{
+		static server::GameServer.Server running;
+
+		// A new server and a new device, started up to the first scene.
+		public static server::GameServer.Server Start(double timeScale = 1)
+		{
+			if (running != null) running.Stop();
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			running = new server::GameServer.Server { TimeScale = timeScale };
+			running.Start(port);
+			Host.Session.Paced = false;
+			Host.Session.Start("http://127.0.0.1:" + port + "/api", "test-" + Guid.NewGuid().ToString("N"), null);
+			return running;
+		}
+
+		// Runs the commands; returns what `show` prints afterwards.
+		public static string Do(params string[] commands)
+		{
+			foreach (string c in commands) {
+				string output = Host.Session.Execute(c);
+				Assert.False(output.StartsWith("no "), c + ": " + output);
+			}
+			return Host.Session.Show();
+		}
+	}
+}
