@@ -145,11 +145,12 @@ public class tk2dUIItem : MonoBehaviour
 	// A scene with UI items has the UI manager.
 	void Awake() { _ = tk2dUIManager.Instance; }
 
-	// The host's touch on this item: press, release, then click.
-	public void SimulateClick()
+	// The host's touch on this item: press, release, then click; a drag carries the item to the given point first.
+	public void SimulateClick(Vector3? dragTo = null)
 	{
 		tk2dUIManager.Instance.Press(this);
 		if (OnDownUIItem != null) OnDownUIItem(this);
+		if (dragTo.HasValue) transform.position = dragTo.Value;
 		if (OnReleaseUIItem != null) OnReleaseUIItem(this);
 		if (OnClick != null) OnClick();
 		if (OnClickUIItem != null) OnClickUIItem(this);
