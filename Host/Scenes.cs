@@ -28,6 +28,11 @@ namespace Host
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
+			// FightPvP: the fight's root plays the fight theme; the dorlavo card it deals is a hidden object of the scene
+			// (its own components only: the fight tells a dorlavo card from a hero card by them).
+			EngineHost.Scenes["FightPvP"][0].Components = new[] { typeof(ViewFightPVPRoundController), typeof(AudioSource) };
+			EngineHost.Scenes["FightPvP"] = EngineHost.Scenes["fightpvp"] = EngineHost.Scenes["FightPvP"].Concat(new[] { new SceneObject("dorlavoCardPrefab",
+				typeof(DorlavoCardPrefabController), typeof(tk2dUIItem), typeof(tk2dUIDragItem_mod)) { Active = false } }).ToArray();
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
 			Add("Credits", typeof(ViewCreditsController));
@@ -73,6 +78,20 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("FightLogSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
+			Prefab("FightLogSceneController.FightLogButton", typeof(FightLogButtonPrefab), typeof(tk2dUIItem));
+			Prefab("FightLogSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
+
+			// FightLog: the select view opens the PvP log, which opens the opponents list; each view hides itself.
+			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
+				if (s.Name == "FightLogSceneController" || s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
+			EngineHost.Links["ViewSelectFightController.viewFightLogPvP"] = "FightLogSceneController";
+			EngineHost.Links["FightLogSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewTactical"] = "FightLogSceneController";
+			EngineHost.Links["ViewFightPVPRoundController.dorlavoCardPrefab"] = "dorlavoCardPrefab";
+			// FightPvP: the six hexes around the board (a card dragged onto one lands there).
+			float[] hexX = { 0, 220, 220, 0, -220, -220 }, hexY = { 260, 130, -130, -260, -130, 130 };
+			for (int i = 0; i < 6; i++) EngineHost.Positions["ViewFightPVPRoundController.fields[" + i + "]"] = new Vector3(hexX[i], hexY[i], 0);
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
