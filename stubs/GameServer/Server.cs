@@ -209,7 +209,9 @@ namespace GameServer
 					return new JsonObject();
 				case "GET user/opponents":
 				{
-					var list = Arr(Live().Where(x => x != u).Select(x => new JsonObject { ["id_user"] = x.Id, ["online"] = x.Device != null && (Now - x.Seen).TotalMinutes < 15 ? 1 : 0, ["prize"] = new JsonObject { ["xp"] = PrizeXp(x), ["coins"] = PrizeCoins(x) }, ["username"] = x.Name, ["id_family"] = x.Family, ["xp"] = x.C["xp"], ["avatar"] = x.Avatar }));
+					// Players online come first: the client offers the first three.
+					Func<User, int> online = x => x.Device != null && (Now - x.Seen).TotalMinutes < 15 ? 1 : 0;
+					var list = Arr(Live().Where(x => x != u).OrderByDescending(online).Select(x => new JsonObject { ["id_user"] = x.Id, ["online"] = online(x), ["prize"] = new JsonObject { ["xp"] = PrizeXp(x), ["coins"] = PrizeCoins(x) }, ["username"] = x.Name, ["id_family"] = x.Family, ["xp"] = x.C["xp"], ["avatar"] = x.Avatar }));
 					return new JsonObject { ["pvp"] = list, ["ambush"] = list.DeepClone() };
 				}
 
@@ -500,7 +502,8 @@ namespace GameServer
 						User o = Find(first ? p.U2 : p.U1);
 						double since = (Now - p.At).TotalSeconds;
 						var row = new JsonObject { ["id_pvp"] = p.Id, ["round_number"] = p.Round, ["id_user"] = o.Id, ["username"] = o.Name, ["avatar"] = o.Avatar, ["xp"] = o.C["xp"], ["play_timeout"] = 86400 / TimeScale - since, ["block_timeout"] = 900 / TimeScale - since, ["winner"] = p.Winner, ["idu_1"] = p.U1, ["idu_2"] = p.U2, ["round_number_1"] = p.Rn1, ["round_number_2"] = p.Rn2 };
-						(p.Winner > 0 ? completed : (first ? p.Rn1 > p.Rn2 : p.Rn2 > p.Rn1) ? waiting : current).Add(row);
+						// Ahead of an opponent idle past the block time, the player may go on (the client plays for the opponent).
+						(p.Winner > 0 ? completed : (first ? p.Rn1 > p.Rn2 : p.Rn2 > p.Rn1) && since < 900 / TimeScale ? waiting : current).Add(row);
 					}
 					return new JsonObject { ["current"] = current, ["waiting"] = waiting, ["completed"] = completed };
 				}
@@ -616,7 +619,8 @@ namespace GameServer
 		{
 			User o = Find(p.U1 == u.Id ? p.U2 : p.U1);
 			Func<User, JsonObject> info = x => new JsonObject { ["id"] = x.Id, ["username"] = x.Name, ["avatar"] = x.Avatar, ["id_family"] = x.Family };
-			Func<User, JsonObject> deck = x => new JsonObject { ["characters"] = Arr(x.DeckC.Select(c => CharJson(x, Char(x, c)))), ["dorlavo"] = Arr(x.DeckD.Select(d => Dor(x, d).DeepClone())) };
+			// A fight draws a hero for each of its 5 rounds on top of a hand of 3: 7 heroes, the deck's first, then the collection's.
+			Func<User, JsonObject> deck = x => new JsonObject { ["characters"] = Arr(x.DeckC.Concat(x.Chars.Select(Id)).Distinct().Take(7).Select(c => CharJson(x, Char(x, c)))), ["dorlavo"] = Arr(x.DeckD.Select(d => Dor(x, d).DeepClone())) };
 			return new JsonObject
 			{
 				["id_pvp"] = p.Id,
