@@ -92,6 +92,10 @@ namespace Host
 			// FightPvP: the six hexes around the board (a card dragged onto one lands there).
 			float[] hexX = { 0, 220, 220, 0, -220, -220 }, hexY = { 260, 130, -130, -260, -130, 130 };
 			for (int i = 0; i < 6; i++) EngineHost.Positions["ViewFightPVPRoundController.fields[" + i + "]"] = new Vector3(hexX[i], hexY[i], 0);
+			// A hex's values sit in their boxes, the strike's texts in its balloon.
+			foreach (string f in new[] { "attackLabel:attackLabelBox", "denfeseLabel:defenseLabelBox", "balloonAtkDefTypeShoot:balloonAtkDef",
+				"balloonAtkDefTValueShoot:balloonAtkDef", "balloonAtkDefTechShootIcon:balloonAtkDef", "balloonAtkDefDefenseIcon:balloonAtkDef" })
+				EngineHost.Parents["ExagonPVPFightPrefab." + f.Split(':')[0]] = f.Split(':')[1];
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);

@@ -33,6 +33,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		// "ClassName.fieldName[i]" (or "ClassName.fieldName") of a placeholder -> where it sits under its owner.
 		public static readonly Dictionary<string, Vector3> Positions = new Dictionary<string, Vector3>();
+		// "ClassName.fieldName" of a placeholder -> the field of the same owner whose placeholder holds it (a label in its box).
+		public static readonly Dictionary<string, string> Parents = new Dictionary<string, string>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -329,8 +331,13 @@ namespace UnityEngine
 					f.SetValue(c, a);
 				}
 			}
+			foreach (FieldInfo f in Fields(type, false)) {
+				string parent;
+				if (Parents.TryGetValue(type.Name + "." + f.Name, out parent)) TransformOf(f.GetValue(c)).SetParent(TransformOf(type.GetField(parent).GetValue(c)));
+			}
 			types.Remove(type);
 		}
+		static Transform TransformOf(object o) { return o is GameObject ? ((GameObject)o).transform : ((Component)o).transform; }
 		static object Make(Component owner, Type type, string name, HashSet<Type> types, bool shared)
 		{
 			if (shared && type.Assembly != typeof(Object).Assembly) {
