@@ -15,6 +15,7 @@ namespace UnityEngine
 		public string Name;
 		public string Tag;
 		public Type[] Components;
+		public bool Inactive;	// starts inactive: a view that another view switches on
 		public SceneObject(string name, params Type[] components) { Name = name; Components = components; }
 	}
 
@@ -24,8 +25,11 @@ namespace UnityEngine
 		// the Resources folder; Resources folder -> type of the blank placeholder ("music" -> AudioClip).
 		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>();
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
-		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
+		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene);
+		// typeof(GameObject) there stands for an empty child object.
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+		// "ClassName.fieldName" of a GameObject field -> the name of the scene root it points at (views switching views).
+		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -266,6 +270,7 @@ namespace UnityEngine
 			foreach (SceneObject s in scene) {
 				GameObject g = new GameObject(s.Name);
 				if (s.Tag != null) g.tag = s.Tag;
+				g.active = !s.Inactive;
 				foreach (Type t in s.Components) g.Add(t, false);
 				roots.Add(g);
 			}
@@ -297,10 +302,17 @@ namespace UnityEngine
 			foreach (FieldInfo f in Fields(type, false)) {
 				if (f.GetValue(c) != null) continue;
 				Type[] prefab;
+				string link;
+				if (Links.TryGetValue(type.Name + "." + f.Name, out link)) {
+					f.SetValue(c, objects.FirstOrDefault(g => g.name == link && g.transform.parent == null && !g.asset && !g.placeholder));
+					continue;
+				}
 				if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
 					GameObject go = new GameObject(f.Name) { asset = true, placeholder = true };
 					go.transform.SetParent(c.transform);
-					foreach (Type t in prefab) Fill(go.Add(t, false), types);
+					foreach (Type t in prefab)
+						if (t == typeof(GameObject)) new GameObject("child") { placeholder = true }.transform.SetParent(go.transform);
+						else Fill(go.Add(t, false), types);
 					f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
 				}
 				else if (IsReference(f.FieldType))
