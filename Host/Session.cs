@@ -64,6 +64,12 @@ namespace Host
 					if (item == null) return "no button " + line.Substring(5).Trim();
 					item.SimulateClick();
 					break;
+				case "drag":
+					tk2dUIItem dragged = Find<tk2dUIItem>(words.Length > 1 ? words[1] : "");
+					Transform onto = Find<Transform>(words.Length > 2 ? words[2] : "");
+					if (dragged == null || onto == null) return "no " + (dragged == null ? "button " : "object ") + line.Substring(4).Trim();
+					dragged.SimulateClick(onto);
+					break;
 				case "type":
 					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "");
 					if (input == null) return "no text input " + (words.Length > 1 ? words[1] : "");
@@ -78,7 +84,7 @@ namespace Host
 				case "show":
 					return Show();
 				default:
-					return "commands: click NAME, type NAME TEXT, back, wait SECONDS, show, quit";
+					return "commands: click NAME, drag NAME ONTO, type NAME TEXT, back, wait SECONDS, show, quit";
 			}
 			Settle();
 			return "";

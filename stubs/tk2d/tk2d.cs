@@ -145,11 +145,12 @@ public class tk2dUIItem : MonoBehaviour
 	// A scene with UI items has the UI manager.
 	void Awake() { _ = tk2dUIManager.Instance; }
 
-	// The host's touch on this item: press, release, then click.
-	public void SimulateClick()
+	// The host's touch on this item: press, release, then click; a drag moves the item onto dropOn before the release.
+	public void SimulateClick(Transform dropOn = null)
 	{
 		tk2dUIManager.Instance.Press(this);
 		if (OnDownUIItem != null) OnDownUIItem(this);
+		if (dropOn != null) transform.position = dropOn.position;
 		if (OnReleaseUIItem != null) OnReleaseUIItem(this);
 		if (OnClick != null) OnClick();
 		if (OnClickUIItem != null) OnClickUIItem(this);
