@@ -31,13 +31,21 @@ namespace Host
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
 			Add("Credits", typeof(ViewCreditsController));
+			EngineHost.Scenes["FightAmbush"][0].Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			// FightLog: the ambush log and the opponents list start hidden; the views switch each other on.
+			Inactive("FightLog", "FightLogAmbushSceneController", "ViewFindOpponentsController");
+			EngineHost.Links.Clear();
+			EngineHost.Links["ViewSelectFightController.viewFightLogAmbush"] = "FightLogAmbushSceneController";
+			EngineHost.Links["FightLogAmbushSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewAmbush"] = "FightLogAmbushSceneController";
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
 				{ "ViewFightPVPRoundController.fields", 6 }, { "TutorialViewController.pvpExagons", 6 },
 				{ "DeckNavigationMenu.cardIconsArray", 20 }, { "DailyPrizesListPrefab.dayPrize", 6 }, { "DailyPrizesListPrefab.dayImage", 6 },
 				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
-				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
-				{ "ViewFightAmbushController.userDengens", 5 },
+				{ "ViewFightAmbushController.userCards", 6 }, { "ViewFightAmbushController.oppCards", 6 },
+				{ "ViewFightAmbushController.userDengens", 6 }, { "ViewFightAmbushController.sceneDiscard", 4 },
+				{ "ViewFightAmbushController.sceneFight", 9 }, { "ViewFightAmbushController.sceneResult", 4 },
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
@@ -73,6 +81,9 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
+			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
+			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
@@ -90,6 +101,11 @@ namespace Host
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		static void Inactive(string scene, params string[] roots)
+		{
+			foreach (SceneObject s in EngineHost.Scenes[scene]) if (roots.Contains(s.Name)) s.Inactive = true;
 		}
 
 		static void Prefab(string field, params Type[] components)
