@@ -68,7 +68,7 @@ namespace GameServer
 		class Job { public int Id, Char, Item, Type, Coins, Kokoro; public DateTime End; }
 		class Pvp { public int Id, U1, U2, Winner, Rn1, Rn2, Round = 1, Xp, Coins, Loot; public JsonNode Fields, Rounds; public DateTime At; }
 		class Clash { public int Opp, C1, C2, W1, W2, Xp, Coins, Loot, Card; public List<int> Hand, P2, D2, Out = new List<int>(), Used1 = new List<int>(), Used2 = new List<int>(); }
-		class Ambush { public int Att, Def, W1, W2, Winner, Loot; }
+		class Ambush { public int Att, Def, W1, W2, Winner, Loot, LootTo; public DateTime LootAt; }
 		class Fail : Exception { public int Status; public string Code; public Fail(int status, string code = null) { Status = status; Code = code; } }
 
 		public static void Main(string[] args)
@@ -170,6 +170,7 @@ namespace GameServer
 
 			User u = sessions.TryGetValue(rq.Headers["AUTHCOOKIE"] ?? "", out int uid) ? Find(uid) : throw new Fail(401);
 			Touch(u);
+			SettleLoot();
 			u.Seen = Now;
 			switch (route)
 			{
@@ -210,7 +211,8 @@ namespace GameServer
 				case "GET user/opponents":
 				{
 					var list = Arr(Live().Where(x => x != u).Select(x => new JsonObject { ["id_user"] = x.Id, ["online"] = x.Device != null && (Now - x.Seen).TotalMinutes < 15 ? 1 : 0, ["prize"] = new JsonObject { ["xp"] = PrizeXp(x), ["coins"] = PrizeCoins(x) }, ["username"] = x.Name, ["id_family"] = x.Family, ["xp"] = x.C["xp"], ["avatar"] = x.Avatar }));
-					return new JsonObject { ["pvp"] = list, ["ambush"] = list.DeepClone() };
+					// Ambush suggests the players nearest in xp first, so players ambush players (defences, revenges).
+					return new JsonObject { ["pvp"] = list, ["ambush"] = Arr(list.OrderBy(x => Math.Abs((int)x["xp"] - u.C["xp"])).Select(x => x.DeepClone())) };
 				}
 
 				// Deck, cards and items
@@ -437,6 +439,7 @@ namespace GameServer
 					{
 						int other = u.Chars.Select(Id).FirstOrDefault(c => !k.Hand.Contains(c) && !k.Out.Contains(c));
 						if (other == 0) break;
+						Pay(u, "energy", 1);
 						k.Out.Add(k.Hand[pos]);
 						k.Hand[pos] = other;
 					}
@@ -575,8 +578,9 @@ namespace GameServer
 					u.C["crystals"] += 1;
 					u.Cards[k.Card - 1]++;
 					a.Loot = Math.Min(k.Loot, o.C["coins"]);
-					o.C["coins"] -= a.Loot;
-					u.C["coins"] += a.Loot;
+					a.LootAt = Now + Dur(1800);
+					// A revenge won in time keeps the loot the other one was to take.
+					foreach (Ambush r in ambushes.Where(r => r.Att == o.Id && r.Def == u.Id && r.LootTo == 0 && r.Loot > 0)) r.LootTo = u.Id;
 				}
 				u.C["clashes_attacker"]++;
 				o.C["clashes_defender"]++;
@@ -591,8 +595,21 @@ namespace GameServer
 			return Arr(ambushes.Where(a => (attacker ? a.Att : a.Def) == u.Id).Reverse<Ambush>().Select(a =>
 			{
 				User o = Find(attacker ? a.Def : a.Att);
-				return new JsonObject { ["idu"] = o.Id, ["username"] = o.Name, ["id_family"] = o.Family, ["xp"] = o.C["xp"], ["avatar"] = o.Avatar, ["result"] = a.W1 + "-" + a.W2, ["id_user_winner"] = a.Winner, ["loot"] = a.Loot, ["loot_timeout"] = 0, ["loot_prize_assigned"] = a.Loot > 0 ? 1 : 0, ["loot_idu_prize_assigned"] = a.Winner };
+				return new JsonObject { ["idu"] = o.Id, ["username"] = o.Name, ["id_family"] = o.Family, ["xp"] = o.C["xp"], ["avatar"] = o.Avatar, ["result"] = a.W1 + "-" + a.W2, ["id_user_winner"] = a.Winner, ["loot"] = a.Loot, ["loot_timeout"] = a.LootTo == 0 ? Left(a.LootAt) : 0, ["loot_prize_assigned"] = a.LootTo != 0 ? 1 : 0, ["loot_idu_prize_assigned"] = a.LootTo };
 			}));
+		}
+
+		// The loot of an ambush not revenged within 30 minutes passes to the attacker.
+		void SettleLoot()
+		{
+			foreach (Ambush a in ambushes.Where(a => a.LootTo == 0 && a.Loot > 0 && Now >= a.LootAt))
+			{
+				User l = Find(a.Def);
+				a.Loot = Math.Min(a.Loot, l.C["coins"]);
+				l.C["coins"] -= a.Loot;
+				Find(a.Att).C["coins"] += a.Loot;
+				a.LootTo = a.Att;
+			}
 		}
 
 		void EndPvp(Pvp p, int winner)
