@@ -406,7 +406,7 @@ public class FightAmbushController : MonoBehaviour {
 		if (currentRoundJson["rr"]["win"].AsInt == this.idUser) {
 			winner = 1;
 		}
-		int idDorlavoOpponent = currentRoundJson["rr"]["p2D"].AsInt;
+		int idDorlavoOpponent = currentRoundJson["rr"]["p2D"][0].AsInt;
 		// Row layout is [p1 character, p1 dorlavo, p2 character, p2 dorlavo, winner flag].
 		// GetRoundResult reads index 4, so keep this order.
 		int[] roundResult = { this.idCurrentCharacter, this.idCurrentDorlavo, this.idCurrentCharacterOpponent, idDorlavoOpponent, winner};
