@@ -23,6 +23,12 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
+			Child("Market", "ViewMarketController", "graphicLayer", true);
+			foreach (string b in new[] { "btnPackets", "btnCrystals", "btnCoins", "btnDengens", "btnPremium" })
+				Child("Market", "graphicLayer", b, true, typeof(tk2dUIItem));
+			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true, typeof(ViewMarketLayerDorlavo));
+			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false, typeof(ViewMarketDorlavoSelect));
+			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false, typeof(ViewMarketBuyDorlavo));
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
 				typeof(ViewBloodlineBalance));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
@@ -41,6 +47,23 @@ namespace Host
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
+
+			// Reference fields pointing at another object of the scene: "Class.field" -> that object's name.
+			Dictionary<string, string> links = new Dictionary<string, string> {
+				{ "ViewMarketController.graphicLayer", "graphicLayer" }, { "ViewMarketController.btnPackets", "btnPackets" },
+				{ "ViewMarketController.btnCrystals", "btnCrystals" }, { "ViewMarketController.btnCoins", "btnCoins" },
+				{ "ViewMarketController.btnDengens", "btnDengens" }, { "ViewMarketController.btnPremium", "btnPremium" },
+				{ "ViewMarketController.ViewMarketPackets", "ViewMarketPackets" }, { "ViewMarketController.ViewMarketCoins", "ViewMarketCoins" },
+				{ "ViewMarketController.ViewMarketCrystals", "ViewMarketCrystals" }, { "ViewMarketController.ViewMarketDengens", "ViewMarketDengens" },
+				{ "ViewMarketController.ViewMarketDengensLayer", "ViewMarketLayerDorlavo" },
+				{ "ViewMarketController.ViewMarketDengensSelect", "ViewMarketDorlavoSelect" },
+				{ "ViewMarketController.ViewMarketBuyDorlavo", "ViewMarketBuyDorlavo" },
+				{ "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketLayerDorlavo" },
+				{ "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketDorlavoSelect" },
+				{ "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketBuyDorlavo" },
+			};
+			EngineHost.Links.Clear();
+			foreach (KeyValuePair<string, string> kv in links) EngineHost.Links[kv.Key] = kv.Value;
 
 			EngineHost.Prefabs.Clear();
 			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
@@ -90,6 +113,13 @@ namespace Host
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		// An object placed under another object of the scene, active or not as the scene holds it.
+		static void Child(string scene, string parent, string name, bool active, params Type[] components)
+		{
+			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)
