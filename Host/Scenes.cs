@@ -15,6 +15,7 @@ namespace Host
 		public static void Register()
 		{
 			EngineHost.Scenes.Clear();
+			EngineHost.Links.Clear();
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
@@ -23,12 +24,23 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
-			Child("Market", "ViewMarketController", "graphicLayer", true);
+			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
+			foreach (string v in new[] { "ViewMarketPackets", "ViewMarketCoins", "ViewMarketCrystals", "ViewMarketDengens" })
+				EngineHost.Links["ViewMarketController." + v] = v;
+			Child("Market", "ViewMarketController", "graphicLayer", true, new[] { "ViewMarketController.graphicLayer" });
 			foreach (string b in new[] { "btnPackets", "btnCrystals", "btnCoins", "btnDengens", "btnPremium" })
-				Child("Market", "graphicLayer", b, true, typeof(tk2dUIItem));
-			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true, typeof(ViewMarketLayerDorlavo));
-			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false, typeof(ViewMarketDorlavoSelect));
-			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false, typeof(ViewMarketBuyDorlavo));
+				Child("Market", "ViewMarketController/graphicLayer", b, true, new[] { "ViewMarketController." + b }, typeof(tk2dUIItem));
+			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true,
+				new[] { "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketController.ViewMarketDengensLayer" }, typeof(ViewMarketLayerDorlavo));
+			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false,
+				new[] { "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketController.ViewMarketDengensSelect" }, typeof(ViewMarketDorlavoSelect));
+			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false,
+				new[] { "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketController.ViewMarketBuyDorlavo" }, typeof(ViewMarketBuyDorlavo));
+			foreach (string v in new[] { "ViewMarketCoins", "ViewMarketCrystals" }) {
+				Child("Market", v, "viewPrize", false, new[] { v + ".viewPrize" }, typeof(tk2dUIItem));
+				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
+				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
+			}
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
 				typeof(ViewBloodlineBalance));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
@@ -47,23 +59,6 @@ namespace Host
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
-
-			// Reference fields pointing at another object of the scene: "Class.field" -> that object's name.
-			Dictionary<string, string> links = new Dictionary<string, string> {
-				{ "ViewMarketController.graphicLayer", "graphicLayer" }, { "ViewMarketController.btnPackets", "btnPackets" },
-				{ "ViewMarketController.btnCrystals", "btnCrystals" }, { "ViewMarketController.btnCoins", "btnCoins" },
-				{ "ViewMarketController.btnDengens", "btnDengens" }, { "ViewMarketController.btnPremium", "btnPremium" },
-				{ "ViewMarketController.ViewMarketPackets", "ViewMarketPackets" }, { "ViewMarketController.ViewMarketCoins", "ViewMarketCoins" },
-				{ "ViewMarketController.ViewMarketCrystals", "ViewMarketCrystals" }, { "ViewMarketController.ViewMarketDengens", "ViewMarketDengens" },
-				{ "ViewMarketController.ViewMarketDengensLayer", "ViewMarketLayerDorlavo" },
-				{ "ViewMarketController.ViewMarketDengensSelect", "ViewMarketDorlavoSelect" },
-				{ "ViewMarketController.ViewMarketBuyDorlavo", "ViewMarketBuyDorlavo" },
-				{ "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketLayerDorlavo" },
-				{ "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketDorlavoSelect" },
-				{ "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketBuyDorlavo" },
-			};
-			EngineHost.Links.Clear();
-			foreach (KeyValuePair<string, string> kv in links) EngineHost.Links[kv.Key] = kv.Value;
 
 			EngineHost.Prefabs.Clear();
 			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
@@ -115,10 +110,12 @@ namespace Host
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}
 
-		// An object placed under another object of the scene, active or not as the scene holds it.
-		static void Child(string scene, string parent, string name, bool active, params Type[] components)
+		// An object placed under another object of the scene (its path), active or not as the scene holds it, and the
+		// reference fields ("Class.field") that point at it.
+		static void Child(string scene, string parent, string name, bool active, string[] fields, params Type[] components)
 		{
 			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
 			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 

@@ -9,7 +9,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	// One GameObject of a scene: its name, tag and component types; a child of the scene object named Parent, if any.
+	// One GameObject of a scene: its name, tag and component types; a child of the scene object at the path Parent, if any.
 	public class SceneObject
 	{
 		public string Name;
@@ -28,7 +28,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
-		// "ClassName.fieldName" of a reference field -> the name of the scene object it points at.
+		// "ClassName.fieldName" of a reference field -> the path (root/child/...) of the scene object it points at.
 		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
@@ -270,7 +270,7 @@ namespace UnityEngine
 			foreach (SceneObject s in scene) {
 				GameObject g = new GameObject(s.Name) { active = s.Active };
 				if (s.Tag != null) g.tag = s.Tag;
-				if (s.Parent != null) g.transform.SetParent(roots.Last(r => r.name == s.Parent).transform);
+				if (s.Parent != null) g.transform.SetParent(roots.Last(r => PathOf(r.transform) == s.Parent).transform);
 				foreach (Type t in s.Components) g.Add(t, false);
 				roots.Add(g);
 			}
@@ -280,6 +280,8 @@ namespace UnityEngine
 			foreach (GameObject g in roots) if (g.transform.parent == null) g.SyncTree();
 			foreach (AsyncOperation op in ops) op.isDone = true;
 		}
+
+		static string PathOf(Transform t) { return t.up == null ? t.go.name : PathOf(t.up) + "/" + t.go.name; }
 
 		// Serialized fields, as Unity sees them: public or [SerializeField], not static, readonly or [NonSerialized].
 		static IEnumerable<FieldInfo> Fields(Type type, bool all)
@@ -305,7 +307,7 @@ namespace UnityEngine
 				Type[] prefab;
 				string link;
 				if (Links.TryGetValue(type.Name + "." + f.Name, out link)) {
-					GameObject go = objects.LastOrDefault(g => g.name == link && !g.asset && !g.placeholder);
+					GameObject go = objects.LastOrDefault(g => !g.asset && !g.placeholder && PathOf(g.transform) == link);
 					f.SetValue(c, go == null || f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
 				}
 				else if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
