@@ -85,7 +85,8 @@ namespace Host
 		static void Add(string name, params Type[] views)
 		{
 			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
-			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
+			// First: its Start plugs the popup delegates that the views' Start may already call.
+			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();

@@ -23,6 +23,10 @@ namespace GameServer
 	public class Server
 	{
 		public double TimeScale = 1;
+		// Set by a test: the answer of GET /promotion ({} is none; its images are served blank at /promotion/image), and an
+		// outage: while set, every call fails with these headers (API_ERROR_CODE, API_MAINTENANCE, API_VERSION).
+		public string Promotion = "{}";
+		public Dictionary<string, string> Outage;
 		HttpListener listener;
 		readonly DateTime started = DateTime.UtcNow;
 		readonly Random rnd = new Random();
@@ -156,8 +160,15 @@ namespace GameServer
 			Func<string, int> FI = k => N(F(k));
 			Func<string, string> Q = k => q.TryGetValue(k, out string v) ? v : "";
 
+			if (Outage != null)
+			{
+				foreach (var h in Outage) rs.Headers[h.Key] = h.Value;
+				throw new Fail(503);
+			}
 			switch (route)
 			{
+				case "GET promotion/image":
+					return new JsonObject();
 				case "GET user/signup/android":
 					if (Q("idphone") == "") throw new Fail(400);
 					return SignIn(rs, Live().FirstOrDefault(x => x.Device == Q("idphone")) ?? NewUser(Q("idphone")));
@@ -407,7 +418,7 @@ namespace GameServer
 					return new JsonObject { ["timeout"] = Left(WeekEnd()) };
 				}
 				case "GET promotion":
-					return new JsonObject();
+					return JsonNode.Parse(Promotion);
 
 				// Ambush: the server plays the opponent and resolves the rounds
 				case "GET clash/start":

@@ -16,8 +16,8 @@ namespace Game.Tests
 	{
 		static server::GameServer.Server running;
 
-		// A new server and a new device, started up to the first scene.
-		public static server::GameServer.Server Start(double timeScale = 1)
+		// A new server and a new device, started up to the first scene (setUp, if given, sets the server's state first).
+		public static server::GameServer.Server Start(double timeScale = 1, Action<server::GameServer.Server> setUp = null)
 		{
 			if (running != null) running.Stop();
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -26,6 +26,7 @@ namespace Game.Tests
 			probe.Stop();
 			running = new server::GameServer.Server { TimeScale = timeScale };
 			running.Start(port);
+			if (setUp != null) setUp(running);
 			Host.Session.Paced = false;
 			Host.Session.Start("http://127.0.0.1:" + port + "/api", "test-" + Guid.NewGuid().ToString("N"), null);
 			return running;

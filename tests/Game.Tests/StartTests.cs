@@ -1,10 +1,35 @@
+using System.Collections.Generic;
 using Xunit;
 using UnityEngine;
+using TordaRo;
 
 namespace Game.Tests
 {
+	// The start, the sign-in and its routes, the session upkeep, and the server's maintenance, update and no-connection answers.
 	public class StartTests
 	{
+		const string Generic = "Something went wrong, please try again.";
+
+		// A new player past the tutorial (the flag the game reads) who chooses bloodline 1 and lands on the dashboard.
+		internal static string ToDashboard()
+		{
+			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
+			return Play.Do("wait 3", "click btnFamily1", "wait 2");
+		}
+
+		[Fact]
+		public void TheStartCreatesTheControllersAndShowsTheVersion()
+		{
+			Play.Start();
+			Manager m = Manager.Instance;
+			Assert.All(new Component[] { m.economy, m.user, m.dashboard, m.deck, m.leaderboard, m.fightPvP, m.fightAmbush, m.market, m.popup,
+				m.social, m.fortumo, m.adsController, m.phoneService, m.gameFunctionality, m.media, m.rating }, Assert.NotNull);
+			Assert.Equal(1, PlayerPrefs.GetInt("rating-counter-launch"));
+			Assert.Contains("ViewMainSceneController/labelVersion = 4.2.3", Play.Do());
+			Play.Do("click btnVersion");
+			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
+		}
+
 		[Fact]
 		public void ANewDeviceSignsInAndReachesTheTutorial()
 		{
@@ -12,6 +37,169 @@ namespace Game.Tests
 			string screen = Play.Do("wait 3");
 			Assert.Contains("scene Tutorial", screen);
 			Assert.Contains("TopBar/coins = 1,000", screen);
+		}
+
+		[Fact]
+		public void ARefusedSignInShowsTheRetryButtonWhichSignsInAgain()
+		{
+			var server = Play.Start(setUp: s => s.Outage = new Dictionary<string, string>());
+			string screen = Play.Do("wait 3");
+			Assert.Contains("scene MainScene", screen);
+			Assert.Contains("textPush = " + Generic + " [L02]", screen);
+			Assert.Contains("button ViewMainSceneController/btnNewGame", screen);
+			server.Outage = null;
+			screen = Play.Do("click btnNewGame", "wait 1");
+			Assert.Contains("scene Tutorial", screen);
+		}
+
+		[Fact]
+		public void ChoosingABloodlineBootstrapsTheAccountAndOpensTheDashboard()
+		{
+			Play.Start();
+			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
+			Assert.Contains("button ViewSignupBloodlinesController/btnFamily3", Play.Do("wait 3"));
+			string screen = Play.Do("click btnFamily3", "wait 1");
+			Assert.Contains("scene Dashboard", screen);
+			Assert.Equal(3, Manager.Instance.user.getFamilyId());
+			Assert.Equal(5, Manager.Instance.user.GetCharactersInDeck().Count);
+		}
+
+		[Fact]
+		public void ARefusedBloodlineChoiceShowsItsToast()
+		{
+			var server = Play.Start();
+			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
+			Play.Do("wait 3");
+			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err999" } };
+			string screen = Play.Do("click btnFamily2", "wait 1");
+			Assert.Contains("scene SignupBloodlines", screen);
+			Assert.Contains("textPush = " + Generic + " [B01]", screen);
+		}
+
+		[Fact]
+		public void ThePollEvery200SecondsBringsTheServersCounters()
+		{
+			Play.Start();
+			ToDashboard();
+			DashboardTests.WinPvp(4);
+			Assert.Contains("TopBar/coins = 1,000", Play.Do("wait 195"));
+			Assert.Contains("TopBar/coins = 1,180", Play.Do("wait 6"));
+		}
+
+		[Fact]
+		public void APauseOfMoreThan300SecondsRestartsAtMainScene()
+		{
+			Play.Start();
+			ToDashboard();
+			EngineHost.ApplicationPause(true);
+			Manager.Instance.pausedApplicationTime = System.DateTime.Now.AddSeconds(-301);
+			EngineHost.ApplicationPause(false);
+			string screen = Play.Do("wait 0.5");
+			Assert.Contains("scene MainScene", screen);
+			Assert.Contains("textPush = Restarting: paused for more than 300 seconds", screen);
+			Assert.Contains("scene Dashboard", Play.Do("wait 3"));
+		}
+
+		[Fact]
+		public void MaintenanceReloadsMainSceneOnItsPopupWhichQuitsOnBack()
+		{
+			var server = Play.Start();
+			ToDashboard();
+			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err500" }, { "API_MAINTENANCE", "1" } };
+			string screen = Play.Do("click weeklyPrizeButton", "wait 3");
+			Assert.Contains("scene MainScene", screen);
+			Assert.True(Manager.Instance.maintenanceMode);
+			Assert.NotNull(GameObject.Find("MaintenancePopup(Clone)"));
+			Assert.False(EngineHost.QuitCalled);
+			Play.Do("back");
+			Assert.True(EngineHost.QuitCalled);
+		}
+
+		[Fact]
+		public void ANewerServerApiOpensTheUpdatePopupWhichLeadsToTheStore()
+		{
+			var server = Play.Start();
+			ToDashboard();
+			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err400" }, { "API_VERSION", "2" } };
+			Assert.Contains("button PopupManagerPrefab/UpdatePopup(Clone)/btnGoToStore", Play.Do("click weeklyPrizeButton"));
+			Play.Do("click btnGoToStore");
+			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
+		}
+
+		[Fact]
+		public void NoConnectionOpensItsPopupWhichRestartsAtMainSceneAndSignsInAgain()
+		{
+			var server = Play.Start();
+			ToDashboard();
+			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err304" } };
+			Assert.Contains("button PopupManagerPrefab/NoConnectionPopup(Clone)/btn", Play.Do("click weeklyPrizeButton"));
+			server.Outage = null;
+			Assert.Contains("scene MainScene", Play.Do("click NoConnectionPopup(Clone)/btn"));
+			Assert.Contains("scene Dashboard", Play.Do("wait 3"));
+		}
+
+		[Theory]
+		[InlineData(null, " [A04]")]
+		[InlineData("err999", " [A03]")]
+		[InlineData("err301", " [A01]")]
+		[InlineData("err303", " [A02]")]
+		public void AnErrorAnswerShowsItsToast(string code, string tag)
+		{
+			var server = Play.Start();
+			ToDashboard();
+			server.Outage = code == null ? new Dictionary<string, string>() : new Dictionary<string, string> { { "API_ERROR_CODE", code } };
+			Assert.Contains("textPush = " + Generic + tag, Play.Do("click weeklyPrizeButton"));
+		}
+
+		[Fact]
+		public void BackQuitsOnMainSceneAndOnTheDashboardButNotOverAPopup()
+		{
+			Play.Start();
+			Play.Do("back");
+			Assert.True(EngineHost.QuitCalled);
+			Play.Start();
+			ToDashboard();
+			Play.Do("click bar", "back");
+			Assert.False(EngineHost.QuitCalled);
+			Play.Do("wait 1", "back");
+			Assert.True(EngineHost.QuitCalled);
+		}
+
+		[Fact]
+		public void GetLoggedUserReloadsTheProfile()
+		{
+			Play.Start();
+			bool ok = false;
+			Manager.Instance.user.LoginOk += () => ok = true;
+			Manager.Instance.user.profile = null;
+			Manager.Instance.user.GetLoggedUser();
+			Play.Do("wait 0.1");
+			Assert.True(ok);
+			Assert.Equal(1000, Manager.Instance.user.profile["counter"]["coins"].AsInt);
+		}
+
+		[Fact]
+		public void AFacebookSignInIsRefusedWithSignUpError()
+		{
+			Play.Start();
+			bool failed = false;
+			Manager.Instance.user.SignUpError += () => failed = true;
+			Manager.Instance.user.SignupWithFacebookWeb("token");
+			Assert.Contains(Generic + " [A04]", Play.Do("wait 0.1"));
+			Assert.True(failed);
+		}
+
+		[Fact]
+		public void DebugWithUserIdSignsInAsThatUser()
+		{
+			Play.Start();
+			bool ok = false;
+			Manager.Instance.user.SignUpOk += () => ok = true;
+			Manager.Instance.user.DebugWithUserId("4");
+			Play.Do("wait 0.1");
+			Assert.True(ok);
+			Assert.Equal("Sora", Manager.Instance.user.getUsername());
+			Assert.Equal(4, Manager.Instance.user.getUserId());
 		}
 	}
 }
