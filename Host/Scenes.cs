@@ -15,6 +15,7 @@ namespace Host
 		public static void Register()
 		{
 			EngineHost.Scenes.Clear();
+			EngineHost.Links.Clear();
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
@@ -23,6 +24,23 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
+			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
+			foreach (string v in new[] { "ViewMarketPackets", "ViewMarketCoins", "ViewMarketCrystals", "ViewMarketDengens" })
+				EngineHost.Links["ViewMarketController." + v] = v;
+			Child("Market", "ViewMarketController", "graphicLayer", true, new[] { "ViewMarketController.graphicLayer" });
+			foreach (string b in new[] { "btnPackets", "btnCrystals", "btnCoins", "btnDengens", "btnPremium" })
+				Child("Market", "ViewMarketController/graphicLayer", b, true, new[] { "ViewMarketController." + b }, typeof(tk2dUIItem));
+			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true,
+				new[] { "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketController.ViewMarketDengensLayer" }, typeof(ViewMarketLayerDorlavo));
+			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false,
+				new[] { "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketController.ViewMarketDengensSelect" }, typeof(ViewMarketDorlavoSelect));
+			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false,
+				new[] { "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketController.ViewMarketBuyDorlavo" }, typeof(ViewMarketBuyDorlavo));
+			foreach (string v in new[] { "ViewMarketCoins", "ViewMarketCrystals" }) {
+				Child("Market", v, "viewPrize", false, new[] { v + ".viewPrize" }, typeof(tk2dUIItem));
+				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
+				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
+			}
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
 				typeof(ViewBloodlineBalance));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
@@ -31,10 +49,13 @@ namespace Host
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
 			Add("Credits", typeof(ViewCreditsController));
-			EngineHost.Scenes["FightAmbush"][0].Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
+			foreach (string b in new[] { "buttonYes", "buttoNo" })
+				Child("FightAmbush", "ViewFightAmbushController/popupLeaveFight", b, true, new[] { "ViewFightAmbushController." + b }, typeof(tk2dUIItem));
 			// FightLog: the ambush log and the opponents list start hidden; the views switch each other on.
-			Inactive("FightLog", "FightLogAmbushSceneController", "ViewFindOpponentsController");
-			EngineHost.Links.Clear();
+			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
+				if (s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
 			EngineHost.Links["ViewSelectFightController.viewFightLogAmbush"] = "FightLogAmbushSceneController";
 			EngineHost.Links["FightLogAmbushSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
 			EngineHost.Links["ViewFindOpponentsController.previousViewAmbush"] = "FightLogAmbushSceneController";
@@ -96,16 +117,21 @@ namespace Host
 		static void Add(string name, params Type[] views)
 		{
 			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
-			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
+			// First: its Start plugs the popup delegates that the views' Start may already call.
+			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}
 
-		static void Inactive(string scene, params string[] roots)
+		// An object placed under another object of the scene (its path), active or not as the scene holds it, and the
+		// reference fields ("Class.field") that point at it.
+		static void Child(string scene, string parent, string name, bool active, string[] fields, params Type[] components)
 		{
-			foreach (SceneObject s in EngineHost.Scenes[scene]) if (roots.Contains(s.Name)) s.Inactive = true;
+			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
+			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)

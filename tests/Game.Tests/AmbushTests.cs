@@ -143,12 +143,9 @@ namespace Game.Tests
 			Signed();
 			Challenge(1);
 			Play.Do("click sceneDiscard[3]", "wait 1");
-			Round(1);
-			ViewFightAmbushController view = Object.FindObjectOfType<ViewFightAmbushController>();
-			Play.Do("back");
-			Assert.True(view.popupLeaveFight.activeSelf);
-			Play.Do("click buttoNo");
-			Assert.False(view.popupLeaveFight.activeSelf);
+			Assert.DoesNotContain("popupLeaveFight", Round(1));
+			Assert.Contains("button ViewFightAmbushController/popupLeaveFight/buttonYes", Play.Do("back"));
+			Assert.DoesNotContain("popupLeaveFight", Play.Do("click buttoNo"));
 			string log = Play.Do("back", "click buttonYes", "wait 2");
 			Assert.Contains("scene FightLog", log);
 			Assert.Contains("button FightLogAmbushSceneController/btnFindOpponent", log);
