@@ -15,6 +15,7 @@ namespace Host
 		public static void Register()
 		{
 			EngineHost.Scenes.Clear();
+			EngineHost.Links.Clear();
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
@@ -23,26 +24,59 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
+			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
+			foreach (string v in new[] { "ViewMarketPackets", "ViewMarketCoins", "ViewMarketCrystals", "ViewMarketDengens" })
+				EngineHost.Links["ViewMarketController." + v] = v;
+			Child("Market", "ViewMarketController", "graphicLayer", true, new[] { "ViewMarketController.graphicLayer" });
+			foreach (string b in new[] { "btnPackets", "btnCrystals", "btnCoins", "btnDengens", "btnPremium" })
+				Child("Market", "ViewMarketController/graphicLayer", b, true, new[] { "ViewMarketController." + b }, typeof(tk2dUIItem));
+			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true,
+				new[] { "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketController.ViewMarketDengensLayer" }, typeof(ViewMarketLayerDorlavo));
+			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false,
+				new[] { "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketController.ViewMarketDengensSelect" }, typeof(ViewMarketDorlavoSelect));
+			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false,
+				new[] { "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketController.ViewMarketBuyDorlavo" }, typeof(ViewMarketBuyDorlavo));
+			foreach (string v in new[] { "ViewMarketCoins", "ViewMarketCrystals" }) {
+				Child("Market", v, "viewPrize", false, new[] { v + ".viewPrize" }, typeof(tk2dUIItem));
+				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
+				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
+			}
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
 				typeof(ViewBloodlineBalance));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
-			// FightPvP: the fight's root plays the fight theme; the dorlavo card it deals is a hidden object of the scene
-			// (its own components only: the fight tells a dorlavo card from a hero card by them).
-			EngineHost.Scenes["FightPvP"][0].Components = new[] { typeof(ViewFightPVPRoundController), typeof(AudioSource) };
-			EngineHost.Scenes["FightPvP"] = EngineHost.Scenes["fightpvp"] = EngineHost.Scenes["FightPvP"].Concat(new[] { new SceneObject("dorlavoCardPrefab",
-				typeof(DorlavoCardPrefabController), typeof(tk2dUIItem), typeof(tk2dUIDragItem_mod)) { Active = false } }).ToArray();
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
 			Add("Credits", typeof(ViewCreditsController));
+			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
+			foreach (string b in new[] { "buttonYes", "buttoNo" })
+				Child("FightAmbush", "ViewFightAmbushController/popupLeaveFight", b, true, new[] { "ViewFightAmbushController." + b }, typeof(tk2dUIItem));
+			// FightLog: the ambush log and the opponents list start hidden; the views switch each other on.
+			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
+				if (s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
+			EngineHost.Links["ViewSelectFightController.viewFightLogAmbush"] = "FightLogAmbushSceneController";
+			EngineHost.Links["FightLogAmbushSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewAmbush"] = "FightLogAmbushSceneController";
+			// The PvP log starts hidden too; the select view opens it, it opens the opponents list, which goes back to it.
+			EngineHost.Scenes["FightLog"].First(s => s.Name == "FightLogSceneController").Active = false;
+			EngineHost.Links["ViewSelectFightController.viewFightLogPvP"] = "FightLogSceneController";
+			EngineHost.Links["FightLogSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewTactical"] = "FightLogSceneController";
+			// FightPvP: the fight's root plays the fight theme; the dorlavo card it deals is a hidden object of the scene, with
+			// its own components only (the fight tells a dorlavo card from a hero card by them).
+			EngineHost.Scenes["FightPvP"].First(s => s.Name == "ViewFightPVPRoundController").Components = new[] { typeof(ViewFightPVPRoundController), typeof(AudioSource) };
+			Child("FightPvP", "ViewFightPVPRoundController", "dorlavoCardPrefab", false, new[] { "ViewFightPVPRoundController.dorlavoCardPrefab" },
+				typeof(DorlavoCardPrefabController), typeof(tk2dUIItem), typeof(tk2dUIDragItem_mod));
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
 				{ "ViewFightPVPRoundController.fields", 6 }, { "TutorialViewController.pvpExagons", 6 },
 				{ "DeckNavigationMenu.cardIconsArray", 20 }, { "DailyPrizesListPrefab.dayPrize", 6 }, { "DailyPrizesListPrefab.dayImage", 6 },
 				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
-				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
-				{ "ViewFightAmbushController.userDengens", 5 },
+				{ "ViewFightAmbushController.userCards", 6 }, { "ViewFightAmbushController.oppCards", 6 },
+				{ "ViewFightAmbushController.userDengens", 6 }, { "ViewFightAmbushController.sceneDiscard", 4 },
+				{ "ViewFightAmbushController.sceneFight", 9 }, { "ViewFightAmbushController.sceneResult", 4 },
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
@@ -78,17 +112,13 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
+			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
+			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
 			Prefab("FightLogSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
 			Prefab("FightLogSceneController.FightLogButton", typeof(FightLogButtonPrefab), typeof(tk2dUIItem));
 			Prefab("FightLogSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
 
-			// FightLog: the select view opens the PvP log, which opens the opponents list; each view hides itself.
-			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
-				if (s.Name == "FightLogSceneController" || s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
-			EngineHost.Links["ViewSelectFightController.viewFightLogPvP"] = "FightLogSceneController";
-			EngineHost.Links["FightLogSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
-			EngineHost.Links["ViewFindOpponentsController.previousViewTactical"] = "FightLogSceneController";
-			EngineHost.Links["ViewFightPVPRoundController.dorlavoCardPrefab"] = "dorlavoCardPrefab";
 			// FightPvP: the six hexes around the board (a card dragged onto one lands there).
 			float[] hexX = { 0, 220, 220, 0, -220, -220 }, hexY = { 260, 130, -130, -260, -130, 130 };
 			for (int i = 0; i < 6; i++) EngineHost.Positions["ViewFightPVPRoundController.fields[" + i + "]"] = new Vector3(hexX[i], hexY[i], 0);
@@ -108,11 +138,21 @@ namespace Host
 		static void Add(string name, params Type[] views)
 		{
 			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
-			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
+			// First: its Start plugs the popup delegates that the views' Start may already call.
+			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		// An object placed under another object of the scene (its path), active or not as the scene holds it, and the
+		// reference fields ("Class.field") that point at it.
+		static void Child(string scene, string parent, string name, bool active, string[] fields, params Type[] components)
+		{
+			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
+			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)

@@ -67,8 +67,8 @@ namespace Host
 				case "drag":
 					tk2dUIItem dragged = Find<tk2dUIItem>(words.Length > 1 ? words[1] : "");
 					Transform onto = Find<Transform>(words.Length > 2 ? words[2] : "");
-					if (dragged == null || onto == null) return "no button or place " + line.Substring(4).Trim();
-					dragged.SimulateClick(onto.position);
+					if (dragged == null || onto == null) return "no " + (dragged == null ? "button " : "object ") + line.Substring(4).Trim();
+					dragged.SimulateClick(onto);
 					break;
 				case "type":
 					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "");

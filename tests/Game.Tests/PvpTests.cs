@@ -54,7 +54,7 @@ namespace Game.Tests
 		// The player drags a card of the hand onto a hex.
 		static string Drag(Component card, ExagonPVPFightPrefab hex)
 		{
-			card.GetComponent<tk2dUIItem>().SimulateClick(hex.exagon.transform.position);
+			card.GetComponent<tk2dUIItem>().SimulateClick(hex.exagon.transform);
 			return Play.Do("wait 2");
 		}
 
