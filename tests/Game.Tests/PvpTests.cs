@@ -25,9 +25,9 @@ namespace Game.Tests
 			if (Play.Do("wait 3").Contains("scene SignupBloodlines")) Play.Do("click btnFamily1", "wait 2");
 		}
 
-		static string Challenge(int n = 1)
+		static void Challenge()
 		{
-			return Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton" + n, "wait 5");
+			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5");
 		}
 
 		static ExagonPVPFightPrefab[] Hexes() { return Object.FindObjectsOfType<ExagonPVPFightPrefab>().OrderBy(h => h.fieldId).ToArray(); }
@@ -70,6 +70,7 @@ namespace Game.Tests
 			return Play.Do("wait 6");
 		}
 
+		// The player's heroes made this strong (or weak), so that the fight's winner is known.
 		static void SetHeroes(int value)
 		{
 			foreach (CardController c in Object.FindObjectsOfType<CardController>())
@@ -254,7 +255,7 @@ namespace Game.Tests
 			Character c = card.character;
 			c.attack1SkillId = c.attack2SkillId = c.defence1SkillId = hex.technique;
 			c.defence2SkillId = hex.technique % 6 + 1;
-			string screen = Drag(card, hex);
+			Drag(card, hex);
 			Assert.Equal(c.attackValue + (int)(c.attackValue * 0.45f), hex.attack);
 			Assert.Equal(c.defenceValue + (int)(c.defenceValue * 0.45f), hex.defense);
 			Assert.Contains("hitNumber = 3 ELEMENTS", Play.Do());
@@ -341,6 +342,7 @@ namespace Game.Tests
 			screen = Play.Do("back", "wait 2", "click btnAmbush", "wait 2");
 			Assert.Contains("scene FightLog", screen);
 			Assert.DoesNotContain("FightLogSceneController", screen);
+			Assert.Contains("button FightLogAmbushSceneController/refreshButton", screen);
 			Assert.Equal("ambush", Manager.Instance.section);
 		}
 
