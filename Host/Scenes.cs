@@ -19,8 +19,9 @@ namespace Host
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
 			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager), typeof(ButtonFreeCoinsWithAdv));
-			Add("Deck", typeof(DeckViewSceneController), typeof(DeckSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
+			Add("Deck", typeof(DeckSceneController), typeof(DeckViewSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
+			Also("Deck", "DeckViewMenu", typeof(Animator));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
@@ -90,6 +91,13 @@ namespace Host
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		// More components on a root of a scene (the scene's object carries them beside its view).
+		static void Also(string scene, string root, params Type[] components)
+		{
+			SceneObject s = EngineHost.Scenes[scene].First(o => o.Name == root);
+			s.Components = s.Components.Concat(components).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)

@@ -89,16 +89,16 @@ namespace Host
 		{
 			StringBuilder s = new StringBuilder("scene " + EngineHost.LoadedScene + "\n");
 			foreach (tk2dTextMesh t in UnityEngine.Object.FindObjectsOfType<tk2dTextMesh>())
-				if (!string.IsNullOrEmpty(t.text)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
+				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
 			foreach (tk2dUIItem b in UnityEngine.Object.FindObjectsOfType<tk2dUIItem>())
-				s.Append("button " + PathOf(b.transform) + (b.enabled ? "" : " (disabled)") + "\n");
+				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + PathOf(b.transform) + (b.enabled ? "" : " (disabled)") + "\n");
 			return s.ToString();
 		}
 
-		// The active component whose object path (root/child/...) ends with the given name, segment-aligned.
+		// The active on-screen component whose object path (root/child/...) ends with the given name, segment-aligned.
 		static T Find<T>(string name) where T : Component
 		{
-			return UnityEngine.Object.FindObjectsOfType<T>().FirstOrDefault(c => {
+			return UnityEngine.Object.FindObjectsOfType<T>().Where(c => !EngineHost.OffScreen(c.transform)).FirstOrDefault(c => {
 				string path = PathOf(c.transform);
 				return path == name || path.EndsWith("/" + name);
 			});

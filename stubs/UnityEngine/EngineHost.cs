@@ -56,6 +56,13 @@ namespace UnityEngine
 			PlayerPrefs.file = path;
 			PlayerPrefs.Load();
 		}
+		// Whether the object sits in a panel whose Animator was last told "hide" (animated off screen).
+		public static bool OffScreen(Transform t)
+		{
+			for (; t != null; t = t.parent)
+				if (t.gameObject.components.OfType<Animator>().Any(a => a.triggers.Contains("hide"))) return true;
+			return false;
+		}
 		public static void PressBack() { backPressed = true; }
 		public static void ApplicationPause(bool paused)
 		{
