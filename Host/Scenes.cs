@@ -22,6 +22,9 @@ namespace Host
 			Add("Deck", typeof(DeckSceneController), typeof(DeckViewSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Also("Deck", "DeckViewMenu", typeof(Animator));
+			EngineHost.OffScreenAtStart.Clear();
+			foreach (Type t in new[] { typeof(DeckViewKokoro), typeof(DeckViewForge), typeof(DeckViewMissionSelect), typeof(ViewReplaceCardController),
+				typeof(ViewReplaceDorlavoCardController) }) EngineHost.OffScreenAtStart.Add(t);
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
 			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),

@@ -646,6 +646,7 @@ namespace GameServer
 			u.C["coins"] = 1000;
 			u.C["crystals"] = 50;
 			for (int i = 0; i < Looks.Length; i++) NewChar(u, i, 1);
+			u.Chars[4]["skill_container"] = 200; // one hero of the deck starts with its level-1 container full, ready to evolve
 			foreach (int d in new[] { 1, 3, 6, 4 }) NewDor(u, d);
 			u.DeckC.AddRange(u.Chars.Take(5).Select(Id));
 			u.DeckD.AddRange(u.Dors.Take(3).Select(Id));

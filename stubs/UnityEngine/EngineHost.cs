@@ -26,6 +26,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+		// The views whose Animator starts them off screen, until told "show" (panels that slide in).
+		public static readonly HashSet<Type> OffScreenAtStart = new HashSet<Type>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -56,11 +58,14 @@ namespace UnityEngine
 			PlayerPrefs.file = path;
 			PlayerPrefs.Load();
 		}
-		// Whether the object sits in a panel whose Animator was last told "hide" (animated off screen).
+		// Whether the object sits in a panel its Animator moved off screen: told "hide", or not yet told "show" where the
+		// panel starts off screen (a view of OffScreenAtStart; a deactivated Animator goes back to its start).
 		public static bool OffScreen(Transform t)
 		{
-			for (; t != null; t = t.parent)
-				if (t.gameObject.components.OfType<Animator>().Any(a => a.triggers.Contains("hide"))) return true;
+			for (; t != null; t = t.parent) {
+				HashSet<string> triggers = t.gameObject.components.OfType<Animator>().Select(a => a.triggers).FirstOrDefault() ?? new HashSet<string>();
+				if (triggers.Contains("hide") || !triggers.Contains("show") && t.gameObject.components.Any(c => OffScreenAtStart.Contains(c.GetType()))) return true;
+			}
 			return false;
 		}
 		public static void PressBack() { backPressed = true; }

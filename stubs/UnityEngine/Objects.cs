@@ -119,6 +119,7 @@ namespace UnityEngine
 		// Brings the Unity messages up to date with the object's state: Awake once active, OnEnable/OnDisable.
 		internal void Sync()
 		{
+			if (this is Animator && !go.activeInHierarchy) ((Animator)this).triggers.Clear(); // back to its default state
 			MonoBehaviour m = this as MonoBehaviour;
 			if (m == null || destroyed || EngineHost.suspend > 0) return;
 			if (go.activeInHierarchy && !awoken) {
