@@ -26,6 +26,21 @@ namespace Host
 			EngineHost.OffScreenAtStart.Clear();
 			foreach (Type t in new[] { typeof(DeckViewKokoro), typeof(DeckViewForge), typeof(DeckViewMissionSelect), typeof(ViewReplaceCardController),
 				typeof(ViewReplaceDorlavoCardController) }) EngineHost.OffScreenAtStart.Add(t);
+			// The hero's forge: its controller and views meet through the scene; the inventory, forge and engine views start off.
+			Child("Deck", "DeckViewCharacter", "viewForge", true, new string[0], typeof(DeckViewForge), typeof(Animator));
+			Child("Deck", "DeckViewCharacter/viewForge", "forgeController", true, new string[0], typeof(ForgeController));
+			Child("Deck", "DeckViewCharacter/viewForge", "viewForge", true, new string[0], typeof(ViewForgeController));
+			foreach (Type v in new[] { typeof(ViewForgeInventory), typeof(ViewForgeForge), typeof(ViewForgeEngine) })
+				Child("Deck", "DeckViewCharacter/viewForge/viewForge", "v" + v.Name.Substring(1), false, new[] { "ViewForgeController.v" + v.Name.Substring(1) }, v);
+			// The engine's buttons: equip for an owned piece (ViewForgeButtons), forge with coins or crystals for a new one (ViewActionButtons).
+			string engine = "DeckViewCharacter/viewForge/viewForge/viewForgeEngine";
+			Child("Deck", engine, "ViewForgeButtons", true, new[] { "ViewForgeEngine.ViewForgeButtons" });
+			Child("Deck", engine + "/ViewForgeButtons", "btnAction", true, new[] { "ViewForgeEngine.btnAction" }, typeof(tk2dUIItem));
+			Child("Deck", engine, "ViewActionButtons", true, new[] { "ViewForgeEngine.ViewActionButtons" });
+			foreach (string b in new[] { "btnForgeWithCoins", "btnForgeWithCrystals" })
+				Child("Deck", engine + "/ViewActionButtons", b, true, new[] { "ViewForgeEngine." + b }, typeof(tk2dUIItem), typeof(BoxCollider));
+			foreach (string l in new[] { "labelCoinsForge", "labelCompleteWithCoins", "labelCrystalsForge", "labelCompleteWithCrystals" })
+				Child("Deck", engine + "/ViewActionButtons", l, true, new[] { "ViewForgeEngine." + l }, typeof(tk2dTextMesh));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
 			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
@@ -95,6 +110,12 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("ViewForgeInventory.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
+			Prefab("ViewForgeForge.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
+			Prefab("InventoryPiecePrefab.CharacterElementPrefab", typeof(CharacterElementImagePrefab));
+			EngineHost.Inactive.Clear();
+			foreach (string f in new[] { "InventoryPiecePrefab.buttonAdd", "InventoryPiecePrefab.buttonSell", "InventoryPiecePrefab.buttonForge" })
+				EngineHost.Inactive.Add(f);
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);

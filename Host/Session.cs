@@ -61,7 +61,7 @@ namespace Host
 			switch (words[0]) {
 				case "click":
 					tk2dUIItem item = Find<tk2dUIItem>(words.Length > 1 ? string.Join(" ", words.Skip(1)) : "");
-					if (item == null) return "no button " + line.Substring(5).Trim();
+					if (item == null || !Touchable(item)) return "no button " + line.Substring(5).Trim();
 					item.SimulateClick();
 					break;
 				case "type":
@@ -91,7 +91,7 @@ namespace Host
 			foreach (tk2dTextMesh t in UnityEngine.Object.FindObjectsOfType<tk2dTextMesh>())
 				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
 			foreach (tk2dUIItem b in UnityEngine.Object.FindObjectsOfType<tk2dUIItem>())
-				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + PathOf(b.transform) + (b.enabled ? "" : " (disabled)") + "\n");
+				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + PathOf(b.transform) + (b.enabled && Touchable(b) ? "" : " (disabled)") + "\n");
 			return s.ToString();
 		}
 
@@ -102,6 +102,12 @@ namespace Host
 				string path = PathOf(c.transform);
 				return path == name || path.EndsWith("/" + name);
 			});
+		}
+
+		// A touch reaches a button only through its collider, if it has one switched on.
+		static bool Touchable(Component c)
+		{
+			return c.gameObject.GetComponents<Collider>().All(k => k.enabled);
 		}
 
 		static string PathOf(Transform t)

@@ -28,6 +28,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+		// "ClassName.fieldName" of placeholders that start inactive (switched off in the prefab or scene).
+		public static readonly HashSet<string> Inactive = new HashSet<string>();
 		// The views whose Animator starts them off screen, until told "show" (panels that slide in).
 		public static readonly HashSet<Type> OffScreenAtStart = new HashSet<Type>();
 		// "ClassName.fieldName" of a reference field -> the path (root/child/...) of the scene object it points at.
@@ -347,7 +349,7 @@ namespace UnityEngine
 				if (found != null) return found;
 			}
 			if (type.IsAbstract || types.Contains(type)) return null;
-			GameObject go = new GameObject(name) { placeholder = true };
+			GameObject go = new GameObject(name) { placeholder = true, active = !Inactive.Contains(owner.GetType().Name + "." + name) };
 			go.transform.SetParent(owner.transform);
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
