@@ -88,7 +88,7 @@ namespace Host
 			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
 			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
-			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
+			roots.Add(new SceneObject("backButton", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}
