@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Xunit;
+using UnityEngine;
+using TordaRo;
+
+namespace Game.Tests
+{
+	// Popups and toasts, Facebook, ads, NFC, app deals, texts, sound and the rating prompt (J61-J68).
+	public class PopupTests
+	{
+		static void ToDashboard()
+		{
+			Play.Start();
+			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
+		}
+
+		static float LoadingZ() { return GameObject.Find("LoadingPopup").transform.position.z; }
+
+		[Fact]
+		public void TheLoadingOverlayCoversARequestAndItsWatchdogGivesUpAfterAMinute()
+		{
+			ToDashboard();
+			Manager.Instance.user.CheckWeeklyReward();
+			Assert.Equal(-9f, LoadingZ());
+			Play.Do("wait 1");
+			Assert.Equal(1f, LoadingZ());
+			// A request left unanswered: the overlay opened as NetworkController opens it, with no close.
+			Manager.Instance.popup.ShowPopupLoading();
+			Assert.DoesNotContain("[T01]", Play.Do("wait 59"));
+			Assert.Contains("PushNotificationPopup(Clone)/textPush = Something went wrong, please try again. [T01]", Play.Do("wait 2"));
+			Assert.Equal(1f, LoadingZ());
+			Assert.DoesNotContain("PushNotificationPopup", Play.Do("wait 5"));
+		}
+
+		[Fact]
+		public void BackClosesTheOpenPopupAndStaysOnTheScreen()
+		{
+			ToDashboard();
+			Assert.Contains("PopupBar/labelEnergy = 50/50", Play.Do("click TopBar/bar", "wait 1"));
+			string s = Play.Do("back", "wait 1");
+			Assert.DoesNotContain("PopupBar", s);
+			Assert.Contains("scene Dashboard", s);
+			Assert.False(EngineHost.QuitCalled);
+		}
+
+		[Fact]
+		public void FacebookIsNotHereSoSharesAndConnectOfferTheFacebookPage()
+		{
+			Play.Start();
+			List<string> log = new List<string>();
+			EngineHost.Log = log.Add;
+			try {
+				Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
+				Assert.Contains("Facebook not available, event not sent: fb_mobile_tutorial_completion", log);
+				Assert.Contains("Facebook not available, event not sent: fb_mobile_complete_registration", log);
+			}
+			finally {
+				EngineHost.Log = Console.WriteLine;
+			}
+			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonGoTo", Play.Do("click btnFreeCrystals", "wait 1", "click btnFacebookFriendList", "wait 1"));
+			Play.Do("click noFacebook(Clone)/buttonGoTo", "wait 1");
+			Assert.Contains("https://www.facebook.com/games/example-game/", EngineHost.OpenedUrls);
+			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonOK", Play.Do("click btnMessage", "wait 2", "click facebookButton", "wait 1"));
+		}
+
+		[Fact]
+		public void WithNoAdTheFreeCoinsButtonHidesAndTheOfferWallSaysSo()
+		{
+			ToDashboard();
+			string s = Play.Do("click ButtonFreeCoinsWithAdv/button");
+			Assert.Contains("textPush = No video available! Check back later.", s);
+			Assert.DoesNotContain("ButtonFreeCoinsWithAdv/button", s);
+			Assert.Contains("textPush = No offers available! Check back later.", Play.Do("click DashboardAdsManager/banner"));
+		}
+
+		[Fact]
+		public void TheAppDealsButtonTurnsItselfOff()
+		{
+			ToDashboard();
+			GameObject deals = new GameObject("appDeals");
+			deals.AddComponent<tk2dUIItem>();
+			deals.AddComponent<OpenAppDeals>();
+			Assert.False(deals.activeSelf);
+			Assert.DoesNotContain("appDeals", Play.Do("wait 1"));
+		}
+
+		// Nothing subscribes the find-opponents NFC button: the popup is opened as its handler would open it.
+		[Fact]
+		public void WithNoNfcHereTheFaceToFacePopupSaysItIsNotSupported()
+		{
+			ToDashboard();
+			Manager.Instance.popup.ShowPopupNFCFindOpponents();
+			Assert.Contains("button PopupManagerPrefab/NFCFindOpponentsPopup(Clone)/NFCHostFightButton", Play.Do("wait 1"));
+			string s = Play.Do("click NFCHostFightButton", "wait 1");
+			Assert.DoesNotContain("NFCJoinFightButton", s);
+			Assert.True(GameObject.Find("NFCNonSupportedMessage").activeSelf);
+			Assert.DoesNotContain("NFCFindOpponentsPopup", Play.Do("click NFCFindOpponentsPopup(Clone)/background", "wait 1"));
+		}
+
+		[Fact]
+		public void TextsComeFromTheLanguageSetAndALanguageNotHereKeepsEnglish()
+		{
+			ToDashboard();
+			Assert.Equal("en", LanguageManager.Instance.language);
+			Play.Do("click btnMessage", "wait 2", "click langItaBtn", "wait 2");
+			Assert.Equal("it", PlayerPrefs.GetString("ApplicationLanguage"));
+			Assert.Equal("en", LanguageManager.Instance.language);
+			Manager.Instance.popup.ShowPopupHelp("dashboard", false);
+			Assert.Contains("HelpPopup(Clone)/buttonText = OK", Play.Do("wait 1"));
+		}
+
+		static bool Playing(AudioSource a) { return (bool)typeof(AudioSource).GetField("playing", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(a); }
+
+		[Fact]
+		public void TheMainThemePlaysAndTheTutorialFightSoundsAreLoaded()
+		{
+			Play.Start();
+			AudioSource[] sources = Manager.Instance.media.gameObject.GetComponents<AudioSource>();
+			Assert.Equal("main-theme", sources[0].clip.name);
+			Assert.True(sources[0].loop);
+			Assert.Equal(0.2f, sources[0].volume);
+			Play.Do("wait 3");
+			Assert.True(Playing(sources[0]));
+			for (int i = 1; i <= 10; i++) Play.Do("click balloon" + i, "wait 3");
+			TutorialViewController tutorial = UnityEngine.Object.FindObjectOfType<TutorialViewController>();
+			Assert.Equal("tech6", tutorial.animationP1Dorlavo.GetComponent<AudioSource>().clip.name);
+			Assert.Equal("tech5", tutorial.animationP2Card.GetComponent<AudioSource>().clip.name);
+		}
+
+		// Each launch is a new start of the app on the same device, with the PlayerPrefs file kept.
+		static void Launch(string prefs)
+		{
+			Host.Session.Start(NetworkController.API_URL, EngineHost.DeviceId, prefs);
+		}
+
+		[Fact]
+		public void TheTwentiethLaunchAsksForARatingAndRatingOpensTheStore()
+		{
+			string prefs = Path.GetTempFileName();
+			File.Delete(prefs);
+			Play.Start();
+			Launch(prefs);
+			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
+			for (int i = 2; i < 20; i++) Launch(prefs);
+			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
+			Launch(prefs);
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingYes", Play.Do("wait 4"));
+			Play.Do("click ratingYes");
+			Assert.Equal(1, PlayerPrefs.GetInt("rating-reviewed"));
+			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
+			File.Delete(prefs);
+		}
+
+		[Fact]
+		public void OnTheThirdDayNoGivesFeedbackAndLaterWaitsThirtyHours()
+		{
+			string prefs = Path.GetTempFileName();
+			File.Delete(prefs);
+			Play.Start();
+			Launch(prefs);
+			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
+			PlayerPrefs.SetString("rating-counter-lastday", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm ss"));
+			PlayerPrefs.Save();
+			Launch(prefs);
+			Assert.Contains("ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Play.Do("click ratingNo");
+			Assert.True(GameObject.Find("popupReview").activeSelf);
+			Play.Do("click reviewYes");
+			Assert.Contains(EngineHost.OpenedUrls, u => u.StartsWith("mailto:support@example.com?subject=Rate%20TordaRo%20-%20Customer%20feedback"));
+			Assert.DoesNotContain("ReviewPopup", Play.Do("click reviewNo", "wait 1"));
+			Assert.True(DateTime.Parse(PlayerPrefs.GetString("rating-next-retry-timestamp")) > DateTime.Now.AddHours(29));
+			Launch(prefs);
+			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
+			File.Delete(prefs);
+		}
+	}
+}

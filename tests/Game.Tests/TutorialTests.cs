@@ -1,0 +1,98 @@
+using Xunit;
+using UnityEngine;
+using TordaRo;
+
+namespace Game.Tests
+{
+	// The scripted first-run PvP tutorial (J59) and the context help (J60).
+	public class TutorialTests
+	{
+		// A new player skips the tutorial and chooses the second bloodline.
+		static void ToDashboard()
+		{
+			Play.Start();
+			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
+		}
+
+		[Fact]
+		public void TheFirstRunTutorialGoesStepByStepThenToTheBloodlineChoice()
+		{
+			Play.Start();
+			Assert.Contains("button TutorialViewController/balloon1", Play.Do("wait 3"));
+			string s = Play.Do("click balloon1", "wait 2", "click balloon2", "wait 2", "click balloon3", "wait 2");
+			Assert.Contains("TutorialViewController/lifePointsP2 = 650", s);
+			Assert.Contains("TutorialViewController/cardP1[1]/attack = 580", s);
+			s = Play.Do("click balloon4", "wait 1", "click balloon5", "wait 1", "click balloon6", "wait 3");
+			Assert.Contains("TutorialViewController/lifePointsP1 = 260", s);
+			s = Play.Do("click balloon7", "wait 2", "click balloon8", "wait 2", "click balloon9", "wait 2");
+			Assert.Contains("TutorialViewController/dorlavoP1[1]/cardName = SONIC QUAKE", s);
+			Assert.Contains("TutorialViewController/lifePointsP1 = 480", s);
+			s = Play.Do("click balloon10", "wait 8");
+			Assert.Contains("TutorialViewController/lifePointsP2 = 0", s);
+			Assert.Contains("TutorialViewController/coinsPrize = +1,000", s);
+			Assert.Contains("button TutorialViewController/balloonResult", s);
+			Assert.Contains("scene SignupBloodlines", Play.Do("click balloonResult", "wait 1"));
+			Assert.Equal(1, PlayerPrefs.GetInt("firstTutorialPvpCompleted"));
+		}
+
+		[Fact]
+		public void SkippingTheTutorialLeadsToTheBloodlineChoiceThenTheDashboard()
+		{
+			Play.Start();
+			Assert.Contains("button ViewSignupBloodlinesController/btnFamily2", Play.Do("wait 3", "click skipTutorial", "wait 1"));
+			Assert.Contains("scene Dashboard", Play.Do("click btnFamily2", "wait 2"));
+		}
+
+		[Fact]
+		public void OnTheFirstRunBackRestartsTheTutorialUnfinished()
+		{
+			Play.Start();
+			string s = Play.Do("wait 3");
+			Assert.DoesNotContain("button backButton/button", s);
+			Assert.Contains("scene Tutorial", Play.Do("back", "wait 3"));
+			Assert.Equal(0, PlayerPrefs.GetInt("firstTutorialPvpCompleted"));
+		}
+
+		[Fact]
+		public void AReplayFromSettingsReturnsToSettings()
+		{
+			ToDashboard();
+			Assert.Contains("button backButton/button", Play.Do("click btnMessage", "wait 2", "click showTutorial", "wait 2"));
+			Assert.Contains("scene Settings", Play.Do("click backButton/button", "wait 2"));
+			Assert.Contains("scene Settings", Play.Do("click showTutorial", "wait 2", "click balloon1", "click skipTutorial", "wait 2"));
+		}
+
+		[Fact]
+		public void TheHelpOpensOnceByItselfThenOnTap()
+		{
+			ToDashboard();
+			string s = Play.Do("click btnPVP", "wait 1");
+			// Where the scene holds the opponents list hidden, the PvP log opens it.
+			if (!s.Contains("HelpPopup")) s = Play.Do("click FightLogSceneController/btnFindOpponent", "wait 1");
+			Assert.Contains("HelpPopup(Clone)/balloonText = CHALLENGE ONE OF THE SUGGESTED OPPONENTS.", s);
+			Assert.Contains("HelpPopup(Clone)/buttonText = OK", s);
+			Assert.DoesNotContain("HelpPopup", Play.Do("click HelpPopup(Clone)/button", "wait 1"));
+			Assert.Contains("HelpPopup(Clone)/balloonText", Play.Do("click helpButton/button", "wait 1"));
+			Assert.DoesNotContain("HelpPopup", Play.Do("click helpButton/button", "wait 1"));
+			Assert.Equal(1, PlayerPrefs.GetInt("help-find_opponents"));
+		}
+
+		// The table's other help buttons are named in the scenes, which are not here: opened as HelpButtonPrefab.OnClick does.
+		[Fact]
+		public void TheHelpGoesPageByPageAndATouchElsewhereClosesIt()
+		{
+			ToDashboard();
+			Manager.Instance.popup.ShowPopupHelp("pvp", false);
+			string s = Play.Do("wait 1");
+			Assert.Contains("balloonText = WELCOME TO YOUR BATTLEFIELD.", s);
+			Assert.Contains("buttonText = CONTINUE", s);
+			s = Play.Do("click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button",
+				"click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "wait 1");
+			Assert.Contains("balloonText = ON EACH TURN, YOU CAN USE A DORLAVO CARD TO BOOST YOUR CHANCE OF WINNING.", s);
+			Assert.Contains("buttonText = OK", s);
+			Assert.DoesNotContain("HelpPopup", Play.Do("click HelpPopup(Clone)/button", "wait 1"));
+			Manager.Instance.popup.ShowPopupHelp("market_pack", false);
+			Assert.DoesNotContain("HelpPopup", Play.Do("wait 1", "click TopBar/bar", "wait 1"));
+		}
+	}
+}
