@@ -22,6 +22,8 @@ namespace Host
 				string output = Session.Execute(line);
 				if (output.Length > 0) Console.Write(output.EndsWith("\n") ? output : output + "\n");
 			}
+			// Unity writes the PlayerPrefs when the app quits.
+			UnityEngine.PlayerPrefs.Save();
 		}
 	}
 }
