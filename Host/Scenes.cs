@@ -19,7 +19,11 @@ namespace Host
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
-			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager), typeof(ButtonFreeCoinsWithAdv));
+			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager));
+			// The hub's free-coins button, hidden until an ad is there, and its offer-wall banner.
+			Child("Dashboard", "ViewDashboardController", "freeCoinsAdv", false, new[] { "ViewDashboardController.freeCoinsAdv", "ButtonFreeCoinsWithAdv.button" },
+				typeof(tk2dUIItem), typeof(ButtonFreeCoinsWithAdv));
+			EngineHost.Links["ViewDashboardController.adsManagerDashboard"] = "DashboardAdsManager";
 			Add("Deck", typeof(DeckViewSceneController), typeof(DeckSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
