@@ -66,13 +66,16 @@ namespace Game.Tests
 			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonOK", Play.Do("click btnMessage", "wait 2", "click facebookButton", "wait 1"));
 		}
 
+		// The free-coins button shows only when an ad is there: it is shown as the hub would show it.
 		[Fact]
-		public void WithNoAdTheFreeCoinsButtonHidesAndTheOfferWallSaysSo()
+		public void WithNoAdTheFreeCoinsButtonStaysHiddenOrHidesAndTheOfferWallSaysSo()
 		{
 			ToDashboard();
-			string s = Play.Do("click ButtonFreeCoinsWithAdv/button");
+			Assert.DoesNotContain("freeCoinsAdv", Play.Do("wait 1"));
+			UnityEngine.Object.FindObjectOfType<ViewDashboardController>().freeCoinsAdv.gameObject.SetActive(true);
+			string s = Play.Do("click ViewDashboardController/freeCoinsAdv");
 			Assert.Contains("textPush = No video available! Check back later.", s);
-			Assert.DoesNotContain("ButtonFreeCoinsWithAdv/button", s);
+			Assert.DoesNotContain("freeCoinsAdv", s);
 			Assert.Contains("textPush = No offers available! Check back later.", Play.Do("click DashboardAdsManager/banner"));
 		}
 
