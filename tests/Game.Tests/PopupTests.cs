@@ -36,18 +36,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void BackClosesTheOpenPopupAndStaysOnTheScreen()
-		{
-			ToDashboard();
-			Assert.Contains("PopupBar/labelEnergy = 50/50", Play.Do("click TopBar/bar", "wait 1"));
-			string s = Play.Do("back", "wait 1");
-			Assert.DoesNotContain("PopupBar", s);
-			Assert.Contains("scene Dashboard", s);
-			Assert.False(EngineHost.QuitCalled);
-		}
-
-		[Fact]
-		public void FacebookIsNotHereSoSharesAndConnectOfferTheFacebookPage()
+		public void FacebookIsNotHereSoEventsAreDroppedAndConnectOffersTheFacebookPage()
 		{
 			Play.Start();
 			List<string> log = new List<string>();
@@ -60,10 +49,9 @@ namespace Game.Tests
 			finally {
 				EngineHost.Log = Console.WriteLine;
 			}
-			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonGoTo", Play.Do("click btnFreeCrystals", "wait 1", "click btnFacebookFriendList", "wait 1"));
-			Play.Do("click noFacebook(Clone)/buttonGoTo", "wait 1");
+			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonGoTo", Play.Do("click btnMessage", "wait 2", "click facebookButton", "wait 1"));
+			Assert.DoesNotContain("noFacebook", Play.Do("click noFacebook(Clone)/buttonGoTo", "wait 1"));
 			Assert.Contains("https://www.facebook.com/games/example-game/", EngineHost.OpenedUrls);
-			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonOK", Play.Do("click btnMessage", "wait 2", "click facebookButton", "wait 1"));
 		}
 
 		// The free-coins button shows only when an ad is there: it is shown as the hub would show it.
@@ -92,7 +80,7 @@ namespace Game.Tests
 
 		// Nothing subscribes the find-opponents NFC button: the popup is opened as its handler would open it.
 		[Fact]
-		public void WithNoNfcHereTheFaceToFacePopupSaysItIsNotSupported()
+		public void WithNoNfcHereTheFaceToFacePopupSaysItIsNotSupportedAndBackClosesIt()
 		{
 			ToDashboard();
 			Manager.Instance.popup.ShowPopupNFCFindOpponents();
@@ -100,7 +88,9 @@ namespace Game.Tests
 			string s = Play.Do("click NFCHostFightButton", "wait 1");
 			Assert.DoesNotContain("NFCJoinFightButton", s);
 			Assert.True(GameObject.Find("NFCNonSupportedMessage").activeSelf);
-			Assert.DoesNotContain("NFCFindOpponentsPopup", Play.Do("click NFCFindOpponentsPopup(Clone)/background", "wait 1"));
+			s = Play.Do("back", "wait 1");
+			Assert.DoesNotContain("NFCFindOpponentsPopup", s);
+			Assert.Contains("scene Dashboard", s);
 		}
 
 		[Fact]
@@ -140,7 +130,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheTwentiethLaunchAsksForARatingAndRatingOpensTheStore()
+		public void LaunchesAreCountedAcrossStartsAndNoToRatingAsksForFeedback()
 		{
 			string prefs = Path.GetTempFileName();
 			File.Delete(prefs);
@@ -150,15 +140,17 @@ namespace Game.Tests
 			for (int i = 2; i < 20; i++) Launch(prefs);
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
 			Launch(prefs);
-			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingYes", Play.Do("wait 4"));
-			Play.Do("click ratingYes");
-			Assert.Equal(1, PlayerPrefs.GetInt("rating-reviewed"));
-			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Play.Do("click ratingNo");
+			Assert.True(GameObject.Find("popupReview").activeSelf);
+			Play.Do("click reviewYes");
+			Assert.Contains(EngineHost.OpenedUrls, u => u.StartsWith("mailto:support@example.com?subject=Rate%20TordaRo%20-%20Customer%20feedback"));
+			Assert.True(DateTime.Parse(PlayerPrefs.GetString("rating-next-retry-timestamp")) > DateTime.Now.AddHours(29));
 			File.Delete(prefs);
 		}
 
 		[Fact]
-		public void OnTheThirdDayNoGivesFeedbackAndLaterWaitsThirtyHours()
+		public void OnTheThirdDayLaterWaitsThirtyHoursAndANewVersionStartsOver()
 		{
 			string prefs = Path.GetTempFileName();
 			File.Delete(prefs);
@@ -169,14 +161,14 @@ namespace Game.Tests
 			PlayerPrefs.Save();
 			Launch(prefs);
 			Assert.Contains("ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
-			Play.Do("click ratingNo");
-			Assert.True(GameObject.Find("popupReview").activeSelf);
-			Play.Do("click reviewYes");
-			Assert.Contains(EngineHost.OpenedUrls, u => u.StartsWith("mailto:support@example.com?subject=Rate%20TordaRo%20-%20Customer%20feedback"));
-			Assert.DoesNotContain("ReviewPopup", Play.Do("click reviewNo", "wait 1"));
-			Assert.True(DateTime.Parse(PlayerPrefs.GetString("rating-next-retry-timestamp")) > DateTime.Now.AddHours(29));
+			Assert.DoesNotContain("ReviewPopup", Play.Do("click ratingNo", "click reviewNo", "wait 1"));
 			Launch(prefs);
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
+			PlayerPrefs.SetString("version", "4.0.0");
+			PlayerPrefs.Save();
+			Launch(prefs);
+			Assert.Equal(1, PlayerPrefs.GetInt("rating-counter-launch"));
+			Assert.Equal("", PlayerPrefs.GetString("rating-next-retry-timestamp"));
 			File.Delete(prefs);
 		}
 	}

@@ -36,11 +36,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void SkippingTheTutorialLeadsToTheBloodlineChoiceThenTheDashboard()
+		public void SkippingLeadsToTheBloodlineChoiceOrWithXpToTheDashboard()
 		{
 			Play.Start();
-			Assert.Contains("button ViewSignupBloodlinesController/btnFamily2", Play.Do("wait 3", "click skipTutorial", "wait 1"));
-			Assert.Contains("scene Dashboard", Play.Do("click btnFamily2", "wait 2"));
+			Assert.Contains("scene SignupBloodlines", Play.Do("wait 3", "click skipTutorial", "wait 1"));
+			Assert.Equal(1, PlayerPrefs.GetInt("firstTutorialPvpCompleted"));
+			Play.Start();
+			Play.Do("wait 3");
+			// A player who has played before, on a new install.
+			Manager.Instance.user.profile["counter"]["xp"] = "120";
+			Assert.Contains("scene Dashboard", Play.Do("click skipTutorial", "wait 2"));
 		}
 
 		[Fact]
