@@ -19,6 +19,12 @@ namespace Game.Tests
 
 		static float LoadingZ() { return GameObject.Find("LoadingPopup").transform.position.z; }
 
+		// Each launch is a new start of the app on the same device, with the PlayerPrefs file kept.
+		static void Launch(string prefs)
+		{
+			Host.Session.Start(NetworkController.API_URL, EngineHost.DeviceId, prefs);
+		}
+
 		[Fact]
 		public void TheLoadingOverlayCoversARequestAndItsWatchdogGivesUpAfterAMinute()
 		{
@@ -70,7 +76,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheAppDealsButtonTurnsItselfOff()
 		{
-			ToDashboard();
+			Play.Start();
 			GameObject deals = new GameObject("appDeals");
 			deals.AddComponent<tk2dUIItem>();
 			deals.AddComponent<OpenAppDeals>();
@@ -94,15 +100,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TextsComeFromTheLanguageSetAndALanguageNotHereKeepsEnglish()
+		public void TextsComeFromTheLanguageSetAndASavedLanguageNotHereKeepsEnglish()
 		{
-			ToDashboard();
-			Assert.Equal("en", LanguageManager.Instance.language);
-			Play.Do("click btnMessage", "wait 2", "click langItaBtn", "wait 2");
-			Assert.Equal("it", PlayerPrefs.GetString("ApplicationLanguage"));
+			string prefs = Path.GetTempFileName();
+			File.WriteAllText(prefs, "{\"ApplicationLanguage\":\"it\"}");
+			Play.Start();
+			Launch(prefs);
 			Assert.Equal("en", LanguageManager.Instance.language);
 			Manager.Instance.popup.ShowPopupHelp("dashboard", false);
-			Assert.Contains("HelpPopup(Clone)/buttonText = OK", Play.Do("wait 1"));
+			string s = Play.Do("wait 1");
+			Assert.Contains("HelpPopup(Clone)/buttonText = OK", s);
+			Assert.Contains("HelpPopup(Clone)/balloonText = WELCOME TO YOUR DASHBOARD. HERE BEGINS YOUR SAGA!", s);
+			File.Delete(prefs);
 		}
 
 		static bool Playing(AudioSource a) { return (bool)typeof(AudioSource).GetField("playing", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(a); }
@@ -121,12 +130,6 @@ namespace Game.Tests
 			TutorialViewController tutorial = UnityEngine.Object.FindObjectOfType<TutorialViewController>();
 			Assert.Equal("tech6", tutorial.animationP1Dorlavo.GetComponent<AudioSource>().clip.name);
 			Assert.Equal("tech5", tutorial.animationP2Card.GetComponent<AudioSource>().clip.name);
-		}
-
-		// Each launch is a new start of the app on the same device, with the PlayerPrefs file kept.
-		static void Launch(string prefs)
-		{
-			Host.Session.Start(NetworkController.API_URL, EngineHost.DeviceId, prefs);
 		}
 
 		[Fact]
