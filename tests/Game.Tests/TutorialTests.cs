@@ -71,15 +71,17 @@ namespace Game.Tests
 		public void TheHelpOpensOnceByItselfThenOnTap()
 		{
 			ToDashboard();
-			string s = Play.Do("click btnPVP", "wait 1");
-			// Where the scene holds the opponents list hidden, the PvP log opens it.
-			if (!s.Contains("HelpPopup")) s = Play.Do("click FightLogSceneController/btnFindOpponent", "wait 1");
+			string s = Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1");
 			Assert.Contains("HelpPopup(Clone)/balloonText = CHALLENGE ONE OF THE SUGGESTED OPPONENTS.", s);
 			Assert.Contains("HelpPopup(Clone)/buttonText = OK", s);
 			Assert.DoesNotContain("HelpPopup", Play.Do("click HelpPopup(Clone)/button", "wait 1"));
 			Assert.Contains("HelpPopup(Clone)/balloonText", Play.Do("click helpButton/button", "wait 1"));
 			Assert.DoesNotContain("HelpPopup", Play.Do("click helpButton/button", "wait 1"));
-			Assert.Equal(1, PlayerPrefs.GetInt("help-find_opponents"));
+			Assert.Equal(1, PlayerPrefs.GetInt("help-find_opponents_ambush"));
+			Manager.Instance.LoadSceneAsync("Dashboard");
+			s = Play.Do("wait 2", "click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1");
+			Assert.Contains("button ViewFindOpponentsController/helpButton/button", s);
+			Assert.DoesNotContain("HelpPopup", s);
 		}
 
 		// The table's other help buttons are named in the scenes, which are not here: opened as HelpButtonPrefab.OnClick does.
