@@ -133,6 +133,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AFightPlaysTheOpponentsThemeAndLeavingItBringsBackTheMainTheme()
+		{
+			ToDashboard();
+			AudioSource main = Manager.Instance.media.gameObject.GetComponents<AudioSource>()[0];
+			Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1", "click HelpPopup(Clone)/button",
+				"click findOpponentsButton1", "wait 2", "click sceneDiscard[3]", "wait 1");
+			AudioSource theme = UnityEngine.Object.FindObjectOfType<ViewFightAmbushController>().GetComponent<AudioSource>();
+			Assert.Equal("fight-theme1", theme.clip.name);
+			Assert.True(Playing(theme));
+			Assert.False(Playing(main));
+			Play.Do("back", "click buttonYes", "wait 2");
+			Assert.True(Playing(main));
+		}
+
+		[Fact]
 		public void LaunchesAreCountedAcrossStartsAndNoToRatingAsksForFeedback()
 		{
 			string prefs = Path.GetTempFileName();
