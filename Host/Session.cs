@@ -21,7 +21,7 @@ namespace Host
 		{
 			EngineHost.Reset();
 			Scenes.Register();
-			EngineHost.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
+			EngineHost.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "003_TordaRo", "Resources");
 			EngineHost.DeviceId = deviceId;
 			if (prefsFile != null) EngineHost.UsePrefsFile(prefsFile);
 			NetworkController.API_URL = serverUrl;
