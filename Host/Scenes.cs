@@ -23,8 +23,16 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
-			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
-				typeof(ViewBloodlineBalance));
+			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
+			// controller switches: the bloodline balance and the scrolled table.
+			Add("Leaderboards", typeof(ViewLeaderboardController));
+			Child("Leaderboards", "ViewLeaderboardController", "ViewLeaderboardBloodline", true, typeof(ViewLeaderboardBloodline));
+			foreach (string b in new[] { "btnBalance", "btnGlobalAllTime", "btnTournament" })
+				Child("Leaderboards", "ViewLeaderboardBloodline", b, true, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", "ViewLeaderboardController", "balance", true);
+			Child("Leaderboards", "balance", "ViewBloodlineBalance", true, typeof(ViewBloodlineBalance));
+			Child("Leaderboards", "ViewLeaderboardController", "ViewLeaderboardScroll", true, typeof(tk2dUIScrollableArea));
+			Child("Leaderboards", "ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, typeof(ViewLeaderboardGlobalAndFamily));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
@@ -41,6 +49,18 @@ namespace Host
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
+
+			// Reference fields pointing at another object of the scene: "Class.field" -> that object's name.
+			Dictionary<string, string> links = new Dictionary<string, string> {
+				{ "ViewLeaderboardController.ViewLeaderboardBloodline", "balance" },
+				{ "ViewLeaderboardController.ViewLeaderboardScroll", "ViewLeaderboardScroll" },
+				{ "ViewLeaderboardBloodline.objBloodLineBalance", "ViewBloodlineBalance" },
+				{ "ViewLeaderboardBloodline.btnBalance", "btnBalance" }, { "ViewLeaderboardGlobalAndFamily.btnBalance", "btnBalance" },
+				{ "ViewLeaderboardBloodline.btnGlobalAllTime", "btnGlobalAllTime" }, { "ViewLeaderboardGlobalAndFamily.btnAlltime", "btnGlobalAllTime" },
+				{ "ViewLeaderboardBloodline.btnTournament", "btnTournament" }, { "ViewLeaderboardGlobalAndFamily.btnTournament", "btnTournament" },
+			};
+			EngineHost.Links.Clear();
+			foreach (KeyValuePair<string, string> kv in links) EngineHost.Links[kv.Key] = kv.Value;
 
 			EngineHost.Prefabs.Clear();
 			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
@@ -73,6 +93,7 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
@@ -90,6 +111,13 @@ namespace Host
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		// An object placed under another object of the scene, active or not as the scene holds it.
+		static void Child(string scene, string parent, string name, bool active, params Type[] components)
+		{
+			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)

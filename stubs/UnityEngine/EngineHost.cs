@@ -9,11 +9,13 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	// One root GameObject of a scene: its name, tag and component types.
+	// One GameObject of a scene: its name, tag and component types; a child of the scene object named Parent, if any.
 	public class SceneObject
 	{
 		public string Name;
 		public string Tag;
+		public string Parent;
+		public bool Active = true;
 		public Type[] Components;
 		public SceneObject(string name, params Type[] components) { Name = name; Components = components; }
 	}
@@ -26,6 +28,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+		// "ClassName.fieldName" of a reference field -> the name of the scene object it points at.
+		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -222,6 +226,7 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is GameObject) {
 				GameObject g = (GameObject)o;
+				Disable(g);
 				foreach (Component c in g.components.ToArray()) Kill(c);
 				foreach (Transform t in g.transform.children.ToArray()) DestroyNow(t.go);
 				g.destroyed = true;
@@ -234,6 +239,12 @@ namespace UnityEngine
 				((Component)o).go.components.Remove((Component)o);
 			}
 			else o.destroyed = true;
+		}
+		// As in Unity, the whole tree gets OnDisable before any of it is destroyed, so it still finds its parts.
+		static void Disable(GameObject g)
+		{
+			foreach (Component c in g.components.ToArray()) if (c.onEnabled) { c.onEnabled = false; Send(c, "OnDisable"); }
+			foreach (Transform t in g.transform.children.ToArray()) Disable(t.go);
 		}
 		static void Kill(Component c)
 		{
@@ -264,15 +275,16 @@ namespace UnityEngine
 			suspend++;
 			List<GameObject> roots = new List<GameObject>();
 			foreach (SceneObject s in scene) {
-				GameObject g = new GameObject(s.Name);
+				GameObject g = new GameObject(s.Name) { active = s.Active };
 				if (s.Tag != null) g.tag = s.Tag;
+				if (s.Parent != null) g.transform.SetParent(roots.Last(r => r.name == s.Parent).transform);
 				foreach (Type t in s.Components) g.Add(t, false);
 				roots.Add(g);
 			}
 			foreach (GameObject g in roots)
 				foreach (Component c in g.components.ToArray()) Fill(c, new HashSet<Type>());
 			suspend--;
-			foreach (GameObject g in roots) g.SyncTree();
+			foreach (GameObject g in roots) if (g.transform.parent == null) g.SyncTree();
 			foreach (AsyncOperation op in ops) op.isDone = true;
 		}
 
@@ -289,7 +301,8 @@ namespace UnityEngine
 		// The placeholder rule: each empty serialized GameObject/Component field (or array of them, its length from
 		// ArrayLengths, each element its own placeholder) gets a child GameObject named after the field carrying that
 		// component; a field typed as one of the game's own MonoBehaviours gets the scene's instance of that type (not a
-		// placeholder) when there is one. Placeholders' own components are filled the same way; `types` guards cycles.
+		// placeholder) when there is one; a field named in Links gets that scene object. Placeholders' own components are
+		// filled the same way; `types` guards cycles.
 		internal static void Fill(Component c, HashSet<Type> types)
 		{
 			Type type = c.GetType();
@@ -297,7 +310,12 @@ namespace UnityEngine
 			foreach (FieldInfo f in Fields(type, false)) {
 				if (f.GetValue(c) != null) continue;
 				Type[] prefab;
-				if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
+				string link;
+				if (Links.TryGetValue(type.Name + "." + f.Name, out link)) {
+					GameObject go = objects.LastOrDefault(g => g.name == link && !g.asset && !g.placeholder);
+					f.SetValue(c, go == null || f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
+				}
+				else if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
 					GameObject go = new GameObject(f.Name) { asset = true, placeholder = true };
 					go.transform.SetParent(c.transform);
 					foreach (Type t in prefab) Fill(go.Add(t, false), types);
