@@ -38,6 +38,15 @@ namespace Host
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
+			// Settings: the delete-account confirmation (hidden by the view) and the finished-deletion panel (hidden in the scene).
+			Child("Settings", "ViewSettingsController", "PopupDeleteAccount", true);
+			Child("Settings", "PopupDeleteAccount", "btnDeleteAccountOk", true, typeof(tk2dUIItem));
+			Child("Settings", "PopupDeleteAccount", "btnDeleteAccountCancel", true, typeof(tk2dUIItem));
+			Child("Settings", "ViewSettingsController", "PopupDeleteAccountCompleted", false);
+			Child("Settings", "PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true, typeof(tk2dUIItem));
+			Child("Settings", "ViewSettingsController", "gameCeterSettings", true);
+			Child("Settings", "gameCeterSettings", "gameCenterButton", true, typeof(tk2dUIItem));
+			Child("Settings", "ViewSettingsController", "videoIntroBloodline", false);	// the intro video's prefab, as the view finds its clone
 			Add("Credits", typeof(ViewCreditsController));
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -59,6 +68,10 @@ namespace Host
 				{ "ViewLeaderboardBloodline.btnGlobalAllTime", "btnGlobalAllTime" }, { "ViewLeaderboardGlobalAndFamily.btnAlltime", "btnGlobalAllTime" },
 				{ "ViewLeaderboardBloodline.btnTournament", "btnTournament" }, { "ViewLeaderboardGlobalAndFamily.btnTournament", "btnTournament" },
 			};
+			foreach (string f in new[] { "PopupDeleteAccount", "btnDeleteAccountOk", "btnDeleteAccountCancel", "PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp",
+				"gameCeterSettings", "gameCenterButton" })
+				links["ViewSettingsController." + f] = f;
+			links["ViewSettingsController.videoIntro"] = "videoIntroBloodline";
 			EngineHost.Links.Clear();
 			foreach (KeyValuePair<string, string> kv in links) EngineHost.Links[kv.Key] = kv.Value;
 

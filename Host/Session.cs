@@ -65,7 +65,8 @@ namespace Host
 					item.SimulateClick();
 					break;
 				case "type":
-					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "");
+					// A placeholder the game reads as a text input (GetComponent adds it there) takes the typing too.
+					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "") ?? Find<Transform>(words.Length > 1 ? words[1] : "")?.GetComponent<tk2dUITextInput>();
 					if (input == null) return "no text input " + (words.Length > 1 ? words[1] : "");
 					input.Text = words.Length > 2 ? words[2] : "";
 					break;

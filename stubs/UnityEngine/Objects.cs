@@ -245,7 +245,8 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public bool loop { get; set; }
 		public bool mute { get; set; }
-		public float volume { get; set; } = 1;
+		float vol = 1;
+		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }	// kept within 0..1, as Unity does
 		public void Play() { playing = true; }
 		public void Pause() { playing = false; }
 		public void Stop() { playing = false; }
