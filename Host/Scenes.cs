@@ -15,6 +15,7 @@ namespace Host
 		public static void Register()
 		{
 			EngineHost.Scenes.Clear();
+			EngineHost.Links.Clear();
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
@@ -23,30 +24,58 @@ namespace Host
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
+			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
+			foreach (string v in new[] { "ViewMarketPackets", "ViewMarketCoins", "ViewMarketCrystals", "ViewMarketDengens" })
+				EngineHost.Links["ViewMarketController." + v] = v;
+			Child("Market", "ViewMarketController", "graphicLayer", true, new[] { "ViewMarketController.graphicLayer" });
+			foreach (string b in new[] { "btnPackets", "btnCrystals", "btnCoins", "btnDengens", "btnPremium" })
+				Child("Market", "ViewMarketController/graphicLayer", b, true, new[] { "ViewMarketController." + b }, typeof(tk2dUIItem));
+			Child("Market", "ViewMarketDengens", "ViewMarketLayerDorlavo", true,
+				new[] { "ViewMarketDengens.ViewMarketLayerDorlavo", "ViewMarketController.ViewMarketDengensLayer" }, typeof(ViewMarketLayerDorlavo));
+			Child("Market", "ViewMarketDengens", "ViewMarketDorlavoSelect", false,
+				new[] { "ViewMarketDengens.ViewMarketDorlavoSelect", "ViewMarketController.ViewMarketDengensSelect" }, typeof(ViewMarketDorlavoSelect));
+			Child("Market", "ViewMarketDengens", "ViewMarketBuyDorlavo", false,
+				new[] { "ViewMarketDengens.ViewMarketBuyDorlavo", "ViewMarketController.ViewMarketBuyDorlavo" }, typeof(ViewMarketBuyDorlavo));
+			foreach (string v in new[] { "ViewMarketCoins", "ViewMarketCrystals" }) {
+				Child("Market", v, "viewPrize", false, new[] { v + ".viewPrize" }, typeof(tk2dUIItem));
+				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
+				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
+			}
 			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
 			// controller switches: the bloodline balance and the scrolled table.
 			Add("Leaderboards", typeof(ViewLeaderboardController));
-			Child("Leaderboards", "ViewLeaderboardController", "ViewLeaderboardBloodline", true, typeof(ViewLeaderboardBloodline));
-			foreach (string b in new[] { "btnBalance", "btnGlobalAllTime", "btnTournament" })
-				Child("Leaderboards", "ViewLeaderboardBloodline", b, true, typeof(tk2dUIItem), typeof(tk2dSprite));
-			Child("Leaderboards", "ViewLeaderboardController", "balance", true);
-			Child("Leaderboards", "balance", "ViewBloodlineBalance", true, typeof(ViewBloodlineBalance));
-			Child("Leaderboards", "ViewLeaderboardController", "ViewLeaderboardScroll", true, typeof(tk2dUIScrollableArea));
-			Child("Leaderboards", "ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, typeof(ViewLeaderboardGlobalAndFamily));
+			const string board = "ViewLeaderboardController";
+			Child("Leaderboards", board, "ViewLeaderboardBloodline", true, new string[0], typeof(ViewLeaderboardBloodline));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnBalance", true,
+				new[] { "ViewLeaderboardBloodline.btnBalance", "ViewLeaderboardGlobalAndFamily.btnBalance" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnGlobalAllTime", true,
+				new[] { "ViewLeaderboardBloodline.btnGlobalAllTime", "ViewLeaderboardGlobalAndFamily.btnAlltime" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnTournament", true,
+				new[] { "ViewLeaderboardBloodline.btnTournament", "ViewLeaderboardGlobalAndFamily.btnTournament" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" });
+			Child("Leaderboards", board + "/balance", "ViewBloodlineBalance", true, new[] { "ViewLeaderboardBloodline.objBloodLineBalance" },
+				typeof(ViewBloodlineBalance));
+			Child("Leaderboards", board, "ViewLeaderboardScroll", true, new[] { "ViewLeaderboardController.ViewLeaderboardScroll" },
+				typeof(tk2dUIScrollableArea));
+			Child("Leaderboards", board + "/ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, new string[0],
+				typeof(ViewLeaderboardGlobalAndFamily));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
-			// Settings: the delete-account confirmation (hidden by the view) and the finished-deletion panel (hidden in the scene).
-			Child("Settings", "ViewSettingsController", "PopupDeleteAccount", true);
-			Child("Settings", "PopupDeleteAccount", "btnDeleteAccountOk", true, typeof(tk2dUIItem));
-			Child("Settings", "PopupDeleteAccount", "btnDeleteAccountCancel", true, typeof(tk2dUIItem));
-			Child("Settings", "ViewSettingsController", "PopupDeleteAccountCompleted", false);
-			Child("Settings", "PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true, typeof(tk2dUIItem));
-			Child("Settings", "ViewSettingsController", "gameCeterSettings", true);
-			Child("Settings", "gameCeterSettings", "gameCenterButton", true, typeof(tk2dUIItem));
-			Child("Settings", "ViewSettingsController", "videoIntroBloodline", false);	// the intro video's prefab, as the view finds its clone
+			// Settings: the delete-account confirmation (the view hides it), the finished-deletion panel and the game-center
+			// block (hidden), the intro video's prefab (named as the view finds its clone).
+			const string settings = "ViewSettingsController";
+			Child("Settings", settings, "PopupDeleteAccount", true, new[] { settings + ".PopupDeleteAccount" });
+			foreach (string b in new[] { "btnDeleteAccountOk", "btnDeleteAccountCancel" })
+				Child("Settings", settings + "/PopupDeleteAccount", b, true, new[] { settings + "." + b }, typeof(tk2dUIItem));
+			Child("Settings", settings, "PopupDeleteAccountCompleted", false, new[] { settings + ".PopupDeleteAccountCompleted" });
+			Child("Settings", settings + "/PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true,
+				new[] { settings + ".btnDeleteAccountRestartApp" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "gameCeterSettings", true, new[] { settings + ".gameCeterSettings" });
+			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
@@ -58,22 +87,6 @@ namespace Host
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
-
-			// Reference fields pointing at another object of the scene: "Class.field" -> that object's name.
-			Dictionary<string, string> links = new Dictionary<string, string> {
-				{ "ViewLeaderboardController.ViewLeaderboardBloodline", "balance" },
-				{ "ViewLeaderboardController.ViewLeaderboardScroll", "ViewLeaderboardScroll" },
-				{ "ViewLeaderboardBloodline.objBloodLineBalance", "ViewBloodlineBalance" },
-				{ "ViewLeaderboardBloodline.btnBalance", "btnBalance" }, { "ViewLeaderboardGlobalAndFamily.btnBalance", "btnBalance" },
-				{ "ViewLeaderboardBloodline.btnGlobalAllTime", "btnGlobalAllTime" }, { "ViewLeaderboardGlobalAndFamily.btnAlltime", "btnGlobalAllTime" },
-				{ "ViewLeaderboardBloodline.btnTournament", "btnTournament" }, { "ViewLeaderboardGlobalAndFamily.btnTournament", "btnTournament" },
-			};
-			foreach (string f in new[] { "PopupDeleteAccount", "btnDeleteAccountOk", "btnDeleteAccountCancel", "PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp",
-				"gameCeterSettings", "gameCenterButton" })
-				links["ViewSettingsController." + f] = f;
-			links["ViewSettingsController.videoIntro"] = "videoIntroBloodline";
-			EngineHost.Links.Clear();
-			foreach (KeyValuePair<string, string> kv in links) EngineHost.Links[kv.Key] = kv.Value;
 
 			EngineHost.Prefabs.Clear();
 			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
@@ -119,17 +132,20 @@ namespace Host
 		static void Add(string name, params Type[] views)
 		{
 			List<SceneObject> roots = views.Select(t => new SceneObject(t.Name, t)).ToList();
-			roots.Add(new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
+			// First: its Start plugs the popup delegates that the views' Start may already call.
+			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
 			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}
 
-		// An object placed under another object of the scene, active or not as the scene holds it.
-		static void Child(string scene, string parent, string name, bool active, params Type[] components)
+		// An object placed under another object of the scene (its path), active or not as the scene holds it, and the
+		// reference fields ("Class.field") that point at it.
+		static void Child(string scene, string parent, string name, bool active, string[] fields, params Type[] components)
 		{
 			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
+			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
 			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
