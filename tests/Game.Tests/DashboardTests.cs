@@ -37,13 +37,13 @@ namespace Game.Tests
 			Play.Start();
 			ToDashboard();
 			string[][] moves = {
-				new[] { "btnDeck", "Deck", "" }, new[] { "btnMarket", "Market", "" }, new[] { "btnLeaderboard", "Leaderboards", "global" },
+				new[] { "btnDeck", "Deck", "" }, new[] { "btnMarket", "Market", "" }, new[] { "btnLeaderboard", "Leaderboards", "" },
 				new[] { "btnTournament", "Leaderboards", "weekly" }, new[] { "btnAmbush", "FightLog", "ambush" }, new[] { "btnPVP", "FightLog", "pvp" },
 				new[] { "userProfileButton", "Settings", "" }, new[] { "btnMessage", "Settings", "" },
 			};
 			foreach (string[] move in moves) {
 				Assert.Contains("scene " + move[1] + "\n", Play.Do("click " + move[0], "wait 1"));
-				if (move[1] == "Leaderboards") Assert.Equal(move[2], Manager.Instance.leaderboard.typeLeaderboardToLoad);
+				if (move[1] == "Leaderboards") Assert.Equal(move[2], Object.FindObjectOfType<ViewLeaderboardController>().globalLeaderboardPeriod);
 				if (move[1] == "FightLog") Assert.Equal(move[2], Manager.Instance.section);
 				Manager.Instance.LoadSceneAsync("Dashboard");
 				Assert.Contains("scene Dashboard\n", Play.Do("wait 2"));
