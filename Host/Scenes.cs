@@ -84,6 +84,7 @@ namespace Host
 				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
 				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
 				{ "ViewFightAmbushController.userDengens", 5 },
+				{ "TutorialViewController.cardP1", 3 }, { "TutorialViewController.cardP2", 3 }, { "TutorialViewController.dorlavoP1", 2 },
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
