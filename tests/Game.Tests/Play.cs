@@ -15,9 +15,11 @@ namespace Game.Tests
 	public static class Play
 	{
 		static server::GameServer.Server running;
+		static string url, device, prefsFile;
 
-		// A new server and a new device, started up to the first scene (setUp, if given, sets the server's state first).
-		public static server::GameServer.Server Start(double timeScale = 1, Action<server::GameServer.Server> setUp = null)
+		// A new server and a new device, started up to the first scene (setUp, if given, sets the server's state first;
+		// prefs, if given, is the device's PlayerPrefs file).
+		public static server::GameServer.Server Start(double timeScale = 1, Action<server::GameServer.Server> setUp = null, string prefs = null)
 		{
 			if (running != null) running.Stop();
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
@@ -28,8 +30,17 @@ namespace Game.Tests
 			running.Start(port);
 			if (setUp != null) setUp(running);
 			Host.Session.Paced = false;
-			Host.Session.Start("http://127.0.0.1:" + port + "/api", "test-" + Guid.NewGuid().ToString("N"), null);
+			url = "http://127.0.0.1:" + port + "/api";
+			device = "test-" + Guid.NewGuid().ToString("N");
+			prefsFile = prefs;
+			Host.Session.Start(url, device, prefs);
 			return running;
+		}
+
+		// The same device started again on the same server, with what its PlayerPrefs file holds.
+		public static void Restart()
+		{
+			Host.Session.Start(url, device, prefsFile);
 		}
 
 		// Runs the commands; returns what `show` prints afterwards.
