@@ -77,13 +77,24 @@ namespace Host
 			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
 			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
+			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
+			foreach (string b in new[] { "buttonYes", "buttoNo" })
+				Child("FightAmbush", "ViewFightAmbushController/popupLeaveFight", b, true, new[] { "ViewFightAmbushController." + b }, typeof(tk2dUIItem));
+			// FightLog: the ambush log and the opponents list start hidden; the views switch each other on.
+			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
+				if (s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
+			EngineHost.Links["ViewSelectFightController.viewFightLogAmbush"] = "FightLogAmbushSceneController";
+			EngineHost.Links["FightLogAmbushSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewAmbush"] = "FightLogAmbushSceneController";
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
 				{ "ViewFightPVPRoundController.fields", 6 }, { "TutorialViewController.pvpExagons", 6 },
 				{ "DeckNavigationMenu.cardIconsArray", 20 }, { "DailyPrizesListPrefab.dayPrize", 6 }, { "DailyPrizesListPrefab.dayImage", 6 },
 				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
-				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
-				{ "ViewFightAmbushController.userDengens", 5 },
+				{ "ViewFightAmbushController.userCards", 6 }, { "ViewFightAmbushController.oppCards", 6 },
+				{ "ViewFightAmbushController.userDengens", 6 }, { "ViewFightAmbushController.sceneDiscard", 4 },
+				{ "ViewFightAmbushController.sceneFight", 9 }, { "ViewFightAmbushController.sceneResult", 4 },
 				{ "TutorialViewController.cardP1", 3 }, { "TutorialViewController.cardP2", 3 }, { "TutorialViewController.dorlavoP1", 2 },
 			};
 			EngineHost.ArrayLengths.Clear();
@@ -121,6 +132,9 @@ namespace Host
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
 			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
+			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
+			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
+			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);

@@ -26,7 +26,8 @@ namespace UnityEngine
 		// the Resources folder; Resources folder -> type of the blank placeholder ("music" -> AudioClip).
 		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>();
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
-		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
+		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene);
+		// typeof(GameObject) there stands for an empty child object.
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
 		// "ClassName.fieldName" of a reference field -> the path (root/child/...) of the scene object it points at.
 		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
@@ -320,7 +321,9 @@ namespace UnityEngine
 				else if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
 					GameObject go = new GameObject(f.Name) { asset = true, placeholder = true };
 					go.transform.SetParent(c.transform);
-					foreach (Type t in prefab) Fill(go.Add(t, false), types);
+					foreach (Type t in prefab)
+						if (t == typeof(GameObject)) new GameObject("child") { placeholder = true }.transform.SetParent(go.transform);
+						else Fill(go.Add(t, false), types);
 					f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
 				}
 				else if (IsReference(f.FieldType))
