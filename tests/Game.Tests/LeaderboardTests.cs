@@ -79,7 +79,7 @@ namespace Game.Tests
 		static string ToSearch()
 		{
 			StartTests.ToDashboard();
-			return Play.Do("click btnPVP", "wait 1", "click FightLogSceneController/btnFindOpponent", "wait 1", "click SearchUserButton", "wait 1");
+			return Play.Do("click btnAmbush", "wait 1", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1", "click SearchUserButton", "wait 1");
 		}
 
 		[Fact]
