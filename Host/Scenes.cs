@@ -45,13 +45,41 @@ namespace Host
 				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
 				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
 			}
-			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
+			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
+			// controller switches: the bloodline balance and the scrolled table.
+			Add("Leaderboards", typeof(ViewLeaderboardController));
+			const string board = "ViewLeaderboardController";
+			Child("Leaderboards", board, "ViewLeaderboardBloodline", true, new string[0], typeof(ViewLeaderboardBloodline));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnBalance", true,
+				new[] { "ViewLeaderboardBloodline.btnBalance", "ViewLeaderboardGlobalAndFamily.btnBalance" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnGlobalAllTime", true,
+				new[] { "ViewLeaderboardBloodline.btnGlobalAllTime", "ViewLeaderboardGlobalAndFamily.btnAlltime" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnTournament", true,
+				new[] { "ViewLeaderboardBloodline.btnTournament", "ViewLeaderboardGlobalAndFamily.btnTournament" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" });
+			Child("Leaderboards", board + "/balance", "ViewBloodlineBalance", true, new[] { "ViewLeaderboardBloodline.objBloodLineBalance" },
 				typeof(ViewBloodlineBalance));
+			Child("Leaderboards", board, "ViewLeaderboardScroll", true, new[] { "ViewLeaderboardController.ViewLeaderboardScroll" },
+				typeof(tk2dUIScrollableArea));
+			Child("Leaderboards", board + "/ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, new string[0],
+				typeof(ViewLeaderboardGlobalAndFamily));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
+			// Settings: the delete-account confirmation (the view hides it), the finished-deletion panel and the game-center
+			// block (hidden), the intro video's prefab (named as the view finds its clone).
+			const string settings = "ViewSettingsController";
+			Child("Settings", settings, "PopupDeleteAccount", true, new[] { settings + ".PopupDeleteAccount" });
+			foreach (string b in new[] { "btnDeleteAccountOk", "btnDeleteAccountCancel" })
+				Child("Settings", settings + "/PopupDeleteAccount", b, true, new[] { settings + "." + b }, typeof(tk2dUIItem));
+			Child("Settings", settings, "PopupDeleteAccountCompleted", false, new[] { settings + ".PopupDeleteAccountCompleted" });
+			Child("Settings", settings + "/PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true,
+				new[] { settings + ".btnDeleteAccountRestartApp" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "gameCeterSettings", true, new[] { settings + ".gameCeterSettings" });
+			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
 			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
 			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
@@ -107,6 +135,7 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
 			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
 			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
 			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));

@@ -227,6 +227,7 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is GameObject) {
 				GameObject g = (GameObject)o;
+				Disable(g);
 				foreach (Component c in g.components.ToArray()) Kill(c);
 				foreach (Transform t in g.transform.children.ToArray()) DestroyNow(t.go);
 				g.destroyed = true;
@@ -239,6 +240,12 @@ namespace UnityEngine
 				((Component)o).go.components.Remove((Component)o);
 			}
 			else o.destroyed = true;
+		}
+		// As in Unity, the whole tree gets OnDisable before any of it is destroyed, so it still finds its parts.
+		static void Disable(GameObject g)
+		{
+			foreach (Component c in g.components.ToArray()) if (c.onEnabled) { c.onEnabled = false; Send(c, "OnDisable"); }
+			foreach (Transform t in g.transform.children.ToArray()) Disable(t.go);
 		}
 		static void Kill(Component c)
 		{
