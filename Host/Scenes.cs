@@ -19,7 +19,11 @@ namespace Host
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
-			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager), typeof(ButtonFreeCoinsWithAdv));
+			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager));
+			// The hub's free-coins button, hidden until an ad is there, and its offer-wall banner.
+			Child("Dashboard", "ViewDashboardController", "freeCoinsAdv", false, new[] { "ViewDashboardController.freeCoinsAdv", "ButtonFreeCoinsWithAdv.button" },
+				typeof(tk2dUIItem), typeof(ButtonFreeCoinsWithAdv));
+			EngineHost.Links["ViewDashboardController.adsManagerDashboard"] = "DashboardAdsManager";
 			Add("Deck", typeof(DeckSceneController), typeof(DeckViewSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
 			Also("Deck", "DeckViewMenu", typeof(Animator));
@@ -60,21 +64,61 @@ namespace Host
 				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
 				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
 			}
-			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
+			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
+			// controller switches: the bloodline balance and the scrolled table.
+			Add("Leaderboards", typeof(ViewLeaderboardController));
+			const string board = "ViewLeaderboardController";
+			Child("Leaderboards", board, "ViewLeaderboardBloodline", true, new string[0], typeof(ViewLeaderboardBloodline));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnBalance", true,
+				new[] { "ViewLeaderboardBloodline.btnBalance", "ViewLeaderboardGlobalAndFamily.btnBalance" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnGlobalAllTime", true,
+				new[] { "ViewLeaderboardBloodline.btnGlobalAllTime", "ViewLeaderboardGlobalAndFamily.btnAlltime" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnTournament", true,
+				new[] { "ViewLeaderboardBloodline.btnTournament", "ViewLeaderboardGlobalAndFamily.btnTournament" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" });
+			Child("Leaderboards", board + "/balance", "ViewBloodlineBalance", true, new[] { "ViewLeaderboardBloodline.objBloodLineBalance" },
 				typeof(ViewBloodlineBalance));
+			Child("Leaderboards", board, "ViewLeaderboardScroll", true, new[] { "ViewLeaderboardController.ViewLeaderboardScroll" },
+				typeof(tk2dUIScrollableArea));
+			Child("Leaderboards", board + "/ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, new string[0],
+				typeof(ViewLeaderboardGlobalAndFamily));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
+			// Settings: the delete-account confirmation (the view hides it), the finished-deletion panel and the game-center
+			// block (hidden), the intro video's prefab (named as the view finds its clone).
+			const string settings = "ViewSettingsController";
+			Child("Settings", settings, "PopupDeleteAccount", true, new[] { settings + ".PopupDeleteAccount" });
+			foreach (string b in new[] { "btnDeleteAccountOk", "btnDeleteAccountCancel" })
+				Child("Settings", settings + "/PopupDeleteAccount", b, true, new[] { settings + "." + b }, typeof(tk2dUIItem));
+			Child("Settings", settings, "PopupDeleteAccountCompleted", false, new[] { settings + ".PopupDeleteAccountCompleted" });
+			Child("Settings", settings + "/PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true,
+				new[] { settings + ".btnDeleteAccountRestartApp" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "gameCeterSettings", true, new[] { settings + ".gameCeterSettings" });
+			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
+			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
+			foreach (string b in new[] { "buttonYes", "buttoNo" })
+				Child("FightAmbush", "ViewFightAmbushController/popupLeaveFight", b, true, new[] { "ViewFightAmbushController." + b }, typeof(tk2dUIItem));
+			// FightLog: the ambush log and the opponents list start hidden; the views switch each other on.
+			foreach (SceneObject s in EngineHost.Scenes["FightLog"])
+				if (s.Name == "FightLogAmbushSceneController" || s.Name == "ViewFindOpponentsController") s.Active = false;
+			EngineHost.Links["ViewSelectFightController.viewFightLogAmbush"] = "FightLogAmbushSceneController";
+			EngineHost.Links["FightLogAmbushSceneController.ViewFindOpponents"] = "ViewFindOpponentsController";
+			EngineHost.Links["ViewFindOpponentsController.previousViewAmbush"] = "FightLogAmbushSceneController";
 
 			Dictionary<string, int> lengths = new Dictionary<string, int> {
 				{ "ViewFightPVPRoundController.fields", 6 }, { "TutorialViewController.pvpExagons", 6 },
 				{ "DeckNavigationMenu.cardIconsArray", 20 }, { "DailyPrizesListPrefab.dayPrize", 6 }, { "DailyPrizesListPrefab.dayImage", 6 },
 				{ "PopupWeeklyRewardPrefab.cellTableTournament", 10 }, { "ControlPaneAmbush.roundsResult", 5 },
-				{ "ViewFightAmbushController.userCards", 5 }, { "ViewFightAmbushController.oppCards", 5 },
-				{ "ViewFightAmbushController.userDengens", 5 },
+				{ "ViewFightAmbushController.userCards", 6 }, { "ViewFightAmbushController.oppCards", 6 },
+				{ "ViewFightAmbushController.userDengens", 6 }, { "ViewFightAmbushController.sceneDiscard", 4 },
+				{ "ViewFightAmbushController.sceneFight", 9 }, { "ViewFightAmbushController.sceneResult", 4 },
+				{ "TutorialViewController.cardP1", 3 }, { "TutorialViewController.cardP2", 3 }, { "TutorialViewController.dorlavoP1", 2 },
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
@@ -116,6 +160,10 @@ namespace Host
 			EngineHost.Inactive.Clear();
 			foreach (string f in new[] { "InventoryPiecePrefab.buttonAdd", "InventoryPiecePrefab.buttonSell", "InventoryPiecePrefab.buttonForge" })
 				EngineHost.Inactive.Add(f);
+			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
+			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
+			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
+			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
@@ -131,7 +179,7 @@ namespace Host
 			// First: its Start plugs the popup delegates that the views' Start may already call.
 			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
-			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
+			roots.Add(new SceneObject("backButton", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}

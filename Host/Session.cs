@@ -64,8 +64,15 @@ namespace Host
 					if (item == null || !Touchable(item)) return "no button " + line.Substring(5).Trim();
 					item.SimulateClick();
 					break;
+				case "drag":
+					tk2dUIItem dragged = Find<tk2dUIItem>(words.Length > 1 ? words[1] : "");
+					Transform onto = Find<Transform>(words.Length > 2 ? words[2] : "");
+					if (dragged == null || onto == null) return "no " + (dragged == null ? "button " : "object ") + line.Substring(4).Trim();
+					dragged.SimulateClick(onto);
+					break;
 				case "type":
-					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "");
+					// A placeholder the game reads as a text input (GetComponent adds it there) takes the typing too.
+					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "") ?? Find<Transform>(words.Length > 1 ? words[1] : "")?.GetComponent<tk2dUITextInput>();
 					if (input == null) return "no text input " + (words.Length > 1 ? words[1] : "");
 					input.Text = words.Length > 2 ? words[2] : "";
 					break;
@@ -78,7 +85,7 @@ namespace Host
 				case "show":
 					return Show();
 				default:
-					return "commands: click NAME, type NAME TEXT, back, wait SECONDS, show, quit";
+					return "commands: click NAME, drag NAME ONTO, type NAME TEXT, back, wait SECONDS, show, quit";
 			}
 			Settle();
 			return "";

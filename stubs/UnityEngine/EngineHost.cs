@@ -26,7 +26,8 @@ namespace UnityEngine
 		// the Resources folder; Resources folder -> type of the blank placeholder ("music" -> AudioClip).
 		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>();
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
-		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene).
+		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene);
+		// typeof(GameObject) there stands for an empty child object.
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
 		// "ClassName.fieldName" of placeholders that start inactive (switched off in the prefab or scene).
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
@@ -240,6 +241,7 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is GameObject) {
 				GameObject g = (GameObject)o;
+				Disable(g);
 				foreach (Component c in g.components.ToArray()) Kill(c);
 				foreach (Transform t in g.transform.children.ToArray()) DestroyNow(t.go);
 				g.destroyed = true;
@@ -252,6 +254,12 @@ namespace UnityEngine
 				((Component)o).go.components.Remove((Component)o);
 			}
 			else o.destroyed = true;
+		}
+		// As in Unity, the whole tree gets OnDisable before any of it is destroyed, so it still finds its parts.
+		static void Disable(GameObject g)
+		{
+			foreach (Component c in g.components.ToArray()) if (c.onEnabled) { c.onEnabled = false; Send(c, "OnDisable"); }
+			foreach (Transform t in g.transform.children.ToArray()) Disable(t.go);
 		}
 		static void Kill(Component c)
 		{
@@ -327,7 +335,9 @@ namespace UnityEngine
 				else if (Prefabs.TryGetValue(type.Name + "." + f.Name, out prefab) || Prefabs.TryGetValue(f.DeclaringType.Name + "." + f.Name, out prefab)) {
 					GameObject go = new GameObject(f.Name) { asset = true, placeholder = true };
 					go.transform.SetParent(c.transform);
-					foreach (Type t in prefab) Fill(go.Add(t, false), types);
+					foreach (Type t in prefab)
+						if (t == typeof(GameObject)) new GameObject("child") { placeholder = true }.transform.SetParent(go.transform);
+						else Fill(go.Add(t, false), types);
 					f.SetValue(c, f.FieldType == typeof(GameObject) ? (object)go : go.GetComponent(f.FieldType));
 				}
 				else if (IsReference(f.FieldType))
