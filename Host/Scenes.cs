@@ -19,9 +19,32 @@ namespace Host
 			Add("MainScene", typeof(ViewMainSceneController));
 			Add("Tutorial", typeof(TutorialViewController));
 			Add("SignupBloodlines", typeof(ViewSignupBloodlinesController));
-			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager), typeof(ButtonFreeCoinsWithAdv));
-			Add("Deck", typeof(DeckViewSceneController), typeof(DeckSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
+			Add("Dashboard", typeof(ViewDashboardController), typeof(DashboardAdsManager));
+			// The hub's free-coins button, hidden until an ad is there, and its offer-wall banner.
+			Child("Dashboard", "ViewDashboardController", "freeCoinsAdv", false, new[] { "ViewDashboardController.freeCoinsAdv", "ButtonFreeCoinsWithAdv.button" },
+				typeof(tk2dUIItem), typeof(ButtonFreeCoinsWithAdv));
+			EngineHost.Links["ViewDashboardController.adsManagerDashboard"] = "DashboardAdsManager";
+			Add("Deck", typeof(DeckSceneController), typeof(DeckViewSceneController), typeof(DeckViewMenu), typeof(DeckNavigationMenu),
 				typeof(DeckViewCharacter), typeof(DeckViewDorlavo));
+			Also("Deck", "DeckViewMenu", typeof(Animator));
+			EngineHost.OffScreenAtStart.Clear();
+			foreach (Type t in new[] { typeof(DeckViewKokoro), typeof(DeckViewForge), typeof(DeckViewMissionSelect), typeof(ViewReplaceCardController),
+				typeof(ViewReplaceDorlavoCardController) }) EngineHost.OffScreenAtStart.Add(t);
+			// The hero's forge: its controller and views meet through the scene; the inventory, forge and engine views start off.
+			Child("Deck", "DeckViewCharacter", "viewForge", true, new string[0], typeof(DeckViewForge), typeof(Animator));
+			Child("Deck", "DeckViewCharacter/viewForge", "forgeController", true, new string[0], typeof(ForgeController));
+			Child("Deck", "DeckViewCharacter/viewForge", "viewForge", true, new string[0], typeof(ViewForgeController));
+			foreach (Type v in new[] { typeof(ViewForgeInventory), typeof(ViewForgeForge), typeof(ViewForgeEngine) })
+				Child("Deck", "DeckViewCharacter/viewForge/viewForge", "v" + v.Name.Substring(1), false, new[] { "ViewForgeController.v" + v.Name.Substring(1) }, v);
+			// The engine's buttons: equip for an owned piece (ViewForgeButtons), forge with coins or crystals for a new one (ViewActionButtons).
+			string engine = "DeckViewCharacter/viewForge/viewForge/viewForgeEngine";
+			Child("Deck", engine, "ViewForgeButtons", true, new[] { "ViewForgeEngine.ViewForgeButtons" });
+			Child("Deck", engine + "/ViewForgeButtons", "btnAction", true, new[] { "ViewForgeEngine.btnAction" }, typeof(tk2dUIItem));
+			Child("Deck", engine, "ViewActionButtons", true, new[] { "ViewForgeEngine.ViewActionButtons" });
+			foreach (string b in new[] { "btnForgeWithCoins", "btnForgeWithCrystals" })
+				Child("Deck", engine + "/ViewActionButtons", b, true, new[] { "ViewForgeEngine." + b }, typeof(tk2dUIItem), typeof(BoxCollider));
+			foreach (string l in new[] { "labelCoinsForge", "labelCompleteWithCoins", "labelCrystalsForge", "labelCompleteWithCrystals" })
+				Child("Deck", engine + "/ViewActionButtons", l, true, new[] { "ViewForgeEngine." + l }, typeof(tk2dTextMesh));
 			Add("Market", typeof(ViewMarketController), typeof(ViewMarketPackets), typeof(ViewMarketCoins), typeof(ViewMarketCrystals),
 				typeof(ViewMarketDengens));
 			// The hub's fields point at its button layer, its sections and the dorlavo views; each section's prize view.
@@ -41,13 +64,41 @@ namespace Host
 				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
 				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
 			}
-			Add("Leaderboards", typeof(ViewLeaderboardController), typeof(ViewLeaderboardGlobalAndFamily), typeof(ViewLeaderboardBloodline),
+			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
+			// controller switches: the bloodline balance and the scrolled table.
+			Add("Leaderboards", typeof(ViewLeaderboardController));
+			const string board = "ViewLeaderboardController";
+			Child("Leaderboards", board, "ViewLeaderboardBloodline", true, new string[0], typeof(ViewLeaderboardBloodline));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnBalance", true,
+				new[] { "ViewLeaderboardBloodline.btnBalance", "ViewLeaderboardGlobalAndFamily.btnBalance" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnGlobalAllTime", true,
+				new[] { "ViewLeaderboardBloodline.btnGlobalAllTime", "ViewLeaderboardGlobalAndFamily.btnAlltime" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnTournament", true,
+				new[] { "ViewLeaderboardBloodline.btnTournament", "ViewLeaderboardGlobalAndFamily.btnTournament" }, typeof(tk2dUIItem), typeof(tk2dSprite));
+			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" });
+			Child("Leaderboards", board + "/balance", "ViewBloodlineBalance", true, new[] { "ViewLeaderboardBloodline.objBloodLineBalance" },
 				typeof(ViewBloodlineBalance));
+			Child("Leaderboards", board, "ViewLeaderboardScroll", true, new[] { "ViewLeaderboardController.ViewLeaderboardScroll" },
+				typeof(tk2dUIScrollableArea));
+			Child("Leaderboards", board + "/ViewLeaderboardScroll", "ViewLeaderboardGlobalAndFamily", true, new string[0],
+				typeof(ViewLeaderboardGlobalAndFamily));
 			Add("FightLog", typeof(ViewSelectFightController), typeof(FightLogSceneController), typeof(FightLogAmbushSceneController),
 				typeof(ViewFindOpponentsController));
 			Add("FightPvP", typeof(ViewFightPVPRoundController));
 			Add("FightAmbush", typeof(ViewFightAmbushController));
 			Add("Settings", typeof(ViewSettingsController));
+			// Settings: the delete-account confirmation (the view hides it), the finished-deletion panel and the game-center
+			// block (hidden), the intro video's prefab (named as the view finds its clone).
+			const string settings = "ViewSettingsController";
+			Child("Settings", settings, "PopupDeleteAccount", true, new[] { settings + ".PopupDeleteAccount" });
+			foreach (string b in new[] { "btnDeleteAccountOk", "btnDeleteAccountCancel" })
+				Child("Settings", settings + "/PopupDeleteAccount", b, true, new[] { settings + "." + b }, typeof(tk2dUIItem));
+			Child("Settings", settings, "PopupDeleteAccountCompleted", false, new[] { settings + ".PopupDeleteAccountCompleted" });
+			Child("Settings", settings + "/PopupDeleteAccountCompleted", "btnDeleteAccountRestartApp", true,
+				new[] { settings + ".btnDeleteAccountRestartApp" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "gameCeterSettings", true, new[] { settings + ".gameCeterSettings" });
+			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
+			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
 			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
 			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
@@ -77,6 +128,7 @@ namespace Host
 				{ "ViewFightAmbushController.userCards", 6 }, { "ViewFightAmbushController.oppCards", 6 },
 				{ "ViewFightAmbushController.userDengens", 6 }, { "ViewFightAmbushController.sceneDiscard", 4 },
 				{ "ViewFightAmbushController.sceneFight", 9 }, { "ViewFightAmbushController.sceneResult", 4 },
+				{ "TutorialViewController.cardP1", 3 }, { "TutorialViewController.cardP2", 3 }, { "TutorialViewController.dorlavoP1", 2 },
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
@@ -112,6 +164,13 @@ namespace Host
 			Prefab("PopupManagerPrefab.GameCenterAccountRecoverPopup", typeof(PopupAccountRecover));
 			Prefab("PopupManagerPrefab.LoadingPopupSimple");
 			Prefab("ViewMainSceneController.OpenIABEventManagerPrefab", typeof(OpenIABEventManager));
+			Prefab("ViewForgeInventory.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
+			Prefab("ViewForgeForge.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
+			Prefab("InventoryPiecePrefab.CharacterElementPrefab", typeof(CharacterElementImagePrefab));
+			EngineHost.Inactive.Clear();
+			foreach (string f in new[] { "InventoryPiecePrefab.buttonAdd", "InventoryPiecePrefab.buttonSell", "InventoryPiecePrefab.buttonForge" })
+				EngineHost.Inactive.Add(f);
+			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
 			Prefab("FightLogAmbushSceneController.ScrollAreaPrefab", typeof(tk2dUIScrollableArea), typeof(GameObject));
 			Prefab("FightLogAmbushSceneController.FightLogButton", typeof(FightLogAmbushButtonPrefab), typeof(tk2dUIItem));
 			Prefab("FightLogAmbushSceneController.FightLogLabel", typeof(FightLogLabelSectionPrefab));
@@ -141,9 +200,16 @@ namespace Host
 			// First: its Start plugs the popup delegates that the views' Start may already call.
 			roots.Insert(0, new SceneObject("PopupManagerPrefab", typeof(PopupManagerPrefab)));
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
-			roots.Add(new SceneObject("BackButtonPrefab", typeof(BackButtonPrefab)) { Tag = "back-button" });
+			roots.Add(new SceneObject("backButton", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
 			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
+		}
+
+		// More components on a root of a scene (the scene's object carries them beside its view).
+		static void Also(string scene, string root, params Type[] components)
+		{
+			SceneObject s = EngineHost.Scenes[scene].First(o => o.Name == root);
+			s.Components = s.Components.Concat(components).ToArray();
 		}
 
 		// An object placed under another object of the scene (its path), active or not as the scene holds it, and the

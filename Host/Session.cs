@@ -61,7 +61,7 @@ namespace Host
 			switch (words[0]) {
 				case "click":
 					tk2dUIItem item = Find<tk2dUIItem>(words.Length > 1 ? string.Join(" ", words.Skip(1)) : "");
-					if (item == null) return "no button " + line.Substring(5).Trim();
+					if (item == null || !Touchable(item)) return "no button " + line.Substring(5).Trim();
 					item.SimulateClick();
 					break;
 				case "drag":
@@ -71,7 +71,8 @@ namespace Host
 					dragged.SimulateClick(onto);
 					break;
 				case "type":
-					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "");
+					// A placeholder the game reads as a text input (GetComponent adds it there) takes the typing too.
+					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "") ?? Find<Transform>(words.Length > 1 ? words[1] : "")?.GetComponent<tk2dUITextInput>();
 					if (input == null) return "no text input " + (words.Length > 1 ? words[1] : "");
 					input.Text = words.Length > 2 ? words[2] : "";
 					break;
@@ -95,19 +96,25 @@ namespace Host
 		{
 			StringBuilder s = new StringBuilder("scene " + EngineHost.LoadedScene + "\n");
 			foreach (tk2dTextMesh t in UnityEngine.Object.FindObjectsOfType<tk2dTextMesh>())
-				if (!string.IsNullOrEmpty(t.text)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
+				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
 			foreach (tk2dUIItem b in UnityEngine.Object.FindObjectsOfType<tk2dUIItem>())
-				s.Append("button " + PathOf(b.transform) + (b.enabled ? "" : " (disabled)") + "\n");
+				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + PathOf(b.transform) + (b.enabled && Touchable(b) ? "" : " (disabled)") + "\n");
 			return s.ToString();
 		}
 
-		// The active component whose object path (root/child/...) ends with the given name, segment-aligned.
+		// The active on-screen component whose object path (root/child/...) ends with the given name, segment-aligned.
 		static T Find<T>(string name) where T : Component
 		{
-			return UnityEngine.Object.FindObjectsOfType<T>().FirstOrDefault(c => {
+			return UnityEngine.Object.FindObjectsOfType<T>().Where(c => !EngineHost.OffScreen(c.transform)).FirstOrDefault(c => {
 				string path = PathOf(c.transform);
 				return path == name || path.EndsWith("/" + name);
 			});
+		}
+
+		// A touch reaches a button only through its collider, if it has one switched on.
+		static bool Touchable(Component c)
+		{
+			return c.gameObject.GetComponents<Collider>().All(k => k.enabled);
 		}
 
 		static string PathOf(Transform t)

@@ -29,6 +29,10 @@ namespace UnityEngine
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene);
 		// typeof(GameObject) there stands for an empty child object.
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
+		// "ClassName.fieldName" of placeholders that start inactive (switched off in the prefab or scene).
+		public static readonly HashSet<string> Inactive = new HashSet<string>();
+		// The views whose Animator starts them off screen, until told "show" (panels that slide in).
+		public static readonly HashSet<Type> OffScreenAtStart = new HashSet<Type>();
 		// "ClassName.fieldName" of a reference field -> the path (root/child/...) of the scene object it points at.
 		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		// "ClassName.fieldName[i]" (or "ClassName.fieldName") of a placeholder -> where it sits under its owner.
@@ -64,6 +68,16 @@ namespace UnityEngine
 		{
 			PlayerPrefs.file = path;
 			PlayerPrefs.Load();
+		}
+		// Whether the object sits in a panel its Animator moved off screen: told "hide", or not yet told "show" where the
+		// panel starts off screen (a view of OffScreenAtStart; a deactivated Animator goes back to its start).
+		public static bool OffScreen(Transform t)
+		{
+			for (; t != null; t = t.parent) {
+				HashSet<string> triggers = t.gameObject.components.OfType<Animator>().Select(a => a.triggers).FirstOrDefault() ?? new HashSet<string>();
+				if (triggers.Contains("hide") || !triggers.Contains("show") && t.gameObject.components.Any(c => OffScreenAtStart.Contains(c.GetType()))) return true;
+			}
+			return false;
 		}
 		public static void PressBack() { backPressed = true; }
 		public static void ApplicationPause(bool paused)
@@ -231,6 +245,7 @@ namespace UnityEngine
 			if (o.destroyed) return;
 			if (o is GameObject) {
 				GameObject g = (GameObject)o;
+				Disable(g);
 				foreach (Component c in g.components.ToArray()) Kill(c);
 				foreach (Transform t in g.transform.children.ToArray()) DestroyNow(t.go);
 				g.destroyed = true;
@@ -243,6 +258,12 @@ namespace UnityEngine
 				((Component)o).go.components.Remove((Component)o);
 			}
 			else o.destroyed = true;
+		}
+		// As in Unity, the whole tree gets OnDisable before any of it is destroyed, so it still finds its parts.
+		static void Disable(GameObject g)
+		{
+			foreach (Component c in g.components.ToArray()) if (c.onEnabled) { c.onEnabled = false; Send(c, "OnDisable"); }
+			foreach (Transform t in g.transform.children.ToArray()) Disable(t.go);
 		}
 		static void Kill(Component c)
 		{
@@ -347,7 +368,7 @@ namespace UnityEngine
 				if (found != null) return found;
 			}
 			if (type.IsAbstract || types.Contains(type)) return null;
-			GameObject go = new GameObject(name) { placeholder = true };
+			GameObject go = new GameObject(name) { placeholder = true, active = !Inactive.Contains(owner.GetType().Name + "." + name) };
 			go.transform.SetParent(owner.transform);
 			Vector3 at;
 			if (Positions.TryGetValue(owner.GetType().Name + "." + name, out at)) go.transform.localPosition = at;

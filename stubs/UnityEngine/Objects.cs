@@ -119,6 +119,7 @@ namespace UnityEngine
 		// Brings the Unity messages up to date with the object's state: Awake once active, OnEnable/OnDisable.
 		internal void Sync()
 		{
+			if (this is Animator && !go.activeInHierarchy) ((Animator)this).triggers.Clear(); // back to its default state
 			MonoBehaviour m = this as MonoBehaviour;
 			if (m == null || destroyed || EngineHost.suspend > 0) return;
 			if (go.activeInHierarchy && !awoken) {
@@ -233,7 +234,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly HashSet<string> triggers = new HashSet<string>();
+		internal readonly HashSet<string> triggers = new HashSet<string>();
 		public void SetTrigger(string name) { triggers.Add(name); }
 		public void ResetTrigger(string name) { triggers.Remove(name); }
 	}
@@ -245,7 +246,8 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public bool loop { get; set; }
 		public bool mute { get; set; }
-		public float volume { get; set; } = 1;
+		float vol = 1;
+		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }	// kept within 0..1, as Unity does
 		public void Play() { playing = true; }
 		public void Pause() { playing = false; }
 		public void Stop() { playing = false; }
