@@ -199,6 +199,22 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheNextSignInLinksEachHeroToItsMissionAndItsProduction()
+		{
+			ToDeck();
+			Play.Do("click btnSendInMission", "click btnMission3", "click buttonNext", "click btnForgeItem", "click viewForge/buttonForge",
+				"click inventoryPiecePrefab(Clone)/buttonForge", "click btnForgeWithCoins");
+			int sent = Manager.Instance.user.GetCharactersInDeck().Cast<Character>().First().idCharacter, forging = Current.idCharacter;
+			Play.Restart();
+			Character onMission = Manager.Instance.user.characters[sent], atForge = Manager.Instance.user.characters[forging];
+			Assert.Equal(sent, onMission.mission.idCharacter);
+			Assert.InRange(onMission.mission.timeout, 1790, 1800);
+			Assert.Null(onMission.production);
+			Assert.Equal(forging, atForge.production.idForge);
+			Assert.Null(atForge.mission);
+		}
+
+		[Fact]
 		public void WithNoSpareCardTheMoreCardsPopupOpens()
 		{
 			ToDeck();
