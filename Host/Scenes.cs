@@ -100,7 +100,7 @@ namespace Host
 			Child("Settings", settings + "/gameCeterSettings", "gameCenterButton", true, new[] { settings + ".gameCenterButton" }, typeof(tk2dUIItem));
 			Child("Settings", settings, "videoIntroBloodline", false, new[] { settings + ".videoIntro" });
 			Add("Credits", typeof(ViewCreditsController));
-			EngineHost.Scenes["FightAmbush"].First(s => s.Name == "ViewFightAmbushController").Components = new[] { typeof(ViewFightAmbushController), typeof(AudioSource) };
+			Also("FightAmbush", "ViewFightAmbushController", typeof(AudioSource));
 			Child("FightAmbush", "ViewFightAmbushController", "popupLeaveFight", true, new[] { "ViewFightAmbushController.popupLeaveFight" });
 			foreach (string b in new[] { "buttonYes", "buttoNo" })
 				Child("FightAmbush", "ViewFightAmbushController/popupLeaveFight", b, true, new[] { "ViewFightAmbushController." + b }, typeof(tk2dUIItem));
@@ -117,7 +117,7 @@ namespace Host
 			EngineHost.Links["ViewFindOpponentsController.previousViewTactical"] = "FightLogSceneController";
 			// FightPvP: the fight's root plays the fight theme; the dorlavo card it deals is a hidden object of the scene, with
 			// its own components only (the fight tells a dorlavo card from a hero card by them).
-			EngineHost.Scenes["FightPvP"].First(s => s.Name == "ViewFightPVPRoundController").Components = new[] { typeof(ViewFightPVPRoundController), typeof(AudioSource) };
+			Also("FightPvP", "ViewFightPVPRoundController", typeof(AudioSource));
 			Child("FightPvP", "ViewFightPVPRoundController", "dorlavoCardPrefab", false, new[] { "ViewFightPVPRoundController.dorlavoCardPrefab" },
 				typeof(DorlavoCardPrefabController), typeof(tk2dUIItem), typeof(tk2dUIDragItem_mod));
 
@@ -202,7 +202,6 @@ namespace Host
 			roots.Add(new SceneObject("TopBar", typeof(TopBarController)));
 			roots.Add(new SceneObject("backButton", typeof(BackButtonPrefab)) { Tag = "back-button" });
 			EngineHost.Scenes[name] = roots.ToArray();
-			EngineHost.Scenes[name.ToLower()] = EngineHost.Scenes[name];
 		}
 
 		// More components on a root of a scene (the scene's object carries them beside its view).
@@ -218,7 +217,7 @@ namespace Host
 		{
 			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
 			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
-			EngineHost.Scenes[scene] = EngineHost.Scenes[scene.ToLower()] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
+			EngineHost.Scenes[scene] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
 		}
 
 		static void Prefab(string field, params Type[] components)

@@ -96,9 +96,9 @@ namespace Host
 		{
 			StringBuilder s = new StringBuilder("scene " + EngineHost.LoadedScene + "\n");
 			foreach (tk2dTextMesh t in UnityEngine.Object.FindObjectsOfType<tk2dTextMesh>())
-				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
+				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + EngineHost.PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
 			foreach (tk2dUIItem b in UnityEngine.Object.FindObjectsOfType<tk2dUIItem>())
-				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + PathOf(b.transform) + (b.enabled && Touchable(b) ? "" : " (disabled)") + "\n");
+				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + EngineHost.PathOf(b.transform) + (b.enabled && Touchable(b) ? "" : " (disabled)") + "\n");
 			return s.ToString();
 		}
 
@@ -106,7 +106,7 @@ namespace Host
 		static T Find<T>(string name) where T : Component
 		{
 			return UnityEngine.Object.FindObjectsOfType<T>().Where(c => !EngineHost.OffScreen(c.transform)).FirstOrDefault(c => {
-				string path = PathOf(c.transform);
+				string path = EngineHost.PathOf(c.transform);
 				return path == name || path.EndsWith("/" + name);
 			});
 		}
@@ -115,11 +115,6 @@ namespace Host
 		static bool Touchable(Component c)
 		{
 			return c.gameObject.GetComponents<Collider>().All(k => k.enabled);
-		}
-
-		static string PathOf(Transform t)
-		{
-			return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 		}
 	}
 }

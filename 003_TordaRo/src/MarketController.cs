@@ -74,14 +74,6 @@ namespace TordaRo
 			Singleton<Manager>.Instance.popup.ShowPopupPushNotification ("STORE NOT AVAILABLE: NO PURCHASE MADE", "error");
 		}
 
-		/// <summary>
-		/// For tests only: reports a billed store purchase as completed.
-		/// </summary>
-		public void CompletePurchaseForTest()
-		{
-			callbackPurchaseCompleted ();
-		}
-
 		public string GetCurrentScene()
 		{
 			return currentScene;

@@ -1,5 +1,4 @@
-// Stands in for GameAnalytics (the GA SDK): each event is printed and recorded in API.Events.
-using System.Collections.Generic;
+// Stands in for GameAnalytics (the GA SDK): each event is printed to the log.
 
 public class GA_Error
 {
@@ -10,11 +9,8 @@ namespace GA
 {
 	public class API
 	{
-		public static readonly List<string> Events = new List<string>();
-
 		static void Record(string e)
 		{
-			Events.Add(e);
 			UnityEngine.Debug.Log("[GA] " + e);
 		}
 

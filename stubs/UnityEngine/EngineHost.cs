@@ -22,9 +22,9 @@ namespace UnityEngine
 
 	public static class EngineHost
 	{
-		// Host data: scene name -> its root objects; "ClassName.fieldName" -> length of a serialized array field;
+		// Host data: scene name (any case, as the game spells it) -> its root objects; "ClassName.fieldName" -> length of a serialized array field;
 		// the Resources folder; Resources folder -> type of the blank placeholder ("music" -> AudioClip).
-		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>();
+		public static readonly Dictionary<string, SceneObject[]> Scenes = new Dictionary<string, SceneObject[]>(StringComparer.OrdinalIgnoreCase);
 		public static readonly Dictionary<string, int> ArrayLengths = new Dictionary<string, int>();
 		// "ClassName.fieldName" of a prefab field -> the components its prefab carries (an asset, out of the scene);
 		// typeof(GameObject) there stands for an empty child object.
@@ -307,7 +307,7 @@ namespace UnityEngine
 			foreach (AsyncOperation op in ops) op.isDone = true;
 		}
 
-		static string PathOf(Transform t) { return t.up == null ? t.go.name : PathOf(t.up) + "/" + t.go.name; }
+		public static string PathOf(Transform t) { return t.up == null ? t.go.name : PathOf(t.up) + "/" + t.go.name; }
 
 		// Serialized fields, as Unity sees them: public or [SerializeField], not static, readonly or [NonSerialized].
 		static IEnumerable<FieldInfo> Fields(Type type, bool all)

@@ -60,7 +60,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float time { get { return (float)EngineHost.time; } }
 	}
 
 	public static class Caching

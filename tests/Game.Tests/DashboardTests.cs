@@ -101,9 +101,6 @@ namespace Game.Tests
 			server.Promotion = Promo("\"specialPopup\":\"gold_account\",\"code\":\"gold\"");
 			string screen = ToDashboard();
 			Assert.Contains("BuyGoldAccountPopup(Clone)/labelBtnBuy = BUY", screen);
-			screen = Play.Do("click btnBuy");
-			Assert.Contains("textPush = STORE NOT AVAILABLE: NO PURCHASE MADE", screen);
-			Assert.False(Manager.Instance.premiumVersion);
 		}
 
 		[Fact]

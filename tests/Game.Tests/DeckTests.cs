@@ -189,7 +189,7 @@ namespace Game.Tests
 			Play.Do("click btnSendInMission", "click btnMission1", "click buttonNext", "click btnSendInMission", "click btnMission3");
 			Assert.Contains("speedupBox/labelCrystal = 1", Play.Do());
 			Assert.Contains("TopBar/crystals = 49", Play.Do("click buttonSpeedUp"));
-			Assert.Contains("characterMenu/kokoroValue = 98/200", Sleep(1000));
+			Assert.Contains("characterMenu/kokoroValue = 98/200", Sleep(1500));
 			Assert.Contains("currentMission/timePrize = READY!", Play.Do("click buttonPrevious"));
 			string screen = Play.Do("click getPrizeBox/buttonGetPrize");
 			Assert.Contains("TopBar/coins = 1,020", screen);

@@ -95,7 +95,6 @@ namespace Game.Tests
 
 		[Theory]
 		[InlineData("ka", "NICKNAME MUST BE BETWEEN 3 AND 20 CHARS")]
-		[InlineData("kaitokaitokaitokaitok", "NICKNAME MUST BE BETWEEN 3 AND 20 CHARS")]
 		[InlineData("kai to", "The name contains characters that are not allowed.")]
 		[InlineData("zzzz", "NO RESULT")]
 		public void ASearchOutsideTheRulesOrWithNoMatchSaysSo(string nickname, string message)

@@ -103,7 +103,7 @@ namespace Game.Tests
 		{
 			ToMarket();
 			Play.Do("click btnCoins", "click btnCoins3");
-			Manager.Instance.market.CompletePurchaseForTest();
+			Manager.Instance.market.callbackPurchaseCompleted();
 			Assert.Contains("ViewMarketCoins/viewPrize/prize = 5500", Play.Do());
 			Play.Do("click ViewMarketCoins/btnPayByMobile");
 			mp.MpUtils.SetBilledAnswer(mp.MpUtils.Requests.Last(), 2500);
@@ -126,7 +126,7 @@ namespace Game.Tests
 		{
 			ToMarket();
 			Play.Do("click btnPremium");
-			Manager.Instance.market.CompletePurchaseForTest();
+			Manager.Instance.market.callbackPurchaseCompleted();
 			Assert.Contains("scene Dashboard", Play.Do("wait 2"));
 		}
 

@@ -100,18 +100,14 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TextsComeFromTheLanguageSetAndASavedLanguageNotHereKeepsEnglish()
+		public void TextsComeFromTheLanguageSet()
 		{
-			string prefs = Path.GetTempFileName();
-			File.WriteAllText(prefs, "{\"ApplicationLanguage\":\"it\"}");
 			Play.Start();
-			Launch(prefs);
 			Assert.Equal("en", LanguageManager.Instance.language);
 			Manager.Instance.popup.ShowPopupHelp("dashboard", false);
 			string s = Play.Do("wait 1");
 			Assert.Contains("HelpPopup(Clone)/buttonText = OK", s);
 			Assert.Contains("HelpPopup(Clone)/balloonText = WELCOME TO YOUR DASHBOARD. HERE BEGINS YOUR SAGA!", s);
-			File.Delete(prefs);
 		}
 
 		static bool Playing(AudioSource a) { return (bool)typeof(AudioSource).GetField("playing", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(a); }

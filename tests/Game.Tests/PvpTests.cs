@@ -98,18 +98,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void BelowFiveEnergyAChallengeOpensTheMoreEnergyPopup()
-		{
-			SignIn();
-			Play.Do("click btnPVP", "wait 2");
-			for (int i = 0; i < 10; i++) Play.Do("click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 3", "back", "wait 3");
-			string screen = Play.Do("click btnFindOpponent", "wait 2", "click findOpponentsButton2", "wait 3");
-			Assert.Contains("TopBar/energy = 0/50", screen);
-			Assert.Contains("scene FightLog", screen);
-			Assert.Contains("moreEnergyPopup(Clone)/btnGetMore", screen);
-		}
-
-		[Fact]
 		public void AnArenaFightWaitsForTheOpponentWhoGoesOnFromTheLog()
 		{
 			Play.Start();

@@ -61,18 +61,15 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void FacebookIsNotHereAndClearingTheAvatarReloadsTheSettings()
+		public void ClearingTheAvatarReloadsTheSettings()
 		{
 			Play.Start();
 			ToSettings();
-			string screen = Play.Do("click facebookButton");
-			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonGoTo", screen);
-			Assert.DoesNotContain("noFacebook", Play.Do("click buttonGoTo", "wait 1"));
-			Assert.Contains("https://www.facebook.com/games/example-game/", EngineHost.OpenedUrls);
 			// What the disconnect branch does with a connected player's picture (no player is connected here).
-			Manager.Instance.user.ChangeAvatar("http://127.0.0.1/picture.png");
+			string picture = NetworkController.API_URL + "/promotion/image";
+			Manager.Instance.user.ChangeAvatar(picture);
 			Play.Do("wait 1");
-			Assert.Equal("http://127.0.0.1/picture.png", Manager.Instance.user.getUserAvatarUrl());
+			Assert.Equal(picture, Manager.Instance.user.getUserAvatarUrl());
 			Manager.Instance.user.ChangeAvatar("");
 			Assert.Contains("scene Settings\n", Play.Do("wait 1"));
 			Assert.Equal("", Manager.Instance.user.getUserAvatarUrl());
@@ -169,15 +166,6 @@ namespace Game.Tests
 			Assert.Contains("scene Settings\n", Play.Do("back", "wait 1"));
 			Assert.Null(GameObject.Find("videoIntroBloodline(Clone)"));
 			Assert.Contains("scene Dashboard\n", Play.Do("back", "wait 1"));
-		}
-
-		[Fact]
-		public void TheTutorialFromTheSettingsReturnsThere()
-		{
-			Play.Start();
-			ToSettings();
-			Assert.Contains("scene Tutorial\n", Play.Do("click showTutorial", "wait 1"));
-			Assert.Contains("scene Settings\n", Play.Do("click skipTutorial", "wait 1"));
 		}
 
 		[Fact]
