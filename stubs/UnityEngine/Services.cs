@@ -134,7 +134,7 @@ namespace UnityEngine
 	public class WWW : IDisposable
 	{
 		static readonly HttpClient http = new HttpClient(new HttpClientHandler { UseCookies = false });
-		internal readonly Task task;
+		internal Task task;
 		byte[] gotBytes = new byte[0];
 		string gotError;
 		Dictionary<string, string> gotHeaders = new Dictionary<string, string>();
@@ -151,13 +151,9 @@ namespace UnityEngine
 		public AssetBundle assetBundle { get { return bundle || isDone && error == null ? new AssetBundle { name = url } : null; } }
 
 		public WWW(string url) : this(url, null, null) { }
-		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+		public WWW(string url, byte[] postData, Dictionary<string, string> headers) : this(url, (Task)null)
 		{
-			this.url = url;
-			bytes = new byte[0];
-			responseHeaders = new Dictionary<string, string>();
 			task = Fetch(postData, headers);
-			EngineHost.requests.Add(this);
 		}
 		// Headless: the bundle is a blank placeholder, there is nothing to download.
 		public static WWW LoadFromCacheOrDownload(string url, int version)

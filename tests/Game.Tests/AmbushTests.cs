@@ -13,16 +13,6 @@ namespace Game.Tests
 	{
 		const string Field = "sceneFight[3]/background";
 
-		// Past the tutorial (its done flag) to the Dashboard; a new device first chooses bloodline 1.
-		static string Signed(string device = null)
-		{
-			if (device != null) Host.Session.Start(NetworkController.API_URL, device, null);
-			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
-			Application.LoadLevel("MainScene");
-			string screen = Play.Do("wait 3");
-			return screen.Contains("scene SignupBloodlines") ? Play.Do("click btnFamily1", "wait 2") : screen;
-		}
-
 		// From the Dashboard: the ambush log, its opponents list, then the challenge of opponent n.
 		static string Challenge(int n)
 		{
@@ -55,7 +45,7 @@ namespace Game.Tests
 		public void FindsThreeAmbushOpponentsAndChallengesOne()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			string list = Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1");
 			Assert.Contains("findOpponentsButton1/username = KAITO", list);
 			Assert.Contains("findOpponentsButton3/username = RYU", list);
@@ -70,7 +60,7 @@ namespace Game.Tests
 		public void TheIntroShowsBothPlayersAndTheExchangeSwapsUpToTheFreeSlots()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			Challenge(1);
 			// Level 1 has 7 deck slots: 2 cards can be marked, the third is not.
 			string marked = Play.Do("click userCards[2]", "click userCards[3]", "click userCards[4]");
@@ -89,7 +79,7 @@ namespace Game.Tests
 		public void RoundsAreResolvedByTheServerUntilThreeAreLost()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			Challenge(1);
 			Play.Do("click sceneDiscard[3]", "wait 1");
 			string round = Play.Do("drag userCards[1] " + Field, "wait 3", "click sceneFight[5]", "wait 3");
@@ -112,7 +102,7 @@ namespace Game.Tests
 		public void AWonFightPaysCoinsCrystalsAndASkillCard()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			Challenge(1);
 			Play.Do("click sceneDiscard[3]", "wait 1", "drag userCards[1] " + Field, "wait 3");
 			// Cremisi rage (type a, technique 3) adds its skill value 25 to a hero without that technique.
@@ -140,7 +130,7 @@ namespace Game.Tests
 		public void BackMidFightAsksAndYesLeavesToTheAmbushLog()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			Challenge(1);
 			Play.Do("click sceneDiscard[3]", "wait 1");
 			Assert.DoesNotContain("popupLeaveFight", Round(1));
@@ -156,15 +146,15 @@ namespace Game.Tests
 		public void TheLogShowsTheDefenceWithItsLootCountdownAndItsProfileStartsARevenge()
 		{
 			Play.Start(timeScale: 300);
-			Signed();
+			Play.SignIn();
 			string defender = EngineHost.DeviceId;
-			Signed("attacker");
+			Play.SignIn("attacker");
 			// The player nearest in xp comes first: the defender.
 			string list = Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1");
 			Assert.Contains("findOpponentsButton1/username = PLAYER5", list);
 			Play.Do("click findOpponentsButton1", "wait 2");
 			WinThreeTwo();
-			Signed(defender);
+			Play.SignIn(defender);
 			string log = Play.Do("click btnAmbush", "wait 2");
 			Assert.Contains("FightLogLabel(Clone)/label = DEFENSES", log);
 			Assert.Contains("FightLogButton(Clone)/title = PLAYER6", log);
@@ -201,7 +191,7 @@ namespace Game.Tests
 		public void EnergyLimitsTheExchangeAndTheChallenge()
 		{
 			Play.Start();
-			Signed();
+			Play.SignIn();
 			Challenge(1);
 			// Nine fights left at once bring the energy from 45 to 0.
 			for (int i = 0; i < 9; i++) Play.Do("back", "click buttonYes", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1", "click findOpponentsButton1", "wait 2");

@@ -43,6 +43,17 @@ namespace Game.Tests
 			Host.Session.Start(url, device, prefsFile);
 		}
 
+		// Past the tutorial (its done flag) to the Dashboard, a new device choosing bloodline 1 first; `device`, if given,
+		// signs in on the running server. Returns what `show` prints there.
+		public static string SignIn(string device = null)
+		{
+			if (device != null) Host.Session.Start(url, device, null);
+			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
+			Application.LoadLevel("MainScene");
+			string screen = Do("wait 3");
+			return screen.Contains("scene SignupBloodlines") ? Do("click btnFamily1", "wait 2") : screen;
+		}
+
 		// Runs the commands; returns what `show` prints afterwards.
 		public static string Do(params string[] commands)
 		{

@@ -11,12 +11,6 @@ namespace Game.Tests
 	// Popups and toasts, Facebook, ads, NFC, app deals, texts, sound and the rating prompt (J61-J68).
 	public class PopupTests
 	{
-		static void ToDashboard()
-		{
-			Play.Start();
-			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
-		}
-
 		static float LoadingZ() { return GameObject.Find("LoadingPopup").transform.position.z; }
 
 		// Each launch is a new start of the app on the same device, with the PlayerPrefs file kept.
@@ -28,7 +22,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheLoadingOverlayCoversARequestAndItsWatchdogGivesUpAfterAMinute()
 		{
-			ToDashboard();
+			TutorialTests.ToDashboard();
 			Manager.Instance.user.CheckWeeklyReward();
 			Assert.Equal(-9f, LoadingZ());
 			Play.Do("wait 1");
@@ -64,7 +58,7 @@ namespace Game.Tests
 		[Fact]
 		public void WithNoAdTheFreeCoinsButtonStaysHiddenOrHidesAndTheOfferWallSaysSo()
 		{
-			ToDashboard();
+			TutorialTests.ToDashboard();
 			Assert.DoesNotContain("freeCoinsAdv", Play.Do("wait 1"));
 			UnityEngine.Object.FindObjectOfType<ViewDashboardController>().freeCoinsAdv.gameObject.SetActive(true);
 			string s = Play.Do("click ViewDashboardController/freeCoinsAdv");
@@ -88,7 +82,7 @@ namespace Game.Tests
 		[Fact]
 		public void WithNoNfcHereTheFaceToFacePopupSaysItIsNotSupportedAndBackClosesIt()
 		{
-			ToDashboard();
+			TutorialTests.ToDashboard();
 			Manager.Instance.popup.ShowPopupNFCFindOpponents();
 			Assert.Contains("button PopupManagerPrefab/NFCFindOpponentsPopup(Clone)/NFCHostFightButton", Play.Do("wait 1"));
 			string s = Play.Do("click NFCHostFightButton", "wait 1");
@@ -131,7 +125,7 @@ namespace Game.Tests
 		[Fact]
 		public void AFightPlaysTheOpponentsThemeAndLeavingItBringsBackTheMainTheme()
 		{
-			ToDashboard();
+			TutorialTests.ToDashboard();
 			AudioSource main = Manager.Instance.media.gameObject.GetComponents<AudioSource>()[0];
 			Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1", "click HelpPopup(Clone)/button",
 				"click findOpponentsButton1", "wait 2", "click sceneDiscard[3]", "wait 1");

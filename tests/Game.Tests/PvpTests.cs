@@ -13,16 +13,11 @@ namespace Game.Tests
 	// opponent's share one prefab name, so the tests drag the card the player sees as theirs.
 	public class PvpTests
 	{
-		static Action StopServer;
-
 		// A player past the tutorial, with a bloodline, on the dashboard; `device` signs in on the running server.
-		static void SignIn(string device = null, double timeScale = 1)
+		static void SignIn(string device = null)
 		{
-			if (device == null) StopServer = Play.Start(timeScale).Stop;
-			else Host.Session.Start(NetworkController.API_URL, device, null);
-			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
-			Application.LoadLevel("MainScene");
-			if (Play.Do("wait 3").Contains("scene SignupBloodlines")) Play.Do("click btnFamily1", "wait 2");
+			if (device == null) Play.Start();
+			Play.SignIn(device);
 		}
 
 		static void Challenge()
@@ -337,9 +332,10 @@ namespace Game.Tests
 		[Fact]
 		public void AFightThatCannotLoadShowsTheErrorAndContinueGoesBackToTheLog()
 		{
-			SignIn();
+			var server = Play.Start();
+			Play.SignIn();
 			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2");
-			StopServer();
+			server.Stop();
 			string screen = Play.Do("click findOpponentsButton1", "wait 5");
 			Assert.Contains("popupPrefab(Clone)/text = Something went wrong, please try again.", screen);
 			Assert.Contains("scene FightLog", Play.Do("click btnContinue", "wait 3"));

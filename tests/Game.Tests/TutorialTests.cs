@@ -8,7 +8,7 @@ namespace Game.Tests
 	public class TutorialTests
 	{
 		// A new player skips the tutorial and chooses the second bloodline.
-		static void ToDashboard()
+		internal static void ToDashboard()
 		{
 			Play.Start();
 			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
