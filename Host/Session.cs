@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using UnityEngine;
 using TordaRo;
@@ -56,25 +57,28 @@ namespace Host
 		// One typed command; returns what it prints.
 		public static string Execute(string line)
 		{
-			string[] words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+			string[] words = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) return "";
+			// What follows the command: a name (with its number #n where several share a path), then the rest.
+			Match named = Regex.Match(words.Length > 1 ? words[1].Trim() : "", @"^(\S+(?: #\d+)?)(?: +(.*))?$");
+			string name = named.Groups[1].Value, rest = named.Groups[2].Value;
 			switch (words[0]) {
 				case "click":
-					tk2dUIItem item = Find<tk2dUIItem>(words.Length > 1 ? string.Join(" ", words.Skip(1)) : "");
+					tk2dUIItem item = Find<tk2dUIItem>(words.Length > 1 ? words[1].Trim() : "");
 					if (item == null || !Touchable(item)) return "no button " + line.Substring(5).Trim();
 					item.SimulateClick();
 					break;
 				case "drag":
-					tk2dUIItem dragged = Find<tk2dUIItem>(words.Length > 1 ? words[1] : "");
-					Transform onto = Find<Transform>(words.Length > 2 ? words[2] : "");
+					tk2dUIItem dragged = Find<tk2dUIItem>(name);
+					Transform onto = Find<Transform>(rest);
 					if (dragged == null || onto == null) return "no " + (dragged == null ? "button " : "object ") + line.Substring(4).Trim();
 					dragged.SimulateClick(onto);
 					break;
 				case "type":
 					// A placeholder the game reads as a text input (GetComponent adds it there) takes the typing too.
-					tk2dUITextInput input = Find<tk2dUITextInput>(words.Length > 1 ? words[1] : "") ?? Find<Transform>(words.Length > 1 ? words[1] : "")?.GetComponent<tk2dUITextInput>();
-					if (input == null) return "no text input " + (words.Length > 1 ? words[1] : "");
-					input.Text = words.Length > 2 ? words[2] : "";
+					tk2dUITextInput input = Find<tk2dUITextInput>(name) ?? Find<Transform>(name)?.GetComponent<tk2dUITextInput>();
+					if (input == null) return "no text input " + name;
+					input.Text = rest;
 					break;
 				case "back":
 					EngineHost.PressBack();
@@ -82,10 +86,16 @@ namespace Host
 				case "wait":
 					Wait(words.Length > 1 ? float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) : 1f);
 					return "";
+				case "pause":
+					// The app in the background: no frame runs while the clock the game reads (DateTime.Now) goes on.
+					EngineHost.ApplicationPause(true);
+					Thread.Sleep(TimeSpan.FromSeconds(words.Length > 1 ? double.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture) : 1));
+					EngineHost.ApplicationPause(false);
+					break;
 				case "show":
 					return Show();
 				default:
-					return "commands: click NAME, drag NAME ONTO, type NAME TEXT, back, wait SECONDS, show, quit";
+					return "commands: click NAME, drag NAME ONTO, type NAME TEXT, back, wait SECONDS, pause SECONDS, show, quit";
 			}
 			Settle();
 			return "";
@@ -95,20 +105,28 @@ namespace Host
 		public static string Show()
 		{
 			StringBuilder s = new StringBuilder("scene " + EngineHost.LoadedScene + "\n");
-			foreach (tk2dTextMesh t in UnityEngine.Object.FindObjectsOfType<tk2dTextMesh>())
-				if (!string.IsNullOrEmpty(t.text) && !EngineHost.OffScreen(t.transform)) s.Append("text   " + EngineHost.PathOf(t.transform) + " = " + t.text.Replace("\n", "\\n") + "\n");
-			foreach (tk2dUIItem b in UnityEngine.Object.FindObjectsOfType<tk2dUIItem>())
-				if (!EngineHost.OffScreen(b.transform)) s.Append("button " + EngineHost.PathOf(b.transform) + (b.enabled && Touchable(b) ? "" : " (disabled)") + "\n");
+			foreach (KeyValuePair<tk2dTextMesh, string> t in Listed<tk2dTextMesh>(t => !string.IsNullOrEmpty(t.text)))
+				s.Append("text   " + t.Value + " = " + t.Key.text.Replace("\n", "\\n") + "\n");
+			foreach (KeyValuePair<tk2dUIItem, string> b in Listed<tk2dUIItem>(b => true))
+				s.Append("button " + b.Value + (b.Key.enabled && Touchable(b.Key) ? "" : " (disabled)") + "\n");
 			return s.ToString();
 		}
 
-		// The active on-screen component whose object path (root/child/...) ends with the given name, segment-aligned.
+		// The active on-screen components picked, each with its object path (root/child/...), numbered " #n" in this
+		// order where several share the path.
+		static List<KeyValuePair<T, string>> Listed<T>(Func<T, bool> pick) where T : Component
+		{
+			List<T> all = UnityEngine.Object.FindObjectsOfType<T>().Where(c => !EngineHost.OffScreen(c.transform) && pick(c)).ToList();
+			List<string> paths = all.Select(c => EngineHost.PathOf(c.transform)).ToList();
+			return all.Select((c, i) => new KeyValuePair<T, string>(c, paths.Count(p => p == paths[i]) < 2 ? paths[i]
+				: paths[i] + " #" + paths.Take(i + 1).Count(p => p == paths[i]))).ToList();
+		}
+
+		// The active on-screen component whose path ends with the given name, segment-aligned; with no number, the first.
 		static T Find<T>(string name) where T : Component
 		{
-			return UnityEngine.Object.FindObjectsOfType<T>().Where(c => !EngineHost.OffScreen(c.transform)).FirstOrDefault(c => {
-				string path = EngineHost.PathOf(c.transform);
-				return path == name || path.EndsWith("/" + name);
-			});
+			return Listed<T>(c => true).FirstOrDefault(c => new[] { c.Value, Regex.Replace(c.Value, " #\\d+$", "") }
+				.Any(path => path == name || path.EndsWith("/" + name))).Key;
 		}
 
 		// A touch reaches a button only through its collider, if it has one switched on.

@@ -1,4 +1,4 @@
-// Stand-in for the game's server, which is not here: serves the endpoints the client calls (notes/API.md) over HTTP on 127.0.0.1, state in memory.
+// Stand-in for the game's server, which is not here: serves the endpoints the client calls over HTTP on 127.0.0.1, state in memory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,7 +23,7 @@ namespace GameServer
 	public class Server
 	{
 		public double TimeScale = 1;
-		// Set by a test: the answer of GET /promotion ({} is none; its images are served blank at /promotion/image), and an
+		// Set by a test or the command line: the answer of GET /promotion ({} is none; its images are served blank at /promotion/image), and an
 		// outage: while set, every call fails with these headers (API_ERROR_CODE, API_MAINTENANCE, API_VERSION).
 		public string Promotion = "{}";
 		public Dictionary<string, string> Outage;
@@ -77,9 +77,16 @@ namespace GameServer
 
 		public static void Main(string[] args)
 		{
-			int i = Array.IndexOf(args, "--time-scale");
-			var server = new Server { TimeScale = i >= 0 ? double.Parse(args[i + 1], CultureInfo.InvariantCulture) : 1 };
-			int port = int.Parse(args.Where((a, k) => i < 0 || (k != i && k != i + 1)).First());
+			// PORT [--time-scale N] [--outage HEADER=VALUE,...] [--promotion FILE]
+			var server = new Server();
+			int port = 0;
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i] == "--time-scale") server.TimeScale = double.Parse(args[++i], CultureInfo.InvariantCulture);
+				else if (args[i] == "--outage") server.Outage = args[++i].Split(',', StringSplitOptions.RemoveEmptyEntries).Select(h => h.Split('=', 2)).ToDictionary(h => h[0], h => h.Length > 1 ? h[1] : "");
+				else if (args[i] == "--promotion") server.Promotion = File.ReadAllText(args[++i]);
+				else port = int.Parse(args[i]);
+			}
 			server.Start(port);
 			Console.WriteLine("GameServer on http://127.0.0.1:" + port + "/ (time scale " + server.TimeScale + ")");
 			Thread.Sleep(Timeout.Infinite);

@@ -83,7 +83,8 @@ namespace UnityEngine
 		internal static void Load()
 		{
 			values.Clear();
-			if (!File.Exists(file)) return;
+			// A missing or empty file is an empty store.
+			if (!File.Exists(file) || File.ReadAllText(file).Trim() == "") return;
 			foreach (KeyValuePair<string, JsonElement> kv in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(file)))
 				values[kv.Key] = kv.Value.ValueKind == JsonValueKind.Number ? (object)kv.Value.GetInt32() : kv.Value.GetString();
 		}

@@ -146,14 +146,20 @@ public class tk2dUIItem : MonoBehaviour
 	void Awake() { _ = tk2dUIManager.Instance; }
 
 	// The host's touch on this item: press, release, then click; a drag moves the item onto dropOn before the release.
+	// An exception thrown by a handler is logged and the game goes on, as in Unity.
 	public void SimulateClick(Transform dropOn = null)
 	{
 		tk2dUIManager.Instance.Press(this);
-		if (OnDownUIItem != null) OnDownUIItem(this);
-		if (dropOn != null) transform.position = dropOn.position;
-		if (OnReleaseUIItem != null) OnReleaseUIItem(this);
-		if (OnClick != null) OnClick();
-		if (OnClickUIItem != null) OnClickUIItem(this);
+		try {
+			if (OnDownUIItem != null) OnDownUIItem(this);
+			if (dropOn != null) transform.position = dropOn.position;
+			if (OnReleaseUIItem != null) OnReleaseUIItem(this);
+			if (OnClick != null) OnClick();
+			if (OnClickUIItem != null) OnClickUIItem(this);
+		}
+		catch (Exception e) {
+			Debug.LogError(e);
+		}
 		tk2dUIManager.Instance.Release();
 	}
 }

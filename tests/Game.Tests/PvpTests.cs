@@ -322,7 +322,10 @@ namespace Game.Tests
 			Assert.Contains("button FightLogSceneController/refreshButton", screen);
 			screen = Play.Do("click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 3", "back", "wait 3");
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 1, Your turn", screen);
-			screen = Play.Do("back", "wait 2", "click btnAmbush", "wait 2");
+			// A second fight: its row, the second, opens it.
+			screen = Play.Do("click btnFindOpponent", "wait 2", "click findOpponentsButton2", "wait 3", "back", "wait 3", "click FightLogButton(Clone) #2", "wait 3");
+			Assert.Contains("usernamePlayer2Label = KAITO - LV 2", screen);
+			screen = Play.Do("back", "wait 3", "back", "wait 2", "click btnAmbush", "wait 2");
 			Assert.Contains("scene FightLog", screen);
 			Assert.DoesNotContain("FightLogSceneController", screen);
 			Assert.Contains("button FightLogAmbushSceneController/refreshButton", screen);
