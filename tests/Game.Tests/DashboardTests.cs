@@ -33,7 +33,7 @@ namespace Game.Tests
 		public void TheDashboardLeadsToEachScene()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string[][] moves = {
 				new[] { "btnDeck", "Deck", "" }, new[] { "btnMarket", "Market", "" }, new[] { "btnLeaderboard", "Leaderboards", "" },
 				new[] { "btnTournament", "Leaderboards", "weekly" }, new[] { "btnAmbush", "FightLog", "ambush" }, new[] { "btnPVP", "FightLog", "pvp" },
@@ -53,7 +53,7 @@ namespace Game.Tests
 		{
 			Play.Start();
 			PlayerPrefs.SetInt("rating-counter-launch", 20);
-			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingYes", StartTests.ToDashboard());
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingYes", Play.SignIn());
 			Play.Do("click ratingYes");
 			Assert.Equal(1, PlayerPrefs.GetInt("rating-reviewed"));
 			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
@@ -63,7 +63,7 @@ namespace Game.Tests
 		public void ALevelAboveTheStoredOneOpensTheLevelUpPopupOnTheDashboard()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			Assert.Equal(1, PlayerPrefs.GetInt("user-level"));
 			Manager.Instance.user.DebugWithUserId("4");
 			Manager.Instance.LoadSceneAsync("Dashboard");
@@ -77,7 +77,7 @@ namespace Game.Tests
 		{
 			var server = Play.Start();
 			server.Promotion = Promo("\"code\":\"spring\",\"url\":\"http://shop.example/spring\"");
-			Assert.Contains("button PopupManagerPrefab/PromotionPopup(Clone)/imageBox", StartTests.ToDashboard());
+			Assert.Contains("button PopupManagerPrefab/PromotionPopup(Clone)/imageBox", Play.SignIn());
 			string screen = Play.Do("click imageBox");
 			Assert.DoesNotContain("PromotionPopup(Clone)", screen);
 			Assert.Contains("http://shop.example/spring", EngineHost.OpenedUrls);
@@ -88,7 +88,7 @@ namespace Game.Tests
 		{
 			var server = Play.Start();
 			server.Promotion = "{\"code\":\"quiet\",\"showAgainAfter\":3600}";
-			Assert.DoesNotContain("PromotionPopup(Clone)", StartTests.ToDashboard());
+			Assert.DoesNotContain("PromotionPopup(Clone)", Play.SignIn());
 			Assert.True(System.DateTime.Parse(PlayerPrefs.GetString("last-ad-check-message-timestamp")) > System.DateTime.Now.AddMinutes(59));
 		}
 
@@ -97,7 +97,7 @@ namespace Game.Tests
 		{
 			var server = Play.Start();
 			server.Promotion = Promo("\"specialPopup\":\"gold_account\",\"code\":\"gold\"");
-			string screen = StartTests.ToDashboard();
+			string screen = Play.SignIn();
 			Assert.Contains("BuyGoldAccountPopup(Clone)/labelBtnBuy = BUY", screen);
 		}
 
@@ -106,7 +106,7 @@ namespace Game.Tests
 		{
 			var server = Play.Start();
 			server.Promotion = Promo("\"code\":\"coins\",\"specialPopup-dashboard\":\"market\",\"code-dashboard\":\"coinsdash\",\"section-dashboard\":\"coins\",\"sub-dashboard\":2,\"click-dashboard\":\"action\"");
-			StartTests.ToDashboard();
+			Play.SignIn();
 			Play.Do("click closeButton", "click btnMarket", "wait 1", "back", "wait 2", "click closeButton", "wait 1");
 			Assert.NotNull(GameObject.Find("banner-" + NetworkController.API_URL + "/promotion/image"));
 			Assert.Contains("scene Market\n", Play.Do("click ViewDashboardController/banner", "wait 1"));
@@ -116,7 +116,7 @@ namespace Game.Tests
 		public void TheTopBarDetailsShowXpAndEnergyAndLeadToMoreCoinsAndEnergy()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string screen = Play.Do("click TopBar/bar");
 			Assert.Contains("PopupBar/labelXpLevel = 1", screen);
 			Assert.Contains("PopupBar/labelXpPoints = XP 0/50", screen);
@@ -131,7 +131,7 @@ namespace Game.Tests
 		public void TheDailyRewardPopupShowsDayOneAndTheTileCountsDown()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string screen = Play.Do("click dailyPrizeButton");
 			Assert.Contains("DailyRewardPopup(Clone)/title = DAY 1", screen);
 			Assert.Contains("DailyRewardPopup(Clone)/currentReward = 100", screen);
@@ -148,7 +148,7 @@ namespace Game.Tests
 		public void TheDailyTileShowsTheNextDayUnlessTwelveHoursOverdue()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			Manager.Instance.user.dailyreward = JSON.Parse("{\"day\":3}");
 			foreach (int hours in new[] { 1, 13 }) {
 				PlayerPrefs.SetString("nextDailyRewardTime", System.DateTime.Now.AddHours(-hours).ToString());
@@ -161,7 +161,7 @@ namespace Game.Tests
 		public void TheWeeklyPrizeListsTheWinnersAndIsClaimedOnce()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string screen = Play.Do("click weeklyPrizeButton");
 			Assert.Contains("cellTableTournament[0]/username = SORA", screen);
 			Assert.Contains("cellTableTournament[4]/username = PLAYER5", screen);
@@ -183,7 +183,7 @@ namespace Game.Tests
 		public void ALevelUpFoundAfterAFightOpensItsRewardPopupWhichFetchesTheDeck()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			for (int i = 0; i < 3; i++) WinPvp(4);
 			Manager.Instance.user.UpdateCounters();
 			string screen = Play.Do("wait 1");
@@ -200,7 +200,7 @@ namespace Game.Tests
 		public void InvitingFriendsSaysFacebookIsNotHere()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			Assert.Contains("button PopupManagerPrefab/InviteFriends(Clone)/btnFacebookFriendList", Play.Do("click btnFreeCrystals"));
 			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonOK", Play.Do("click btnFacebookFriendList"));
 		}
@@ -209,7 +209,7 @@ namespace Game.Tests
 		public void ThirtyInvitesToDayHideTheInviteButton()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			PlayerPrefs.SetInt("invited_friends", 30);
 			PlayerPrefs.SetString("invited_friends_data", System.DateTime.Now.ToString());
 			string screen = Play.Do("click btnFreeCrystals");

@@ -15,7 +15,7 @@ namespace Game.Tests
 		internal static string ToDeck(double timeScale = 1)
 		{
 			Play.Start(timeScale);
-			StartTests.ToDashboard();
+			Play.SignIn();
 			return Play.Do("click btnDeck", "wait 1");
 		}
 

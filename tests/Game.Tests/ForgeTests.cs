@@ -63,7 +63,7 @@ namespace Game.Tests
 		public void AFailedEquipPutsTheHerosPiecesBack()
 		{
 			var server = Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			Play.Do("click btnDeck", "wait 1", "click btnForgeItem", "click inventoryPiecePrefab(Clone)/buttonAdd");
 			server.Outage = new Dictionary<string, string>();
 			string screen = Play.Do("click btnAction");

@@ -21,7 +21,7 @@ namespace Game.Tests
 		public void TheAllTimeBoardRanksThePlayersAndTheirOwnRowIsMarkedAndOpensNothing()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string screen = Play.Do("click btnLeaderboard", "wait 1");
 			Assert.Contains(Table + "txtFamily = GLOBAL LEADERBOARD", screen);
 			Assert.Contains(Row(1, "SORA", "1500XP - LV 5") + Row(2, "RYU", "800XP - LV 4"), screen);
@@ -36,7 +36,7 @@ namespace Game.Tests
 		public void ARowOpensThatPlayersProfileAndBackLeavesTheBoard()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			string screen = Play.Do("click btnLeaderboard", "wait 1", "click cellPrefab(Clone)", "wait 1");
 			Assert.Contains("userProfilePopup(Clone)/username = SORA", screen);
 			Assert.Contains("userProfilePopup(Clone)/info = FAMILY 4 - LV. 5", screen);
@@ -48,7 +48,7 @@ namespace Game.Tests
 		public void TheWeeklyBoardRanksTheWeeksXpAndCountsDownToTheTournamentEnd()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			DashboardTests.WinPvp(1);
 			// The dashboard's weekly prize button fetches the tournament end the board counts down to.
 			string screen = Play.Do("click weeklyPrizeButton", "wait 1", "click WeeklyRewardPopup(Clone)/background", "click btnTournament", "wait 1");
@@ -66,7 +66,7 @@ namespace Game.Tests
 		public void TheBalanceRanksTheFourBloodlinesByVictories()
 		{
 			Play.Start();
-			StartTests.ToDashboard();
+			Play.SignIn();
 			DashboardTests.WinPvp(2);
 			string screen = Play.Do("click btnLeaderboard", "wait 1", "click btnBalance", "wait 1");
 			Assert.DoesNotContain("cellPrefab", screen);
@@ -78,7 +78,7 @@ namespace Game.Tests
 
 		static string ToSearch()
 		{
-			StartTests.ToDashboard();
+			Play.SignIn();
 			return Play.Do("click btnAmbush", "wait 1", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1", "click SearchUserButton", "wait 1");
 		}
 

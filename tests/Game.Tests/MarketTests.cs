@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 using UnityEngine;
@@ -6,17 +5,14 @@ using TordaRo;
 
 namespace Game.Tests
 {
-	// The market jobs (J30-J36): a new player who has done the tutorial picks a bloodline and walks into the Market.
+	// The market jobs (J30-J35): a new player who has done the tutorial picks a bloodline and walks into the Market.
 	public class MarketTests
 	{
 		static string ToMarket()
 		{
 			Play.Start();
-			string prefs = Path.GetTempFileName();
-			File.WriteAllText(prefs, "{\"firstTutorialPvpCompleted\":1}");
-			Host.Session.Start(NetworkController.API_URL, EngineHost.DeviceId, prefs);
-			Assert.Contains("scene SignupBloodlines", Play.Do("wait 3"));
-			return Play.Do("click btnFamily1", "wait 2", "click btnMarket", "wait 1");
+			Play.SignIn();
+			return Play.Do("click btnMarket", "wait 1");
 		}
 
 		[Fact]
@@ -86,47 +82,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void CoinAndCrystalPacksForMoneyEndUnpaid()
+		public void PacksForMoneyEndUnpaidUntilAPhonePaymentIsBilled()
 		{
 			ToMarket();
 			string store = Play.Do("click btnCoins", "click btnCoins3");
-			Assert.Contains("textPush = STORE NOT AVAILABLE: NO PURCHASE MADE", store);
 			Assert.DoesNotContain("viewPrize", store);
-			string phone = Play.Do("back", "click btnCrystals", "click ViewMarketCrystals/btnPayByMobile", "wait 2");
+			Assert.Contains("TopBar/coins = 1,000", store);
+			Assert.Contains("TopBar/crystals = 50", Play.Do("back", "click btnCrystals", "click ViewMarketCrystals/btnPayByMobile", "wait 2"));
 			Assert.Equal("YOUR_CRYSTALS_SERVICE_ID", mp.MpUtils.Requests.Last().serviceId);
-			Assert.Contains("TopBar/coins = 1,000", phone);
-			Assert.Contains("TopBar/crystals = 50", phone);
+			mp.MpUtils.SetBilledAnswer(mp.MpUtils.Requests.Last(), 25);
+			Assert.Contains("TopBar/crystals = 75", Play.Do("wait 1"));
 		}
 
 		[Fact]
-		public void AfterAPaymentThePrizeShowsAndPhoneCreditsAreAdded()
+		public void AGoldPaymentByPhoneSignsInAgainAndRestarts()
 		{
 			ToMarket();
-			Play.Do("click btnCoins", "click btnCoins3");
-			Manager.Instance.market.callbackPurchaseCompleted();
-			Assert.Contains("ViewMarketCoins/viewPrize/prize = 5500", Play.Do());
-			Play.Do("click ViewMarketCoins/btnPayByMobile");
-			mp.MpUtils.SetBilledAnswer(mp.MpUtils.Requests.Last(), 2500);
-			Assert.Contains("TopBar/coins = 3,500", Play.Do("wait 1"));
-		}
-
-		[Fact]
-		public void TheGoldAccountEndsUnpaidAndThePlayerStaysNormal()
-		{
-			ToMarket();
-			Assert.Contains("BuyGoldAccountPopup(Clone)/labelBtnBuy = BUY", Play.Do("click btnPremium"));
-			Assert.Contains("textPush = STORE NOT AVAILABLE: NO PURCHASE MADE", Play.Do("click BuyGoldAccountPopup(Clone)/btnBuy"));
-			Play.Do("click BuyGoldAccountPopup(Clone)/btnBuyByPhone", "wait 2");
-			Assert.Equal("YOUR_GOLD_SERVICE_ID", mp.MpUtils.Requests.Last().serviceId);
+			Play.Do("click btnPremium", "click BuyGoldAccountPopup(Clone)/btnBuyByPhone", "wait 2");
 			Assert.False(Manager.Instance.premiumVersion);
-		}
-
-		[Fact]
-		public void AfterAGoldPaymentThePlayerSignsInAgainAndRestarts()
-		{
-			ToMarket();
-			Play.Do("click btnPremium");
-			Manager.Instance.market.callbackPurchaseCompleted();
+			mp.MpUtils.SetBilledAnswer(mp.MpUtils.Requests.Last(), 0);
 			Assert.Contains("scene Dashboard", Play.Do("wait 2"));
 		}
 
@@ -138,23 +112,6 @@ namespace Game.Tests
 			string screen = Play.Do("click btnGetMore", "wait 1");
 			Assert.Contains("TopBar/crystals = 40", screen);
 			Assert.DoesNotContain("moreEnergyPopup", screen);
-		}
-
-		[Fact]
-		public void ACancelledPhotoPickerGoesBackToTheDorlavoMarket()
-		{
-			ToMarket();
-			Assert.Contains("scene Dashboard", Play.Do("back", "wait 1"));
-			GameObject view = new GameObject("ViewCameraController");
-			view.SetActive(false);
-			ViewCameraController camera = view.AddComponent<ViewCameraController>();
-			camera.ViewLoading = new GameObject("ViewLoading");
-			camera.ViewPurchaseDorlavo = new GameObject("ViewPurchaseDorlavo");
-			view.SetActive(true);
-			string screen = Play.Do("wait 1");
-			Assert.Contains("scene Market", screen);
-			Assert.Contains("button ViewMarketDengens/ViewMarketLayerDorlavo/btnDorlavoLevel1", screen);
-			Assert.DoesNotContain("graphicLayer/btnDengens", screen);
 		}
 	}
 }

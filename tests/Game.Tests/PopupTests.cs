@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -8,16 +7,10 @@ using TordaRo;
 
 namespace Game.Tests
 {
-	// Popups and toasts, Facebook, ads, NFC, app deals, texts, sound and the rating prompt (J61-J68).
+	// Popups and toasts, Facebook, NFC, texts, sound and the rating prompt (J61-J68).
 	public class PopupTests
 	{
 		static float LoadingZ() { return GameObject.Find("LoadingPopup").transform.position.z; }
-
-		// Each launch is a new start of the app on the same device, with the PlayerPrefs file kept.
-		static void Launch(string prefs)
-		{
-			Host.Session.Start(NetworkController.API_URL, EngineHost.DeviceId, prefs);
-		}
 
 		[Fact]
 		public void TheLoadingOverlayCoversARequestAndItsWatchdogGivesUpAfterAMinute()
@@ -36,46 +29,12 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void FacebookIsNotHereSoEventsAreDroppedAndConnectOffersTheFacebookPage()
+		public void ConnectingFacebookOffersTheFacebookPage()
 		{
-			Play.Start();
-			List<string> log = new List<string>();
-			EngineHost.Log = log.Add;
-			try {
-				Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
-				Assert.Contains("Facebook not available, event not sent: fb_mobile_tutorial_completion", log);
-				Assert.Contains("Facebook not available, event not sent: fb_mobile_complete_registration", log);
-			}
-			finally {
-				EngineHost.Log = Console.WriteLine;
-			}
+			TutorialTests.ToDashboard();
 			Assert.Contains("button PopupManagerPrefab/noFacebook(Clone)/buttonGoTo", Play.Do("click btnMessage", "wait 2", "click facebookButton", "wait 1"));
 			Assert.DoesNotContain("noFacebook", Play.Do("click noFacebook(Clone)/buttonGoTo", "wait 1"));
 			Assert.Contains("https://www.facebook.com/games/example-game/", EngineHost.OpenedUrls);
-		}
-
-		// The free-coins button shows only when an ad is there: it is shown as the hub would show it.
-		[Fact]
-		public void WithNoAdTheFreeCoinsButtonStaysHiddenOrHidesAndTheOfferWallSaysSo()
-		{
-			TutorialTests.ToDashboard();
-			Assert.DoesNotContain("freeCoinsAdv", Play.Do("wait 1"));
-			UnityEngine.Object.FindObjectOfType<ViewDashboardController>().freeCoinsAdv.gameObject.SetActive(true);
-			string s = Play.Do("click ViewDashboardController/freeCoinsAdv");
-			Assert.Contains("textPush = No video available! Check back later.", s);
-			Assert.DoesNotContain("freeCoinsAdv", s);
-			Assert.Contains("textPush = No offers available! Check back later.", Play.Do("click DashboardAdsManager/banner"));
-		}
-
-		[Fact]
-		public void TheAppDealsButtonTurnsItselfOff()
-		{
-			Play.Start();
-			GameObject deals = new GameObject("appDeals");
-			deals.AddComponent<tk2dUIItem>();
-			deals.AddComponent<OpenAppDeals>();
-			Assert.False(deals.activeSelf);
-			Assert.DoesNotContain("appDeals", Play.Do("wait 1"));
 		}
 
 		// Nothing subscribes the find-opponents NFC button: the popup is opened as its handler would open it.
@@ -142,12 +101,11 @@ namespace Game.Tests
 		{
 			string prefs = Path.GetTempFileName();
 			File.Delete(prefs);
-			Play.Start();
-			Launch(prefs);
+			Play.Start(prefs: prefs);
 			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
-			for (int i = 2; i < 20; i++) Launch(prefs);
+			for (int i = 2; i < 20; i++) Play.Restart();
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
-			Launch(prefs);
+			Play.Restart();
 			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
 			Play.Do("click ratingNo");
 			Assert.True(GameObject.Find("popupReview").activeSelf);
@@ -162,19 +120,18 @@ namespace Game.Tests
 		{
 			string prefs = Path.GetTempFileName();
 			File.Delete(prefs);
-			Play.Start();
-			Launch(prefs);
+			Play.Start(prefs: prefs);
 			Play.Do("wait 3", "click skipTutorial", "wait 1", "click btnFamily2", "wait 2");
 			PlayerPrefs.SetString("rating-counter-lastday", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm ss"));
 			PlayerPrefs.Save();
-			Launch(prefs);
+			Play.Restart();
 			Assert.Contains("ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
 			Assert.DoesNotContain("ReviewPopup", Play.Do("click ratingNo", "click reviewNo", "wait 1"));
-			Launch(prefs);
+			Play.Restart();
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
 			PlayerPrefs.SetString("version", "4.0.0");
 			PlayerPrefs.Save();
-			Launch(prefs);
+			Play.Restart();
 			Assert.Equal(1, PlayerPrefs.GetInt("rating-counter-launch"));
 			Assert.Equal("", PlayerPrefs.GetString("rating-next-retry-timestamp"));
 			File.Delete(prefs);

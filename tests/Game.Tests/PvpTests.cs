@@ -13,13 +13,6 @@ namespace Game.Tests
 	// opponent's share one prefab name, so the tests drag the card the player sees as theirs.
 	public class PvpTests
 	{
-		// A player past the tutorial, with a bloodline, on the dashboard; `device` signs in on the running server.
-		static void SignIn(string device = null)
-		{
-			if (device == null) Play.Start();
-			Play.SignIn(device);
-		}
-
 		static void Challenge()
 		{
 			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5");
@@ -75,7 +68,8 @@ namespace Game.Tests
 		[Fact]
 		public void FindingOpponentsOffersThreeAndAChallengeStartsAQuickFight()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			string screen = Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2");
 			Assert.Contains("findOpponentsButton1/username = KAITO", screen);
 			Assert.Contains("findOpponentsButton3/username = RYU", screen);
@@ -97,7 +91,7 @@ namespace Game.Tests
 		{
 			Play.Start();
 			string b = EngineHost.DeviceId;
-			SignIn("arena-a");
+			Play.SignIn("arena-a");
 			string screen = Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2");
 			Assert.Contains("label1 = ARENA", screen);
 			Assert.Contains("onlineText1 = ONLINE ", screen);
@@ -111,7 +105,7 @@ namespace Game.Tests
 			Assert.Contains("FightLogLabel(Clone)/label = OPPONENT'S TURN", screen);
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 1, Opponent's turn", screen);
 
-			SignIn(b);
+			Play.SignIn(b);
 			screen = Play.Do("click btnPVP", "wait 3");
 			Assert.Contains("FightLogLabel(Clone)/label = YOUR TURN", screen);
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 1, Your turn", screen);
@@ -128,7 +122,7 @@ namespace Game.Tests
 		{
 			Play.Start(300);
 			string b = EngineHost.DeviceId;
-			SignIn("idle-a");
+			Play.SignIn("idle-a");
 			Challenge();
 			Play.Do("drag warriorCardPrefab(Clone) fields[0]/exagon", "wait 2", "click btnEndTurn", "wait 5", "click btnContinue", "wait 3");
 			Thread.Sleep(3500);
@@ -144,14 +138,15 @@ namespace Game.Tests
 			Assert.Contains("roundNumberLabel = ROUND 2/5", Play.Do("wait 3"));
 
 			// The client posted the opponent's card (/pvp/playfor): the opponent is a round ahead.
-			SignIn(b);
+			Play.SignIn(b);
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 2, ", Play.Do("click btnPVP", "wait 3"));
 		}
 
 		[Fact]
 		public void AQuickFightPlaysFiveRoundsByTheRulesAndPostsTheWinner()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			FightPVPController fight = Manager.Instance.fightPvP;
 			string screen = "";
@@ -179,7 +174,8 @@ namespace Game.Tests
 		[Fact]
 		public void AWonFightSharesAndReplaysALostOneOffersRevenge()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			SetHeroes(500);
 			string screen = "";
@@ -208,7 +204,8 @@ namespace Game.Tests
 		[Fact]
 		public void LegalHexesAreTheFreeOnesOfTheCardsTechnique()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			List<int> lit = new List<int>();
@@ -231,7 +228,8 @@ namespace Game.Tests
 		[Fact]
 		public void TheTechniqueBonusAddsFifteenPercentPerMatchingSkill()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			ExagonPVPFightPrefab hex = Hexes().First(h => h.isFree());
@@ -247,7 +245,8 @@ namespace Game.Tests
 		[Fact]
 		public void AHeroOffItsTechniqueGetsATipAndLeavesAtTheRoundsEnd()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			ExagonPVPFightPrefab hex = Hexes().First(h => h.isFree() && !Fits(h, card.character));
@@ -260,7 +259,8 @@ namespace Game.Tests
 		[Fact]
 		public void ADorlavoTakesItsTechniqueValueAndUsesItsBattery()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			Drag(card, Hexes().First(h => h.isFree() && Fits(h, card.character)));
@@ -275,7 +275,8 @@ namespace Game.Tests
 		[Fact]
 		public void ADorlavoWithNoChargeIsRefusedAndALowOneWarns()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			Drag(card, Hexes().First(h => h.isFree() && Fits(h, card.character)));
@@ -293,7 +294,8 @@ namespace Game.Tests
 		[Fact]
 		public void InRoundOneTheLowerHexStrikesFirstAndAHeroAtZeroDefenceDies()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			Challenge();
 			CardController card = MyCard();
 			Drag(card, Hexes().First(h => h.isFree() && Fits(h, card.character)));
@@ -314,7 +316,8 @@ namespace Game.Tests
 		[Fact]
 		public void TheFightLogOpensOnTheLogThePlayerChose()
 		{
-			SignIn();
+			Play.Start();
+			Play.SignIn();
 			string screen = Play.Do("click btnPVP", "wait 2");
 			Assert.Contains("button FightLogSceneController/btnFindOpponent", screen);
 			Assert.DoesNotContain("ViewFindOpponentsController", screen);

@@ -10,7 +10,7 @@ namespace Game.Tests
 	{
 		static string ToSettings()
 		{
-			StartTests.ToDashboard();
+			Play.SignIn();
 			return Play.Do("click userProfileButton", "wait 1");
 		}
 

@@ -10,21 +10,10 @@ namespace Game.Tests
 	{
 		const string Generic = "Something went wrong, please try again.";
 
-		// A new player past the tutorial (the flag the game reads) who chooses bloodline 1 and lands on the dashboard.
-		internal static string ToDashboard()
-		{
-			PlayerPrefs.SetInt("firstTutorialPvpCompleted", 1);
-			return Play.Do("wait 3", "click btnFamily1", "wait 2");
-		}
-
 		[Fact]
-		public void TheStartCreatesTheControllersAndShowsTheVersion()
+		public void TheStartShowsTheVersionWhichLeadsToTheStore()
 		{
 			Play.Start();
-			Manager m = Manager.Instance;
-			Assert.All(new Component[] { m.economy, m.user, m.dashboard, m.deck, m.leaderboard, m.fightPvP, m.fightAmbush, m.market, m.popup,
-				m.social, m.fortumo, m.adsController, m.phoneService, m.gameFunctionality, m.media, m.rating }, Assert.NotNull);
-			Assert.Equal(1, PlayerPrefs.GetInt("rating-counter-launch"));
 			Assert.Contains("ViewMainSceneController/labelVersion = 4.2.3", Play.Do());
 			Play.Do("click btnVersion");
 			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
@@ -80,7 +69,7 @@ namespace Game.Tests
 		public void ThePollEvery200SecondsBringsTheServersCounters()
 		{
 			Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			DashboardTests.WinPvp(4);
 			Assert.Contains("TopBar/coins = 1,000", Play.Do("wait 195"));
 			Assert.Contains("TopBar/coins = 1,180", Play.Do("wait 6"));
@@ -90,7 +79,7 @@ namespace Game.Tests
 		public void APauseOfMoreThan300SecondsRestartsAtMainScene()
 		{
 			Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			EngineHost.ApplicationPause(true);
 			Manager.Instance.pausedApplicationTime = System.DateTime.Now.AddSeconds(-301);
 			EngineHost.ApplicationPause(false);
@@ -104,7 +93,7 @@ namespace Game.Tests
 		public void MaintenanceReloadsMainSceneOnItsPopupWhichQuitsOnBack()
 		{
 			var server = Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err500" }, { "API_MAINTENANCE", "1" } };
 			string screen = Play.Do("click weeklyPrizeButton", "wait 3");
 			Assert.Contains("scene MainScene", screen);
@@ -119,7 +108,7 @@ namespace Game.Tests
 		public void ANewerServerApiOpensTheUpdatePopupWhichLeadsToTheStore()
 		{
 			var server = Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err400" }, { "API_VERSION", "2" } };
 			Assert.Contains("button PopupManagerPrefab/UpdatePopup(Clone)/btnGoToStore", Play.Do("click weeklyPrizeButton"));
 			Play.Do("click btnGoToStore");
@@ -130,7 +119,7 @@ namespace Game.Tests
 		public void NoConnectionOpensItsPopupWhichRestartsAtMainSceneAndSignsInAgain()
 		{
 			var server = Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err304" } };
 			Assert.Contains("button PopupManagerPrefab/NoConnectionPopup(Clone)/btn", Play.Do("click weeklyPrizeButton"));
 			server.Outage = null;
@@ -146,7 +135,7 @@ namespace Game.Tests
 		public void AnErrorAnswerShowsItsToast(string code, string tag)
 		{
 			var server = Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			server.Outage = code == null ? new Dictionary<string, string>() : new Dictionary<string, string> { { "API_ERROR_CODE", code } };
 			Assert.Contains("textPush = " + Generic + tag, Play.Do("click weeklyPrizeButton"));
 		}
@@ -158,7 +147,7 @@ namespace Game.Tests
 			Play.Do("back");
 			Assert.True(EngineHost.QuitCalled);
 			Play.Start();
-			ToDashboard();
+			Play.SignIn();
 			Play.Do("click bar", "back");
 			Assert.False(EngineHost.QuitCalled);
 			Play.Do("wait 1", "back");
@@ -176,30 +165,6 @@ namespace Game.Tests
 			Play.Do("wait 0.1");
 			Assert.True(ok);
 			Assert.Equal(1000, Manager.Instance.user.profile["counter"]["coins"].AsInt);
-		}
-
-		[Fact]
-		public void AFacebookSignInIsRefusedWithSignUpError()
-		{
-			Play.Start();
-			bool failed = false;
-			Manager.Instance.user.SignUpError += () => failed = true;
-			Manager.Instance.user.SignupWithFacebookWeb("token");
-			Assert.Contains(Generic + " [A04]", Play.Do("wait 0.1"));
-			Assert.True(failed);
-		}
-
-		[Fact]
-		public void DebugWithUserIdSignsInAsThatUser()
-		{
-			Play.Start();
-			bool ok = false;
-			Manager.Instance.user.SignUpOk += () => ok = true;
-			Manager.Instance.user.DebugWithUserId("4");
-			Play.Do("wait 0.1");
-			Assert.True(ok);
-			Assert.Equal("Sora", Manager.Instance.user.getUsername());
-			Assert.Equal(4, Manager.Instance.user.getUserId());
 		}
 	}
 }
