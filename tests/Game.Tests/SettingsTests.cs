@@ -105,21 +105,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AChosenLanguageIsKeptAcrossStartsAndOneWithNoTextsLeavesEnglish()
+		public void AChosenLanguageShowsItsTextsIsKeptAcrossStartsAndEnglishBringsThemBack()
 		{
 			string prefs = Path.GetTempFileName();
 			File.Delete(prefs);
 			Play.Start(prefs: prefs);
 			ToSettings();
-			Assert.Contains("scene Settings\n", Play.Do("click langItaBtn", "wait 1"));
-			Assert.Equal("it", PlayerPrefs.GetString("ApplicationLanguage"));
-			Assert.Equal("en", LanguageManager.Instance.language);
-			Assert.Equal("box-topbar-button-small", Object.FindObjectOfType<ViewSettingsController>().langEngSprite.CurrentSprite.name);
+			string saved = "textPush = La tua email è stata salvata.";
+			Assert.Contains(saved, Play.Do("click langItaBtn", "wait 1", "type emailTextInput hero@example.com", "click saveEmailBtn"));
 			Play.Restart();
-			Play.Do("wait 3");
-			Assert.Equal("it", PlayerPrefs.GetString("ApplicationLanguage"));
-			Assert.Equal("en", LanguageManager.Instance.language);
-			Assert.Equal("Your email has been saved.", LanguageManager.Instance.GetTextValue("Popup.notification.settings.emailsaved"));
+			Assert.Contains(saved, Play.Do("wait 3", "click userProfileButton", "wait 1", "type emailTextInput hero@example.com", "click saveEmailBtn"));
+			Assert.Contains("textPush = Your email has been saved.", Play.Do("wait 3", "click langEngBtn", "wait 1", "type emailTextInput hero@example.com", "click saveEmailBtn"));
 			File.Delete(prefs);
 		}
 
