@@ -156,7 +156,7 @@ namespace Game.Tests
 			ToDeck();
 			string screen = Play.Do("click btnUpgradeKokoro");
 			Assert.Contains("viewKokoro/kokoroValue = 92/200", screen);
-			Assert.Contains("kokoroCardExtendPrefab(Clone)/kokoroCard/kokorValue = +1", screen);
+			Assert.Contains("kokoroCardExtendPrefab(Clone)/kokoroCard/kokorValue #1 = +1", screen);
 			screen = Play.Do("click kokoroCardExtendPrefab(Clone)");
 			Assert.Contains("characterMenu/kokoroValue = 93/200", screen);
 			Assert.Contains("viewKokoro/kokoroValue = 93/200", screen);

@@ -25,12 +25,12 @@ namespace Game.Tests
 			DeckTests.ToDeck();
 			string screen = Play.Do("click btnForgeItem");
 			Assert.Equal(new[] { 264, 261 }, Tiles("viewForgeInventory"));
-			Assert.Contains("viewForgeInventory/inventoryPiecePrefab(Clone)/defendeValue = +1", screen);
-			Assert.Contains("viewForgeInventory/inventoryPiecePrefab(Clone)/buttonSell", screen);
+			Assert.Contains("viewForgeInventory/inventoryPiecePrefab(Clone)/defendeValue #1 = +1", screen);
+			Assert.Contains("viewForgeInventory/inventoryPiecePrefab(Clone)/buttonSell #1", screen);
 			Assert.DoesNotContain("DeckViewMenu/buttonNext", screen);
 			screen = Play.Do("click viewForge/buttonForge");
 			Assert.Equal(new[] { 267, 271, 2004 }, Tiles("viewForgeForge"));
-			Assert.Contains("viewForgeForge/inventoryPiecePrefab(Clone)/attackValue = +20", screen);
+			Assert.Contains("viewForgeForge/inventoryPiecePrefab(Clone)/attackValue #3 = +20", screen);
 			Play.Do("click buttonCloseBoxes", "click buttonNext", "click btnForgeItem", "click viewForge/buttonForge");
 			Assert.Equal(new[] { 415, 2004, 2013 }, Tiles("viewForgeForge"));
 		}

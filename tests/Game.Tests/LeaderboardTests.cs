@@ -14,7 +14,9 @@ namespace Game.Tests
 
 		static string Row(int position, string name, string xp)
 		{
-			return Cell + "cellNumber = #" + position + "\n" + Cell + "username = " + name + "\n" + Cell + "xpAndLevel = " + xp + "\n";
+			// The rows share one path: show numbers them in rank order.
+			string n = " #" + position;
+			return Cell + "cellNumber" + n + " = #" + position + "\n" + Cell + "username" + n + " = " + name + "\n" + Cell + "xpAndLevel" + n + " = " + xp + "\n";
 		}
 
 		[Fact]
@@ -53,7 +55,7 @@ namespace Game.Tests
 			// The dashboard's weekly prize button fetches the tournament end the board counts down to.
 			string screen = Play.Do("click weeklyPrizeButton", "wait 1", "click WeeklyRewardPopup(Clone)/background", "click btnTournament", "wait 1");
 			// The win's xp (the prize of the fight) counts in the week: the player leads the weekly board, and only there.
-			string xp = Regex.Match(screen, @"username = PLAYER5\n.*xpAndLevel = ([1-9]\d*XP - LV 1)\n").Groups[1].Value;
+			string xp = Regex.Match(screen, @"username #\d+ = PLAYER5\n.*xpAndLevel #\d+ = ([1-9]\d*XP - LV 1)\n").Groups[1].Value;
 			Assert.Contains(Row(1, "PLAYER5", xp) + Row(2, "KAITO", "0XP - LV 2"), screen);
 			Assert.Matches(Table + @"tournamentTimeout = \d+d \d\dh \d\d' \d\d''", screen);
 			Assert.DoesNotContain("txtFamily", screen);

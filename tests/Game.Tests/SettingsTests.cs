@@ -53,8 +53,8 @@ namespace Game.Tests
 			Play.Start();
 			ToSettings();
 			string screen = Play.Do("type emailTextInput bad-mail", "click saveEmailBtn");
-			Assert.Contains("textPush = This email address is not valid.", screen);
-			Assert.Contains("textPush = Your email could not be saved.", screen);
+			Assert.Contains("textPush #2 = This email address is not valid.", screen);
+			Assert.Contains("textPush #1 = Your email could not be saved.", screen);
 			Assert.Equal("", Manager.Instance.user.getEmail());
 			Assert.Contains("textPush = Your email has been saved.", Play.Do("wait 3", "type emailTextInput hero@example.com", "click saveEmailBtn"));
 			Assert.Equal("hero@example.com", Manager.Instance.user.getEmail());

@@ -34,7 +34,7 @@ namespace Game.Tests
 			var server = Play.Start(setUp: s => s.Outage = new Dictionary<string, string>());
 			string screen = Play.Do("wait 3");
 			Assert.Contains("scene MainScene", screen);
-			Assert.Contains("textPush = " + Generic + " [L02]", screen);
+			Assert.Contains("textPush #1 = " + Generic + " [L02]", screen);
 			Assert.Contains("button ViewMainSceneController/btnNewGame", screen);
 			server.Outage = null;
 			screen = Play.Do("click btnNewGame", "wait 1");
@@ -62,7 +62,7 @@ namespace Game.Tests
 			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err999" } };
 			string screen = Play.Do("click btnFamily2", "wait 1");
 			Assert.Contains("scene SignupBloodlines", screen);
-			Assert.Contains("textPush = " + Generic + " [B01]", screen);
+			Assert.Contains("textPush #1 = " + Generic + " [B01]", screen);
 		}
 
 		[Fact]
