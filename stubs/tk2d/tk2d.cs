@@ -149,8 +149,8 @@ public class tk2dUIItem : MonoBehaviour
 	// An exception thrown by a handler is logged and the game goes on, as in Unity.
 	public void SimulateClick(Transform dropOn = null)
 	{
-		tk2dUIManager.Instance.Press(this);
 		try {
+			tk2dUIManager.Instance.Press(this);
 			if (OnDownUIItem != null) OnDownUIItem(this);
 			if (dropOn != null) transform.position = dropOn.position;
 			if (OnReleaseUIItem != null) OnReleaseUIItem(this);
