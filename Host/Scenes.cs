@@ -132,6 +132,19 @@ namespace Host
 			};
 			EngineHost.ArrayLengths.Clear();
 			foreach (KeyValuePair<string, int> kv in lengths) EngineHost.ArrayLengths[kv.Key] = kv.Value;
+			// FightAmbush: element 0 of each hand and stage holds the others. What the code switches on starts off: each hand and
+			// stage, the dorlavo slots, the result's popups, the discard's count and DONE, the fight's panes, start, banner and hint.
+			EngineHost.Parents.Clear();
+			EngineHost.Inactive.Clear();
+			foreach (string a in new[] { "userCards", "oppCards", "userDengens", "sceneDiscard", "sceneFight", "sceneResult" }) {
+				EngineHost.Inactive.Add("ViewFightAmbushController." + a + "[0]");
+				for (int i = 1; i < lengths["ViewFightAmbushController." + a]; i++) {
+					EngineHost.Parents["ViewFightAmbushController." + a + "[" + i + "]"] = a + "[0]";
+					if (a == "userDengens" || a == "sceneResult") EngineHost.Inactive.Add("ViewFightAmbushController." + a + "[" + i + "]");
+				}
+			}
+			foreach (string f in new[] { "sceneDiscard[2]", "sceneDiscard[3]", "sceneFight[1]", "sceneFight[4]", "sceneFight[5]", "sceneFight[6]", "sceneFight[8]" })
+				EngineHost.Inactive.Add("ViewFightAmbushController." + f);
 
 			EngineHost.Prefabs.Clear();
 			Prefab("PopupManagerPrefab.userProfilePopup", typeof(ViewUserInfoPrefab));
@@ -167,7 +180,6 @@ namespace Host
 			Prefab("ViewForgeInventory.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
 			Prefab("ViewForgeForge.inventoryPiecePrefab", typeof(InventoryPiecePrefab));
 			Prefab("InventoryPiecePrefab.CharacterElementPrefab", typeof(CharacterElementImagePrefab));
-			EngineHost.Inactive.Clear();
 			foreach (string f in new[] { "InventoryPiecePrefab.buttonAdd", "InventoryPiecePrefab.buttonSell", "InventoryPiecePrefab.buttonForge" })
 				EngineHost.Inactive.Add(f);
 			Prefab("ViewLeaderboardGlobalAndFamily.cellPrefab", typeof(CellTableNormalPrefab), typeof(tk2dUIItem), typeof(tk2dSprite));
@@ -185,6 +197,34 @@ namespace Host
 			foreach (string f in new[] { "attackLabel:attackLabelBox", "denfeseLabel:defenseLabelBox", "balloonAtkDefTypeShoot:balloonAtkDef",
 				"balloonAtkDefTValueShoot:balloonAtkDef", "balloonAtkDefTechShootIcon:balloonAtkDef", "balloonAtkDefDefenseIcon:balloonAtkDef" })
 				EngineHost.Parents["ExagonPVPFightPrefab." + f.Split(':')[0]] = f.Split(':')[1];
+			// The rating prompt's two panels hold their buttons; the tutorial's result balloon holds its prize panel, which holds
+			// the prizes; the hidden NFC block holds the find-opponents view's NFC button.
+			foreach (string f in new[] { "PopupMessageReviewPrefab.ratingYes:popupRating", "PopupMessageReviewPrefab.ratingNo:popupRating",
+				"PopupMessageReviewPrefab.reviewYes:popupReview", "PopupMessageReviewPrefab.reviewNo:popupReview",
+				"TutorialViewController.balloonResultPrize:balloonResult", "TutorialViewController.coinsPrize:balloonResultPrize",
+				"TutorialViewController.crystalsPrize:balloonResultPrize", "TutorialViewController.energyPrize:balloonResultPrize",
+				"ViewFindOpponentsController.NFCButton:NFCButtonWithLabel" })
+				EngineHost.Parents[f.Split(':')[0]] = f.Split(':')[1];
+			// The hub's weekly-prize button shows only while the week's prize is unchecked.
+			EngineHost.Inactive.Add("ViewDashboardController.weeklyPrizeButton");
+			// The help buttons (J60), each on the screen its help page describes (README). The forge's piece box and the speed-up
+			// boxes, where three of them sit, start off as the code switches them on.
+			Help("Dashboard", "ViewDashboardController", "dashboard");
+			Help("Market", "ViewMarketController/graphicLayer", "market_home");
+			Help("Market", "ViewMarketPackets", "market_pack");
+			Help("Deck", "DeckViewCharacter", "deck_character", "DeckViewCharacter.helpButton");
+			Help("Deck", "DeckViewMenu", "deck_home");
+			Help("Deck", "DeckViewDorlavo", "deck_dorlavo");
+			Help("FightLog", "FightLogSceneController", "fight_log");
+			Help("FightLog", "FightLogAmbushSceneController", "fightlog_ambush");
+			Help("FightPvP", "ViewFightPVPRoundController", "pvp");
+			foreach (string f in new[] { "ViewForgeController.boxPiece", "DeckViewMissionCurrent.speedupBox", "DeckViewProductionCurrent.speedupBox" })
+				EngineHost.Inactive.Add(f);
+			EngineHost.Inside.Clear();
+			foreach (string f in new[] { "ViewForgeController.boxPiece:forge", "DeckViewCharacter.viewKokoro:deck_kokoro", "DeckViewMission.selectMission:mission",
+				"DeckViewMissionCurrent.speedupBox:speedup", "DeckViewProductionCurrent.speedupBox:speedup", "ViewFightAmbushController.sceneFight[0]:ambush",
+				"PopupFightResultPrefabController.helpButton:pvp_loot", "NFCFindOpponentsPrefab.helpButton:nfc" })
+				EngineHost.Inside[f.Split(':')[0]] = new[] { HelpButton(f.Split(':')[1]) };
 
 			EngineHost.PlaceholderTypes.Clear();
 			EngineHost.PlaceholderTypes["music"] = typeof(AudioClip);
@@ -218,6 +258,21 @@ namespace Host
 			SceneObject child = new SceneObject(name, components) { Parent = parent, Active = active };
 			foreach (string f in fields) EngineHost.Links[f] = parent + "/" + name;
 			EngineHost.Scenes[scene] = EngineHost.Scenes[scene].Concat(new[] { child }).ToArray();
+		}
+
+		// A help button opening the help page `page`, under a scene object (its path) and pointed at by the given fields.
+		static void Help(string scene, string parent, string page, params string[] fields)
+		{
+			Child(scene, parent, "helpButton", true, fields, typeof(HelpButtonPrefab));
+			EngineHost.Scenes[scene].Last().Values["helpPopupName"] = page;
+		}
+
+		// The help button (HelpButtonPrefab; its button a placeholder) of the help page `page`.
+		static SceneObject HelpButton(string page)
+		{
+			SceneObject help = new SceneObject("helpButton", typeof(HelpButtonPrefab));
+			help.Values["helpPopupName"] = page;
+			return help;
 		}
 
 		static void Prefab(string field, params Type[] components)

@@ -9,7 +9,8 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	// One GameObject of a scene: its name, tag and component types; a child of the scene object at the path Parent, if any.
+	// One GameObject of a scene: its name, tag and component types, the values of its components' serialized fields (field
+	// name -> value); a child of the scene object at the path Parent, if any.
 	public class SceneObject
 	{
 		public string Name;
@@ -17,6 +18,7 @@ namespace UnityEngine
 		public string Parent;
 		public bool Active = true;
 		public Type[] Components;
+		public Dictionary<string, object> Values = new Dictionary<string, object>();
 		public SceneObject(string name, params Type[] components) { Name = name; Components = components; }
 	}
 
@@ -37,8 +39,11 @@ namespace UnityEngine
 		public static readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 		// "ClassName.fieldName[i]" (or "ClassName.fieldName") of a placeholder -> where it sits under its owner.
 		public static readonly Dictionary<string, Vector3> Positions = new Dictionary<string, Vector3>();
-		// "ClassName.fieldName" of a placeholder -> the field of the same owner whose placeholder holds it (a label in its box).
+		// "ClassName.fieldName" (or "ClassName.fieldName[i]") of a placeholder -> the field (or "fieldName[i]") of the same
+		// owner whose placeholder holds it (a label in its box).
 		public static readonly Dictionary<string, string> Parents = new Dictionary<string, string>();
+		// "ClassName.fieldName" (or "ClassName.fieldName[i]") of a placeholder -> the objects the scene or prefab holds under it.
+		public static readonly Dictionary<string, SceneObject[]> Inside = new Dictionary<string, SceneObject[]>();
 		public static string ResourcesPath;
 		public static readonly Dictionary<string, Type> PlaceholderTypes = new Dictionary<string, Type>();
 		public static string DeviceId = "";
@@ -92,6 +97,7 @@ namespace UnityEngine
 			Time.deltaTime = step;
 			backDown = backPressed;
 			backPressed = false;
+			DestroyDoomed();
 			requests.RemoveAll(w => w.Poll());
 			foreach (MonoBehaviour m in Behaviours(m => !m.started))
 				if (m.onEnabled && !m.started) {
@@ -104,12 +110,19 @@ namespace UnityEngine
 				if (!c.done && c.frame < frame && Ready(c)) Step(c);
 			routines.RemoveAll(c => c.done);
 			foreach (MonoBehaviour m in Behaviours(m => m.started)) if (m.onEnabled) Send(m, "LateUpdate");
+			DestroyDoomed();
+			if (nextScene != null) LoadScene();
+		}
+
+		// Destroy at the end of the frame; what a host command (a touch) dooms between frames goes before the next frame,
+		// as the touch's own frame would end first.
+		static void DestroyDoomed()
+		{
 			while (doomed.Count > 0) {
 				Object[] now = doomed.ToArray();
 				doomed.Clear();
 				foreach (Object o in now) DestroyNow(o);
 			}
-			if (nextScene != null) LoadScene();
 		}
 
 		// Forgets every object, coroutine, invoke, request, preference, time and scene state; host data stays.
@@ -298,6 +311,7 @@ namespace UnityEngine
 				if (s.Tag != null) g.tag = s.Tag;
 				if (s.Parent != null) g.transform.SetParent(roots.Last(r => PathOf(r.transform) == s.Parent).transform);
 				foreach (Type t in s.Components) g.Add(t, false);
+				SetValues(g, s);
 				roots.Add(g);
 			}
 			foreach (GameObject g in roots)
@@ -322,8 +336,8 @@ namespace UnityEngine
 		// The placeholder rule: each empty serialized GameObject/Component field (or array of them, its length from
 		// ArrayLengths, each element its own placeholder) gets a child GameObject named after the field carrying that
 		// component; a field typed as one of the game's own MonoBehaviours gets the scene's instance of that type (not a
-		// placeholder) when there is one; a field named in Links gets that scene object. Placeholders' own components are
-		// filled the same way; `types` guards cycles.
+		// placeholder) when there is one; a field named in Links gets that scene object. Placeholders' own components, and
+		// those of the objects Inside them, are filled the same way; `types` guards cycles.
 		internal static void Fill(Component c, HashSet<Type> types)
 		{
 			Type type = c.GetType();
@@ -354,13 +368,25 @@ namespace UnityEngine
 					f.SetValue(c, a);
 				}
 			}
-			foreach (FieldInfo f in Fields(type, false)) {
-				string parent;
-				if (Parents.TryGetValue(type.Name + "." + f.Name, out parent)) TransformOf(f.GetValue(c)).SetParent(TransformOf(type.GetField(parent).GetValue(c)));
-			}
+			foreach (KeyValuePair<string, string> p in Parents)
+				if (p.Key.StartsWith(type.Name + ".")) Member(c, p.Key.Substring(type.Name.Length + 1)).SetParent(Member(c, p.Value));
 			types.Remove(type);
 		}
-		static Transform TransformOf(object o) { return o is GameObject ? ((GameObject)o).transform : ((Component)o).transform; }
+		// The transform of the owner's field "fieldName" or array element "fieldName[i]".
+		static Transform Member(Component c, string name)
+		{
+			string[] f = name.Split('[', ']');
+			object o = c.GetType().GetField(f[0]).GetValue(c);
+			if (f.Length > 1) o = ((Array)o).GetValue(int.Parse(f[1]));
+			return o is GameObject ? ((GameObject)o).transform : ((Component)o).transform;
+		}
+		// The scene object's values, on the components of g that have those fields.
+		static void SetValues(GameObject g, SceneObject s)
+		{
+			foreach (Component c in g.components)
+				foreach (KeyValuePair<string, object> v in s.Values)
+					if (c.GetType().GetField(v.Key) != null) c.GetType().GetField(v.Key).SetValue(c, v.Value);
+		}
 		static object Make(Component owner, Type type, string name, HashSet<Type> types, bool shared)
 		{
 			if (shared && type.Assembly != typeof(Object).Assembly) {
@@ -372,6 +398,14 @@ namespace UnityEngine
 			go.transform.SetParent(owner.transform);
 			Vector3 at;
 			if (Positions.TryGetValue(owner.GetType().Name + "." + name, out at)) go.transform.localPosition = at;
+			SceneObject[] inside;
+			if (Inside.TryGetValue(owner.GetType().Name + "." + name, out inside))
+				foreach (SceneObject s in inside) {
+					GameObject g = new GameObject(s.Name) { placeholder = true, active = s.Active };
+					g.transform.SetParent(go.transform);
+					foreach (Type t in s.Components) Fill(g.Add(t, false), types);
+					SetValues(g, s);
+				}
 			if (type == typeof(GameObject)) return go;
 			if (type == typeof(Transform)) return go.transform;
 			Component c = go.Add(type, false);

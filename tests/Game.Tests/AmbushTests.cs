@@ -94,7 +94,7 @@ namespace Game.Tests
 			Round(2);
 			string result = Round(3);
 			Assert.Contains("sceneResult[1]/fightResult = 0-3", result);
-			Assert.Contains("button ViewFightAmbushController/sceneResult[1]/extraButton", result);
+			Assert.Contains("button ViewFightAmbushController/sceneResult[0]/sceneResult[1]/extraButton", result);
 			Assert.Contains("scene FightAmbush", Play.Do("click sceneResult[1]/extraButton", "wait 2"));
 		}
 

@@ -53,7 +53,7 @@ namespace Game.Tests
 		{
 			Play.Start();
 			PlayerPrefs.SetInt("rating-counter-launch", 20);
-			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingYes", StartTests.ToDashboard());
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/popupRating/ratingYes", StartTests.ToDashboard());
 			Play.Do("click ratingYes");
 			Assert.Equal(1, PlayerPrefs.GetInt("rating-reviewed"));
 			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);

@@ -148,7 +148,7 @@ namespace Game.Tests
 			for (int i = 2; i < 20; i++) Launch(prefs);
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
 			Launch(prefs);
-			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/popupRating/ratingNo", Play.Do("wait 4"));
 			Play.Do("click ratingNo");
 			Assert.True(GameObject.Find("popupReview").activeSelf);
 			Play.Do("click reviewYes");
@@ -168,7 +168,7 @@ namespace Game.Tests
 			PlayerPrefs.SetString("rating-counter-lastday", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm ss"));
 			PlayerPrefs.Save();
 			Launch(prefs);
-			Assert.Contains("ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Assert.Contains("ReviewPopup(Clone)/popupRating/ratingNo", Play.Do("wait 4"));
 			Assert.DoesNotContain("ReviewPopup", Play.Do("click ratingNo", "click reviewNo", "wait 1"));
 			Launch(prefs);
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));

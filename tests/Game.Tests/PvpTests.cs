@@ -20,9 +20,10 @@ namespace Game.Tests
 			Play.SignIn(device);
 		}
 
+		// The fight's help opens on a first fight: its button closes it.
 		static void Challenge()
 		{
-			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5");
+			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5", "click helpButton/button");
 		}
 
 		static ExagonPVPFightPrefab[] Hexes() { return Object.FindObjectsOfType<ExagonPVPFightPrefab>().OrderBy(h => h.fieldId).ToArray(); }
@@ -103,7 +104,7 @@ namespace Game.Tests
 			Assert.Contains("onlineText1 = ONLINE ", screen);
 			screen = Play.Do("click findOpponentsButton1", "wait 5");
 			Assert.Contains("countdownFightText = 0", screen);
-			Play.Do("drag warriorCardPrefab(Clone) fields[0]/exagon", "wait 2");
+			Play.Do("click helpButton/button", "drag warriorCardPrefab(Clone) fields[0]/exagon", "wait 2");
 			Assert.Equal(Me, Hexes()[0].idUser);
 			screen = Play.Do("click btnEndTurn", "wait 5");
 			Assert.Contains("popupPrefab(Clone)/text = WAIT FOR YOUR OPPONENT", screen);
@@ -116,7 +117,7 @@ namespace Game.Tests
 			Assert.Contains("FightLogLabel(Clone)/label = YOUR TURN", screen);
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 1, Your turn", screen);
 			Assert.Contains("FightLogButton(Clone)/textTimeout = Time left", screen);
-			Play.Do("click FightLogButton(Clone)", "wait 5");
+			Play.Do("click FightLogButton(Clone)", "wait 5", "click helpButton/button");
 			Assert.NotEqual(Me, Hexes()[0].idUser);
 			Assert.True(Hexes()[0].isCharacter());
 			screen = PlayRound();

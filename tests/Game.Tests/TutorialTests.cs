@@ -29,7 +29,7 @@ namespace Game.Tests
 			Assert.Contains("TutorialViewController/lifePointsP1 = 480", s);
 			s = Play.Do("click balloon10", "wait 8");
 			Assert.Contains("TutorialViewController/lifePointsP2 = 0", s);
-			Assert.Contains("TutorialViewController/coinsPrize = +1,000", s);
+			Assert.Contains("TutorialViewController/balloonResult/balloonResultPrize/coinsPrize = +1,000", s);
 			Assert.Contains("button TutorialViewController/balloonResult", s);
 			Assert.Contains("scene SignupBloodlines", Play.Do("click balloonResult", "wait 1"));
 			Assert.Equal(1, PlayerPrefs.GetInt("firstTutorialPvpCompleted"));
@@ -84,22 +84,21 @@ namespace Game.Tests
 			Assert.DoesNotContain("HelpPopup", s);
 		}
 
-		// The table's other help buttons are named in the scenes, which are not here: opened as HelpButtonPrefab.OnClick does.
 		[Fact]
 		public void TheHelpGoesPageByPageAndATouchElsewhereClosesIt()
 		{
-			ToDashboard();
-			Manager.Instance.popup.ShowPopupHelp("pvp", false);
-			string s = Play.Do("wait 1");
-			Assert.Contains("balloonText = WELCOME TO YOUR BATTLEFIELD.", s);
+			Play.Start();
+			Play.SignIn();
+			PlayerPrefs.SetInt("help-fightlog_ambush", 1); // seen before: it does not open by itself
+			string s = Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/helpButton/button", "wait 1");
+			Assert.Contains("balloonText = BESIDES THE TACTICAL FIGHT, YOU HAVE THE OPTION TO AMBUSH YOUR OPPONENTS.", s);
 			Assert.Contains("buttonText = CONTINUE", s);
-			s = Play.Do("click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button",
-				"click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "wait 1");
-			Assert.Contains("balloonText = ON EACH TURN, YOU CAN USE A DORLAVO CARD TO BOOST YOUR CHANCE OF WINNING.", s);
+			s = Play.Do("click HelpPopup(Clone)/button", "click HelpPopup(Clone)/button", "wait 1");
+			Assert.Contains("balloonText = CHALLENGE DIRECTLY YOUR OPPONENT'S DECK WITHOUT WAITING FOR TURNS.", s);
 			Assert.Contains("buttonText = OK", s);
 			Assert.DoesNotContain("HelpPopup", Play.Do("click HelpPopup(Clone)/button", "wait 1"));
-			Manager.Instance.popup.ShowPopupHelp("market_pack", false);
-			Assert.DoesNotContain("HelpPopup", Play.Do("wait 1", "click TopBar/bar", "wait 1"));
+			Play.Do("click FightLogAmbushSceneController/helpButton/button", "wait 1");
+			Assert.DoesNotContain("HelpPopup", Play.Do("click TopBar/bar", "wait 1"));
 		}
 	}
 }
