@@ -106,7 +106,7 @@ namespace Game.Tests
 			for (int i = 2; i < 20; i++) Play.Restart();
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));
 			Play.Restart();
-			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Assert.Contains("button PopupManagerPrefab/ReviewPopup(Clone)/popupRating/ratingNo", Play.Do("wait 4"));
 			Play.Do("click ratingNo");
 			Assert.True(GameObject.Find("popupReview").activeSelf);
 			Play.Do("click reviewYes");
@@ -125,7 +125,7 @@ namespace Game.Tests
 			PlayerPrefs.SetString("rating-counter-lastday", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm ss"));
 			PlayerPrefs.Save();
 			Play.Restart();
-			Assert.Contains("ReviewPopup(Clone)/ratingNo", Play.Do("wait 4"));
+			Assert.Contains("ReviewPopup(Clone)/popupRating/ratingNo", Play.Do("wait 4"));
 			Assert.DoesNotContain("ReviewPopup", Play.Do("click ratingNo", "click reviewNo", "wait 1"));
 			Play.Restart();
 			Assert.DoesNotContain("ReviewPopup", Play.Do("wait 4"));

@@ -13,9 +13,10 @@ namespace Game.Tests
 	// opponent's share one prefab name, so the tests drag the card the player sees as theirs.
 	public class PvpTests
 	{
+		// The fight's help opens on a first fight: its button closes it.
 		static void Challenge()
 		{
-			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5");
+			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "click findOpponentsButton1", "wait 5", "click helpButton/button");
 		}
 
 		static ExagonPVPFightPrefab[] Hexes() { return Object.FindObjectsOfType<ExagonPVPFightPrefab>().OrderBy(h => h.fieldId).ToArray(); }
@@ -97,7 +98,7 @@ namespace Game.Tests
 			Assert.Contains("onlineText1 = ONLINE ", screen);
 			screen = Play.Do("click findOpponentsButton1", "wait 5");
 			Assert.Contains("countdownFightText = 0", screen);
-			Play.Do("drag warriorCardPrefab(Clone) fields[0]/exagon", "wait 2");
+			Play.Do("click helpButton/button", "drag warriorCardPrefab(Clone) fields[0]/exagon", "wait 2");
 			Assert.Equal(Me, Hexes()[0].idUser);
 			screen = Play.Do("click btnEndTurn", "wait 5");
 			Assert.Contains("popupPrefab(Clone)/text = WAIT FOR YOUR OPPONENT", screen);
@@ -110,7 +111,7 @@ namespace Game.Tests
 			Assert.Contains("FightLogLabel(Clone)/label = YOUR TURN", screen);
 			Assert.Contains("FightLogButton(Clone)/subTitle = Round 1, Your turn", screen);
 			Assert.Contains("FightLogButton(Clone)/textTimeout = Time left", screen);
-			Play.Do("click FightLogButton(Clone)", "wait 5");
+			Play.Do("click FightLogButton(Clone)", "wait 5", "click helpButton/button");
 			Assert.NotEqual(Me, Hexes()[0].idUser);
 			Assert.True(Hexes()[0].isCharacter());
 			screen = PlayRound();
