@@ -63,9 +63,9 @@ namespace TordaRo
         // Update is called once per frame
         void Update()
         {
-            // jobDone drives the cover every frame. A card that is filled but not yet drawn has
-            // its cover removed from the next frame on.
-            if(jobDone)
+            // cardReady drives the cover every frame. A card that is filled but not yet drawn
+            // keeps its cover until the image reports it is drawn.
+            if(cardReady)
                 cover.SetActive(false);
             else 
                 cover.SetActive(true);
@@ -75,11 +75,12 @@ namespace TordaRo
             {
                 this.outOfScreen = false;
                 jobDone=true;
+                cardReady = false;
 
                 if(!tutorialMode)
                 {
-                    // Subscribed on every fill and never removed, so a reused card gets CardReady
-                    // called once per earlier fill.
+                    // Subscribed once per card; an earlier subscription is removed first.
+                    characterImage.characterDrawed -= CardReady;
                     characterImage.characterDrawed += CardReady;
                     characterImage.setCharacter(character.sourceCode);
                 }
