@@ -222,6 +222,7 @@ namespace TordaRo {
 			// Below level 6 the button is clickable. At level 6 it stays inert and shows "MAX".
 			if(currentCharacter.level < 6) {
 				menuEvolveButton.GetComponent<tk2dUIItem>().enabled = true;
+				menuEvolveButton.GetComponent<tk2dUIItem>().OnClick -= EvolveButtonOnClick;
 				menuEvolveButton.GetComponent<tk2dUIItem>().OnClick += EvolveButtonOnClick;
 			} else {
 				menuEvolvetext.text = "MAX";
@@ -383,6 +384,7 @@ namespace TordaRo {
 		private void CharacteCardEvolved (int idCharacter)
 		{
 			/// Card has been evolved so reset and draw menu again
+			CleanCharacterCardMenu();
 			DrawMenu();
 		}
 
