@@ -33,6 +33,7 @@ namespace TordaRo
 		private void OnEnable()
 		{
 			clean();
+			jobDone = false;
 		}
 
 		private void OnDisable()
