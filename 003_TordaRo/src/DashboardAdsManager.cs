@@ -8,12 +8,17 @@ namespace TordaRo
 		public tk2dUIItem banner;
 
 		/// <summary>
-		/// The handler is added on every enable and never removed, so enabling more than once adds
-		/// it again.
+		/// The handler is added on every enable and removed on every disable, so it is attached
+		/// only once at a time.
 		/// </summary>
 		void OnEnable ()
 		{
 			banner.OnClick += OnClickBannerShowOfferwall;
+		}
+
+		void OnDisable ()
+		{
+			banner.OnClick -= OnClickBannerShowOfferwall;
 		}
 
 

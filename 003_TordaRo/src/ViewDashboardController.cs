@@ -170,8 +170,9 @@ namespace TordaRo
 				weeklyPrizeButton.gameObject.SetActive(true);
 				btnTournament.GetComponent<tk2dSprite>().color = new Color(0.0784313725490196f, 0.0784313725490196f, 0.0784313725490196f);
 	
-				// Subscribed on every enable while the weekly reward is unchecked, so repeated
-				// enables add the handler more than once.
+				// Subscribed on every enable while the weekly reward is unchecked; an earlier
+				// subscription is removed first, so repeated enables keep one handler.
+				weeklyPrizeButton.OnClick -= btnWeeklyPrizeOnClick;
 				weeklyPrizeButton.OnClick += btnWeeklyPrizeOnClick;
 			}
 				
