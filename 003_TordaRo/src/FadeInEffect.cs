@@ -13,6 +13,8 @@ public class FadeInEffect : MonoBehaviour
     public float duration = 0.20f;
     public float delay = 0f;
     tk2dBaseSprite sprite;
+    Vector3 restPosition;
+    bool restPositionSet;
 
     void Start()
     {
@@ -34,7 +36,14 @@ public class FadeInEffect : MonoBehaviour
         var originalColor = sprite.color;
         sprite.color = new Color(originalColor.r, originalColor.g, originalColor.b, 1f);
 
-        var ogPosition = sprite.transform.localPosition;
+        if (!restPositionSet)
+        {
+            restPosition = sprite.transform.localPosition;
+            restPositionSet = true;
+        }
+        HOTween.Kill(sprite.transform);
+        sprite.transform.localPosition = restPosition;
+        var ogPosition = restPosition;
         HOTween.From(sprite, duration, new TweenParms()
                                         .Delay(delay)
                                         .Prop("color", new Color(originalColor.r, originalColor.g, originalColor.b, 0f))

@@ -47,6 +47,9 @@ namespace Holoville.HOTween
 			return all.Count;
 		}
 
+		// Stops every live tween of the target where it stands, without its callbacks; returns how many.
+		public static int Kill(object target) { return live.RemoveAll(c => c is Tweener t && t.target == target); }
+
 		static Tweener Start(Tweener t)
 		{
 			Play(t);
@@ -121,7 +124,7 @@ namespace Holoville.HOTween
 			public EaseType? ease;
 		}
 
-		object target;
+		internal object target;
 		float duration, delay, elapsed;
 		int loops;
 		bool yoyo, isFrom, started;
