@@ -71,7 +71,7 @@ namespace TordaRo
 			
 			// If a log is already loaded, this redraws it straight away instead of waiting for a
 			// new request.
-			if (!updateData) {
+			if (!updateData && defenseArray != null && attackArray != null) {
 				DrawView();
 			}
 
@@ -157,10 +157,10 @@ namespace TordaRo
 			if (defenseArray.Count > 0) {
 				defenseLabel = (GameObject)Instantiate(FightLogLabel, gameObject.transform.position, Quaternion.identity);
 				defenseLabel.GetComponent<FightLogLabelSectionPrefab>().SetLabel(LanguageManager.Instance.GetTextValue("FightLog.ambush.defenseTab"));
-				defenseLabel.transform.localPosition = position;
-				// localPosition is set before parenting, so the value is applied in the old
-				// parent's space.
 				defenseLabel.transform.parent = ViewToDraw.transform;
+				// localPosition is set after parenting, so the value is applied in the view's
+				// space.
+				defenseLabel.transform.localPosition = position;
 				
 				
 				contentLength = ScrollableArea.ContentLength;
@@ -176,8 +176,8 @@ namespace TordaRo
 				
 				contentLength = ScrollableArea.ContentLength;
 				position.y = -contentLength;
-				attackLabel.transform.localPosition = position;
 				attackLabel.transform.parent = ViewToDraw.transform;
+				attackLabel.transform.localPosition = position;
 				ScrollableArea.ContentLength = contentLength + 100;
 				
 				DrawSection2();
@@ -201,8 +201,8 @@ namespace TordaRo
 				// The button calls back into this counter when it reports an available update.
 				gameObj.GetComponent<FightLogAmbushButtonPrefab>().updateAvailable = CountRefreshActions;
 				
-				gameObj.transform.localPosition = position;
 				gameObj.transform.parent = ViewToDraw.transform;
+				gameObj.transform.localPosition = position;
 				
 				gameObj.GetComponent<tk2dUIItem>().OnClickUIItem += ButtonDefenseOnClick;
 			}
@@ -223,8 +223,8 @@ namespace TordaRo
 				
 				gameObj.GetComponent<FightLogAmbushButtonPrefab>().updateAvailable = CountRefreshActions;
 				
-				gameObj.transform.localPosition = position;
 				gameObj.transform.parent = ViewToDraw.transform;
+				gameObj.transform.localPosition = position;
 				
 				gameObj.GetComponent<tk2dUIItem>().OnClickUIItem += ButtonAttackOnClick;
 			}
