@@ -149,8 +149,8 @@ void OnEnable() {
 			if (currentArray != null && currentArray.Count > 0) {
 			currentLabel = (GameObject)Instantiate(FightLogLabel, gameObject.transform.position, Quaternion.identity);
 			currentLabel.GetComponent<FightLogLabelSectionPrefab>().SetLabel(LanguageManager.Instance.GetTextValue("FightLog.tactical.currentSection"));
-			currentLabel.transform.localPosition = position;
 			currentLabel.transform.parent = ViewToDraw.transform;
+			currentLabel.transform.localPosition = position;
 			
 			
 			contentLength = ScrollableArea.ContentLength;
@@ -167,8 +167,8 @@ void OnEnable() {
 			
 			contentLength = ScrollableArea.ContentLength;
 			position.y =  -contentLength;
-			waitingLabel.transform.localPosition = position;
 			waitingLabel.transform.parent = ViewToDraw.transform;
+			waitingLabel.transform.localPosition = position;
 			ScrollableArea.ContentLength = contentLength + 100;
 			
 			DrawSection2();
@@ -184,8 +184,8 @@ void OnEnable() {
 			
 			contentLength = ScrollableArea.ContentLength;
 			position.y =  -contentLength;
-			completedLabel.transform.localPosition = position;
 			completedLabel.transform.parent = ViewToDraw.transform;
+			completedLabel.transform.localPosition = position;
 			ScrollableArea.ContentLength = contentLength + 100;
 			
 			
@@ -207,8 +207,8 @@ void OnEnable() {
 				// The entry buttons report available updates into refreshCount.
 				gameObj.GetComponent<FightLogButtonPrefab>().updateAvailable = CountRefreshActions;
 				
-				gameObj.transform.localPosition = position;
 				gameObj.transform.parent = ViewToDraw.transform;
+				gameObj.transform.localPosition = position;
 				
 				gameObj.GetComponent<tk2dUIItem>().OnClickUIItem += ButtonCurrentOnClick;
 			}
@@ -228,8 +228,8 @@ void OnEnable() {
 				
 				gameObj.GetComponent<FightLogButtonPrefab>().updateAvailable = CountRefreshActions;
 				
-				gameObj.transform.localPosition = position;
 				gameObj.transform.parent = ViewToDraw.transform;
+				gameObj.transform.localPosition = position;
 				
 				gameObj.GetComponent<tk2dUIItem>().OnClickUIItem += ButtonWaitingOnClick;
 			}
@@ -248,8 +248,8 @@ void OnEnable() {
 				// Completed entries get no update callback, unlike the other two sections.
 				gameObj.GetComponent<FightLogButtonPrefab>().SetBox(jsonBox, "completed");
 				
-				gameObj.transform.localPosition = position;
 				gameObj.transform.parent = ViewToDraw.transform;
+				gameObj.transform.localPosition = position;
 				
 				gameObj.GetComponent<tk2dUIItem>().OnClickUIItem += ButtonCompletedOnClick;
 			}
