@@ -27,9 +27,10 @@ public class LoadAssetFromBundle : MonoBehaviour {
 	public bool IsDownloadDone { get { return isDone; } }
 	public Texture2D GetDownloadedAsset { 
 		get { 
-			// Reading this property registers the bundle and texture with the manager on every
-			// read, not just the first.
-			assetManager.AddBundle (bundleName, thisAssetBundle, loadedAsset); 
+			// Reading this property registers the downloaded bundle with the manager on every
+			// read, not just the first; a failed download registers nothing.
+			if (thisAssetBundle != null)
+				assetManager.AddBundle (bundleName, thisAssetBundle, loadedAsset); 
 			return loadedAsset;
 		}
 	}
@@ -68,11 +69,11 @@ public class LoadAssetFromBundle : MonoBehaviour {
 			www.threadPriority = ThreadPriority.High;
 			yield return www;
 			
-			// On error the whole download restarts with no retry limit, so a permanent failure
-			// keeps retrying.
+			// On error the download ends with no texture; the loader still reports done.
 			if (www.error != null){
+				Debug.LogError(www.error);
 				www.Dispose();
-				DownloadAsset(); //Reload the Bundle
+				isDone = true;
 				yield break;
 			}
 
