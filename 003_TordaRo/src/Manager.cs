@@ -297,7 +297,8 @@ namespace TordaRo
 				GetAdMessage();
 				return true;
 			}
-			if(DateTime.Now.CompareTo( DateTime.Parse(lastAdTimestamp) ) > 0)
+			DateTime lastAdTime;
+			if(!DateTime.TryParse(lastAdTimestamp, out lastAdTime) || DateTime.Now.CompareTo( lastAdTime ) > 0)
 			{
 				GetAdMessage();
 				return true;
