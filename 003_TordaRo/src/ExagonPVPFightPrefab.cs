@@ -535,8 +535,7 @@ namespace TordaRo
 
                     particleAttack.SetActive(true);
                     attackAnimationSound.clip = Resources.Load("music/energy") as AudioClip;
-                    // This throws if the "volume-fx" preference is missing or is not a number.
-                    attackAnimationSound.volume = float.Parse(PlayerPrefs.GetString("volume-fx"));
+                    attackAnimationSound.volume = Singleton<Manager>.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-fx"));
                     if (Singleton<Manager>.Instance.media.FXIsActive()) {
                         attackAnimationSound.Play();
                     }
@@ -545,7 +544,7 @@ namespace TordaRo
                 } else {
                     techniqueAnimationSound.clip = Resources.Load("music/tech"+technique) as AudioClip;
                         
-                    techniqueAnimationSound.volume = float.Parse(PlayerPrefs.GetString("volume-fx"));
+                    techniqueAnimationSound.volume = Singleton<Manager>.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-fx"));
                     if (Singleton<Manager>.Instance.media.FXIsActive()) {
                         techniqueAnimationSound.Play();
                     }

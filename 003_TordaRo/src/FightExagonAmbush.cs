@@ -205,8 +205,7 @@ namespace TordaRo
 		public void Attack() {
 			particleAttack.SetActive(true);
 			attackAnimationSound.clip = (AudioClip)Resources.Load ("music/energy");
-			// float.Parse throws if "volume-fx" was never stored or is not a number.
-			attackAnimationSound.volume = float.Parse(PlayerPrefs.GetString("volume-fx"));
+			attackAnimationSound.volume = Manager.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-fx"));
 			if (Manager.Instance.media.FXIsActive()) {
 				attackAnimationSound.Play();
 			}
@@ -223,7 +222,7 @@ namespace TordaRo
 			techniqueAnimation.SetActive(true);
 			anim.Play("tech"+techId);
 			techniqueAnimationSound.clip = (AudioClip)Resources.Load ("music/tech"+techId);
-			techniqueAnimationSound.volume = float.Parse(PlayerPrefs.GetString("volume-fx"));
+			techniqueAnimationSound.volume = Manager.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-fx"));
 			if (Manager.Instance.media.FXIsActive()) {
 				techniqueAnimationSound.Play();
 			}

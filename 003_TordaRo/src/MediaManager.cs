@@ -46,9 +46,9 @@ namespace TordaRo
             // An empty string means no music volume has been saved yet. In that case the default
             // is written at once, so later sessions always find a value.
             if (PlayerPrefs.GetString ("volume-music").Length > 0) {
-                // The value is written with float.ToString and read back with float.Parse, both in
-                // the current culture, so it round-trips only while that culture stays the same.
-                playerMusic.volume = float.Parse (PlayerPrefs.GetString ("volume-music"));
+                // The value is written with float.ToString and read back in the current culture;
+                // a value that does not parse reads as maxVolume.
+                playerMusic.volume = ParseVolume (PlayerPrefs.GetString ("volume-music"));
             } else {
                 playerMusic.volume = maxVolume;
                 PlayerPrefs.SetString ("volume-music", maxVolume.ToString ());
@@ -79,10 +79,10 @@ namespace TordaRo
             // All four effect sources share the single "volume-fx" setting and are kept at the
             // same level.
             if (PlayerPrefs.GetString ("volume-fx").Length > 0) {
-                playerFX.volume = float.Parse (PlayerPrefs.GetString ("volume-fx"));
-                playerFXCurrencyCoins.volume = float.Parse (PlayerPrefs.GetString ("volume-fx"));
-                playerFXCurrencyCrystals.volume = float.Parse (PlayerPrefs.GetString ("volume-fx"));
-                playerFXEffect.volume = float.Parse (PlayerPrefs.GetString ("volume-fx"));
+                playerFX.volume = ParseVolume (PlayerPrefs.GetString ("volume-fx"));
+                playerFXCurrencyCoins.volume = ParseVolume (PlayerPrefs.GetString ("volume-fx"));
+                playerFXCurrencyCrystals.volume = ParseVolume (PlayerPrefs.GetString ("volume-fx"));
+                playerFXEffect.volume = ParseVolume (PlayerPrefs.GetString ("volume-fx"));
             } else {
                 playerFX.volume = maxVolume;
                 playerFXCurrencyCoins.volume = maxVolume;
@@ -289,6 +289,11 @@ namespace TordaRo
             }
         }
 
+        public float ParseVolume (string saved) {
+            float value;
+            return float.TryParse (saved, out value) ? value : maxVolume;
+        }
+
         private void PrepareFxClips () {
             buttonAudioClip = Resources.Load (URI_ButtonClick) as AudioClip;
             coinClip = Resources.Load (URI_Coin) as AudioClip;
@@ -320,7 +325,11 @@ namespace TordaRo
             while (playerMusic.volume < maxVolume) {
                 // Each frame closes a deltaTime fraction of the remaining gap to maxVolume,
                 // ignoring the volume the player saved.
-                playerMusic.volume = Mathf.Lerp (playerMusic.volume, maxVolume, Time.deltaTime);
+                float next = Mathf.Lerp (playerMusic.volume, maxVolume, Time.deltaTime);
+                if (next <= playerMusic.volume) {
+                    break;
+                }
+                playerMusic.volume = next;
                 yield return true;
             }
             // The fade ends at maxVolume rather than at the saved music volume.

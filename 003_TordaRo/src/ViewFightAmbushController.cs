@@ -54,8 +54,7 @@ namespace TordaRo
 			buttoNo.OnClickUIItem += PopupLeaveNoOnClick;
 
 			fightThemeMusic = this.gameObject.GetComponent<AudioSource>();
-			// This throws a FormatException if the stored volume is missing or not a number.
-			fightThemeMusic.volume = float.Parse (PlayerPrefs.GetString("volume-music"));
+			fightThemeMusic.volume = Manager.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-music"));
 			if (Manager.Instance.media.MusicIsActive ()) {
 				fightThemeMusic.mute = false;
 			} else {

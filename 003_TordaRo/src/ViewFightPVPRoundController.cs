@@ -163,8 +163,7 @@ namespace TordaRo
 			instructions.SetActive(true);
 		
 			fightThemeMusic = gameObject.GetComponent<AudioSource>();
-			// float.Parse throws if the "volume-music" preference is missing or not a number.
-			fightThemeMusic.volume = float.Parse(PlayerPrefs.GetString("volume-music"));
+			fightThemeMusic.volume = Manager.Instance.media.ParseVolume(PlayerPrefs.GetString("volume-music"));
 			if (Manager.Instance.media.MusicIsActive()) {
 				fightThemeMusic.mute = false;
 			}
