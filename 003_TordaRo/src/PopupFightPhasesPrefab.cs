@@ -153,8 +153,8 @@ namespace TordaRo
 		}
 				
 				/// <summary>
-				/// Hides the popup, runs the queued callbacks once, then swaps in an empty delegate
-				/// so a later Invoke cannot hit null and old callbacks do not repeat.
+				/// Hides the popup, swaps in an empty delegate, then runs the previously queued callbacks
+				/// once, so a later Invoke cannot hit null and old callbacks do not repeat.
 				/// </summary>
 				private void ShowAnimationCompleted (TweenEvent data)
 				{
@@ -163,8 +163,9 @@ namespace TordaRo
 								
 								PopupFightPhasesPrefab popup = ((GameObject)((object[])data.parms) [0]).GetComponent<PopupFightPhasesPrefab> ();
 								if (popup != null) {
-										popup._ShowAnimationCompletedCallback.Invoke ();
+										Action completed = popup._ShowAnimationCompletedCallback;
 										popup._ShowAnimationCompletedCallback = () => {};
+										completed.Invoke ();
 								}
 						}
 				}
