@@ -45,7 +45,7 @@ namespace TordaRo
 				private string popupName;
 				private tk2dUIManager UIManager;
 
-				void Start ()
+				void OnEnable ()
 				{
 						button.OnClick += buttonTouchOnClick;
 						
