@@ -77,8 +77,8 @@ namespace TordaRo
 			bgItem.OnClick += CloseOnClick;
 			closeButton.OnClick += CloseOnClick;
 
-			// All visuals stay hidden until the image download succeeds, so a failed download
-			// leaves an empty popup.
+			// All visuals stay hidden until the image download succeeds; a failed download
+			// closes the popup.
 			bgItem.gameObject.SetActive(false);
 			closeButton.gameObject.SetActive(false);
 			imageBox.SetActive(false);
@@ -123,7 +123,10 @@ namespace TordaRo
 			WWW www = new WWW(image);
 			yield return www;
 			if (!string.IsNullOrEmpty(www.error))
+			{
+				Singleton<Manager>.Instance.popup.ClosePopup();
 				yield break;
+			}
 			// The popup may have been closed while the download was running.
 			if(this.gameObject == null || !this.gameObject.activeSelf)
 				yield break;
