@@ -77,9 +77,10 @@ namespace TordaRo
 			WWW www = new WWW(this.image);
 			yield return www;
 
-			// When the download fails, the popup stays hidden and open, and the next check time is
-			// not updated.
+			// When the download fails, the hidden popup is closed and the next check time is not
+			// updated.
 			if (string.IsNullOrEmpty (www.error) == false) {
+				Manager.Instance.popup.ClosePopup ();
 				yield break;
 			}
 

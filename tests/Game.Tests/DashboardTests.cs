@@ -84,6 +84,15 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void APromotionWhoseImageFailsIsClosed()
+		{
+			var server = Play.Start();
+			server.Promotion = Promo("\"code\":\"spring\"").Replace("/promotion/image", "/promotion/missing");
+			Play.SignIn();
+			Assert.False(Manager.Instance.popup.isPopupOpened());
+		}
+
+		[Fact]
 		public void APromotionWithNoImageShowsNothingAndWaitsItsTime()
 		{
 			var server = Play.Start();
