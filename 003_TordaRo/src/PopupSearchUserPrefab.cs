@@ -62,7 +62,7 @@ namespace TordaRo
 				GameObject go = (GameObject)GameObject.Instantiate (cellTable, scrollContent.transform.position, Quaternion.identity);
 				go.transform.parent = scrollContent.transform;
 				// Cells are 100 units apart, starting 200 above the content origin.
-				go.transform.localPosition = new Vector3 (scrollContent.transform.position.x, scrollContent.transform.position.y - (i * 100) + 200, -0.1f);
+				go.transform.localPosition = new Vector3 (0f, 200f - (i * 100), -0.1f);
 
 				// No click handler is attached to the player's own row, so they cannot open their
 				// own profile from the list.
