@@ -66,11 +66,10 @@ namespace TordaRo
 				endTime.text = date.AddDays(-7).ToLongDateString().ToUpper();
 			} else {
 				Manager.Instance.popup.ClosePopup ();
-				// With no saved results, the popup closes and asks again; this handler is added on
-				// every call and is never removed.
-				Manager.Instance.user.WeeklyRewardReady += () => { 
-					Manager.Instance.popup.ShowPopupWeeklyReward();
-				};
+				// With no saved results, the popup closes and asks again; this handler is added at
+				// most once and removes itself when it runs.
+				Manager.Instance.user.WeeklyRewardReady -= ShowPopupOnWeeklyRewardReady;
+				Manager.Instance.user.WeeklyRewardReady += ShowPopupOnWeeklyRewardReady;
 				Manager.Instance.user.CheckWeeklyReward ();
 			}
 		}
@@ -93,6 +92,11 @@ namespace TordaRo
 
 		private void GetWeeklyRewardError () {
 
+		}
+
+		private static void ShowPopupOnWeeklyRewardReady () {
+			Manager.Instance.user.WeeklyRewardReady -= ShowPopupOnWeeklyRewardReady;
+			Manager.Instance.popup.ShowPopupWeeklyReward();
 		}
 
 		private void backgroundOnClick() {
