@@ -277,9 +277,9 @@ namespace TordaRo
             {
                 foreach (KeyValuePair<int, Character.Mission> pair in this.missions)
                 {
-                    // A mission counts as completed only when its timeout is exactly 0; negative
-                    // values left by DecrementsMissionTimeout are not counted here.
-                    if (pair.Value.timeout == 0)
+                    // A mission counts as completed when its timeout is 0 or below; negative
+                    // values left by DecrementsMissionTimeout are counted too.
+                    if (pair.Value.timeout <= 0)
                     {
                         completedMissions++;
                     }
@@ -290,7 +290,7 @@ namespace TordaRo
             {
                 foreach (KeyValuePair<int, Character.Production> pair in this.productions)
                 {
-                    if (pair.Value.timeout == 0)
+                    if (pair.Value.timeout <= 0)
                     {
                         completedMissions++;
                     }

@@ -40,7 +40,7 @@ namespace TordaRo{
 			// With no production neither box layout is changed, but viewReady is still set.
 			if(currentCharacter.production != null){
 
-				if(currentCharacter.production.timeout == 0){
+				if(currentCharacter.production.timeout <= 0){
 					DrawCurrent(1);
 				}else{
 					DrawTimer();
@@ -81,7 +81,7 @@ namespace TordaRo{
 			if(currentCharacter.production != null){
 				// When the timer reaches 0, the view is redrawn into the ready state; otherwise
 				// the time label and crystal price are refreshed each frame.
-				if(currentCharacter.production.timeout == 0){
+				if(currentCharacter.production.timeout <= 0){
 					DrawView();
 				}else{
 					int crystalPrice = EconomyController.GetHowManyCrystalForSpeedUp(currentCharacter.production.timeout);
@@ -100,7 +100,7 @@ namespace TordaRo{
 			if(currentCharacter.production != null){
 				// The same button collects (mode 0) when finished and speeds up with crystals
 				// (mode 1) while running.
-				if(currentCharacter.production.timeout == 0){
+				if(currentCharacter.production.timeout <= 0){
 					// Prendi
 					Singleton<Manager>.Instance.user.GetNewItem(currentCharacter.production.idItemProduction, 0, currentCharacter.idCharacter);
 				}else{
