@@ -64,6 +64,8 @@ namespace TordaRo{
 			
 			NFCButtonWithLabel.SetActive(false);
 			
+			updateData = true;
+			
 			// The mode is only read on enable, so isAmbushOpponent must be set before
 			// SetActive(true); OnDisable resets it to false, making tactical the default.
 			if(isAmbushOpponent){
@@ -129,8 +131,8 @@ namespace TordaRo{
 			}
 
     	
-			// updateData starts true and is never set back, so opponents are requested once per
-			// component lifetime, on the first frame, not on every enable; buttons stay hidden
+			// updateData is set true on every enable, so opponents for the current mode are
+			// requested on the first frame after each opening; buttons stay hidden
 			// until the data arrives.
 			if(updateData){
 				updateData = false;
