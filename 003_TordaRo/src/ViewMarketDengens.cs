@@ -34,13 +34,13 @@ namespace TordaRo
 		/////////////////////////////////////////////////////////////////////////////
 
 		void OnDisable () {
-			// Clears the choice and hides both child views so a later opening cannot show a stale
-			// grid.
+			// Clears the choice and hides every child view so a later opening cannot show a stale
+			// grid or buy panel.
 			this.currentDorlavoLevel = 0;
 			this.currentDorlavo	 = null;
 			ViewMarketLayerDorlavo.SetActive(false);		
 			ViewMarketDorlavoSelect.SetActive(false);		
-			ViewMarketDorlavoSelect.SetActive(false);		
+			ViewMarketBuyDorlavo.SetActive(false);		
 			
 		}
 		
