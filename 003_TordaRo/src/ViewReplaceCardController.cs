@@ -56,10 +56,11 @@ namespace TordaRo
 		public void Show () {
 			// Always opens on the first card.
 			this.cardNumber = 0;
-			// Set before drawView, as in the other browser, so an empty list closes a view already
-			// marked open.
+			// Set before drawView, so an empty list closes a view already marked open, and the
+			// closed view is not shown.
 			viewEnabled = true;	
 			drawView();
+			if (allCharacterNotInDeck.Count == 0) return;
 			gameObject.GetComponent<Animator>().ResetTrigger("hide");
 			gameObject.GetComponent<Animator>().SetTrigger("show");
 		}

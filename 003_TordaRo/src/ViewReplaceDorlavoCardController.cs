@@ -55,7 +55,8 @@ namespace TordaRo
 		public void Show () {
 			this.cardNumber = 0;
 			drawView();
-			// Set after drawView, so an empty list closes the view before it is marked open.
+			// An empty list closes the view in drawView; it is then neither marked open nor shown.
+			if (allDengensNotInDeck.Count == 0) return;
 			this.viewEnabled = true;	
 			gameObject.GetComponent<Animator>().ResetTrigger("hide");
 			gameObject.GetComponent<Animator>().SetTrigger("show");
