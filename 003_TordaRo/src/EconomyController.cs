@@ -343,8 +343,8 @@ namespace TordaRo
 			// level 10 needs 20.
 			if(increTotOk < (character.level * 2))
 				continue;
-			// Keeps one offer per layer; a later piece is dropped when its gain is not above the
-			// stored gain, so for each layer the entry with the largest gain is kept.
+			// Keeps one offer per layer; a later piece is dropped when its gain is not below the
+			// stored gain, so for each layer the first entry with the smallest gain is kept.
 			if(!specialOffer.ContainsKey(layerId))//Test pour valider offre special
 				specialOffer[layerId] = increTotOk;
 			else if(specialOffer[layerId] <= increTotOk)
