@@ -20,8 +20,8 @@ namespace TordaRo
 			// The popup opens on its own only the first time, recorded as "help-" plus the name in
 			// PlayerPrefs; an empty name skips it.
 			if (helpPopupName.Length > 0) {
-				int oh = PlayerPrefs.GetInt("help-"+helpPopupName);
-				if (oh == 0) {
+				int helpShown = PlayerPrefs.GetInt("help-"+helpPopupName);
+				if (helpShown == 0) {
 					PlayerPrefs.SetInt("help-"+helpPopupName, 1);
 					openPopupOnStart = true;
 				}
