@@ -22,7 +22,7 @@ namespace Host
 		{
 			EngineHost.Reset();
 			Scenes.Register();
-			EngineHost.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "003_TordaRo", "Resources");
+			EngineHost.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "TordaRo", "Resources");
 			EngineHost.DeviceId = deviceId;
 			if (prefsFile != null) EngineHost.UsePrefsFile(prefsFile);
 			NetworkController.API_URL = serverUrl;
