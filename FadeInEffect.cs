@@ -43,7 +43,6 @@ public class FadeInEffect : MonoBehaviour
         }
         HOTween.Kill(sprite.transform);
         sprite.transform.localPosition = restPosition;
-        var ogPosition = restPosition;
         HOTween.From(sprite, duration, new TweenParms()
                                         .Delay(delay)
                                         .Prop("color", new Color(originalColor.r, originalColor.g, originalColor.b, 0f))
@@ -53,7 +52,7 @@ public class FadeInEffect : MonoBehaviour
         // it rises from 20 below.
         HOTween.From(sprite.transform, duration, new TweenParms()
                                         .Delay(delay)
-                                        .Prop("localPosition", new PlugVector3Y(ogPosition.y + moveY)));
+                                        .Prop("localPosition", new PlugVector3Y(restPosition.y + moveY)));
     }
 
     void ShowAnimationCompleted()
