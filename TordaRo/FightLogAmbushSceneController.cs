@@ -71,7 +71,7 @@ namespace TordaRo
 			
 			// If a log is already loaded, this redraws it straight away instead of waiting for a
 			// new request.
-			if (!updateData && defenseArray != null && attackArray != null) {
+			if (!updateData && defenseArray != null) {
 				DrawView();
 			}
 
