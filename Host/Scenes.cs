@@ -64,18 +64,20 @@ namespace Host
 				Child("Market", v + "/viewPrize", "prize", true, new[] { v + ".prize" }, typeof(tk2dTextMesh));
 				Child("Market", v + "/viewPrize", "prizeShadow", true, new[] { v + ".prizeShadow" }, typeof(tk2dTextMesh));
 			}
-			// Leaderboards: one tab bar (the bloodline view's buttons, which the table view handles too) over the two panels the
-			// controller switches: the bloodline balance and the scrolled table.
+			// Leaderboards: one tab bar (the buttons of both views) over the two panels the controller switches: the bloodline
+			// view with its balance, and the scrolled table. The bloodline view runs first: its OnEnable picks the tab asked
+			// for before the controller switches it off and the table reads the period.
 			Add("Leaderboards", typeof(ViewLeaderboardController));
+			EngineHost.RunFirst.Add(typeof(ViewLeaderboardBloodline));
 			const string board = "ViewLeaderboardController";
-			Child("Leaderboards", board, "ViewLeaderboardBloodline", true, new string[0], typeof(ViewLeaderboardBloodline));
-			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnBalance", true,
+			Child("Leaderboards", board, "tabs", true, new string[0]);
+			Child("Leaderboards", board + "/tabs", "btnBalance", true,
 				new[] { "ViewLeaderboardBloodline.btnBalance", "ViewLeaderboardGlobalAndFamily.btnBalance" }, typeof(tk2dUIItem), typeof(tk2dSprite));
-			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnGlobalAllTime", true,
+			Child("Leaderboards", board + "/tabs", "btnGlobalAllTime", true,
 				new[] { "ViewLeaderboardBloodline.btnGlobalAllTime", "ViewLeaderboardGlobalAndFamily.btnAlltime" }, typeof(tk2dUIItem), typeof(tk2dSprite));
-			Child("Leaderboards", board + "/ViewLeaderboardBloodline", "btnTournament", true,
+			Child("Leaderboards", board + "/tabs", "btnTournament", true,
 				new[] { "ViewLeaderboardBloodline.btnTournament", "ViewLeaderboardGlobalAndFamily.btnTournament" }, typeof(tk2dUIItem), typeof(tk2dSprite));
-			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" });
+			Child("Leaderboards", board, "balance", true, new[] { "ViewLeaderboardController.ViewLeaderboardBloodline" }, typeof(ViewLeaderboardBloodline));
 			Child("Leaderboards", board + "/balance", "ViewBloodlineBalance", true, new[] { "ViewLeaderboardBloodline.objBloodLineBalance" },
 				typeof(ViewBloodlineBalance));
 			Child("Leaderboards", board, "ViewLeaderboardScroll", true, new[] { "ViewLeaderboardController.ViewLeaderboardScroll" },

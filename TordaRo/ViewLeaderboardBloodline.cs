@@ -30,6 +30,7 @@ namespace TordaRo
 
 		void OnEnable()
 		{
+			updateAvailable = true;
 			// The requested type is consumed and reset to empty, so it applies to one opening
 			// only. Any other value falls back to the balance tab.
 			if(Singleton<Manager>.Instance.leaderboard.typeLeaderboardToLoad == "weekly")
@@ -49,8 +50,7 @@ namespace TordaRo
 		}
 
 		/// <summary>
-		/// This fetches once per enable cycle. The flag starts true and nothing shown here sets it
-		/// back, so after the first frame it never fetches again.
+		/// This fetches once per enable cycle: OnEnable sets the flag, the first frame clears it.
 		/// </summary>
 		void Update()
 		{

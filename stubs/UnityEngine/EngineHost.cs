@@ -33,6 +33,8 @@ namespace UnityEngine
 		public static readonly Dictionary<string, Type[]> Prefabs = new Dictionary<string, Type[]>();
 		// "ClassName.fieldName" of placeholders that start inactive (switched off in the prefab or scene).
 		public static readonly HashSet<string> Inactive = new HashSet<string>();
+		// The project's script execution order: these views' Awake and OnEnable run before the other scripts' on a scene load.
+		public static readonly HashSet<Type> RunFirst = new HashSet<Type>();
 		// The views whose Animator starts them off screen, until told "show" (panels that slide in).
 		public static readonly HashSet<Type> OffScreenAtStart = new HashSet<Type>();
 		// "ClassName.fieldName" of a reference field -> the path (root/child/...) of the scene object it points at.
@@ -317,6 +319,8 @@ namespace UnityEngine
 			foreach (GameObject g in roots)
 				foreach (Component c in g.components.ToArray()) Fill(c, new HashSet<Type>());
 			suspend--;
+			foreach (GameObject g in roots)
+				foreach (Component c in g.components.ToArray()) if (RunFirst.Contains(c.GetType())) c.Sync();
 			foreach (GameObject g in roots) if (g.transform.parent == null) g.SyncTree();
 			foreach (AsyncOperation op in ops) op.isDone = true;
 		}

@@ -76,6 +76,9 @@ namespace Game.Tests
 			Assert.Contains(balance + "textNamePos1 = FAMILY 1\n", screen);
 			Assert.Contains(balance + "textVictoryPos1 = 1 victories\n", screen);
 			Assert.Contains(balance + "textVictoryPos4 = 0 victories\n", screen);
+			DashboardTests.WinPvp(2);
+			screen = Play.Do("click btnGlobalAllTime", "wait 1", "click btnBalance", "wait 1");
+			Assert.Contains(balance + "textVictoryPos1 = 2 victories\n", screen);
 		}
 
 		static string ToSearch()
