@@ -4,8 +4,8 @@ using UnityEngine;
 namespace TordaRo
 {
     /// <summary>
-    /// Fills the opponent labels once, on the first frame opponentInfo is set. Assigning new info
-    /// later does not refresh them.
+    /// Fills the opponent labels once per enable, on the first frame opponentInfo is set, so each
+    /// opening shows the list it was given.
     /// </summary>
     public class BoxOpponentButton : MonoBehaviour
     {
@@ -17,6 +17,7 @@ namespace TordaRo
 
         void OnEnable()
         {
+            jobDone = false;
         }
 
         void Update()

@@ -324,6 +324,7 @@ namespace TordaRo
 				{
 					characterMenu.gameObject.SetActive(true);
 					characterayer.gameObject.SetActive(true);
+					viewProduction.gameObject.SetActive(true);
 					
 					SetCharacter();
 				}

@@ -429,10 +429,9 @@ public class FightAmbushController : MonoBehaviour {
 		this.idCurrentCharacter = 0;
 		this.idCurrentCharacterOpponent = 0;
 		
-		// This check runs after the round is recorded, so winner refers to the round that closed
-		// the fight. The skill card is granted only when that last round went to the player and
-		// the intro offered a skill card prize.
-		if (this.IsFightFinish() && winner == 1 && this.GetPrizeSkillCard() != 0 ) {			
+		// This check runs after the round is recorded. The skill card is granted only when the
+		// player won the fight, as the result screen tells, and the intro offered a skill card prize.
+		if (this.IsFightFinish() && this.isUserWinner() && this.GetPrizeSkillCard() != 0 ) {			
 			Singleton<Manager>.Instance.user.UpdateSkillCard();
 		}
 	}

@@ -353,11 +353,8 @@ namespace TordaRo
 		void SetStatus()
 		{
 
-			// The flag is only ever switched on here, never cleared when the piece becomes
-			// available.
-			if (this.IsNotAvailable()) {
-				this.statusNoKokoro.SetActive (true);
-			} 
+			// The flag follows the piece shown, on and off, as the tile is reused.
+			this.statusNoKokoro.SetActive (this.IsNotAvailable());
 		}
 
     }

@@ -204,12 +204,12 @@ namespace TordaRo
             Singleton<Manager>.Instance.user.DailyRewardReady -= this.DailyRewardReady;
             Singleton<Manager>.Instance.user.DailyRewardError -= this.DailyRewardError;
 
-            // The popup is shown only when the server has not yet assigned the reward. The
-            // countdown restarts with the new time set by that popup.
+            // The popup is shown only when the server has not yet assigned the reward; the
+            // countdown restarts either way.
             if (Singleton<Manager>.Instance.user.dailyreward["assigned"].AsInt==0) {
-				this.stopCountdownDaily=false;
 				Singleton<Manager>.Instance.popup.ShowPopupDailyReward();
             }
+            this.stopCountdownDaily=false;
 
             
         }

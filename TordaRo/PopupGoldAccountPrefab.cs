@@ -70,6 +70,8 @@ namespace TordaRo
 						Singleton<Manager>.Instance.market.callbackPurchaseCompleted -= callbackPurchaseCompleted;
 						Singleton<Manager>.Instance.fortumo.callbackPurchaseCompleted -= callbackPurchaseCompleted;
 						Singleton<Manager>.Instance.market.marketInformationLoaded -= marketInformationLoaded;
+						Singleton<Manager>.Instance.user.SignUpOk -= SignUpOk;
+						Singleton<Manager>.Instance.user.SignUpError -= SignUpError;
 						
 						bg.OnClick -= ClosePopup;
 						btnClose.OnClick -= ClosePopup;
@@ -88,8 +90,9 @@ namespace TordaRo
 				/// </summary>
 				private void callbackPurchaseCompleted ()
 				{
-						// These handlers are added on every purchase and never removed, so a
-						// repeated purchase runs each handler more than once.
+						// Removed first, and again in OnDisable, so each sign-up runs them once.
+						Singleton<Manager>.Instance.user.SignUpOk -= SignUpOk;
+						Singleton<Manager>.Instance.user.SignUpError -= SignUpError;
 						Singleton<Manager>.Instance.user.SignUpOk += SignUpOk;
 						Singleton<Manager>.Instance.user.SignUpError += SignUpError;
 						Singleton<Manager>.Instance.premiumVersion = true;

@@ -96,12 +96,11 @@ namespace TordaRo
 						// The length of the text array sets the page count.
 						maxIndexPopupSequence = arrayText.Length - 1;		
 			
-						// Any true value maps to bloodline 1, so only sprite "balloon-character-1"
-						// is ever used.
+						// A true value shows the mentor of the player's own bloodline.
 						if (!arrayBloodline [indexPopupSequence]) {
 								characterBloodline = 0;
 						} else {
-								characterBloodline = 1;
+								characterBloodline = Singleton<Manager>.Instance.user.getFamilyId ();
 						}
 			
 						// A localized message, such as "Help.<name>.msg1" for page 0, takes

@@ -51,8 +51,10 @@ namespace TordaRo
 
 		private void GetRewardOnCLick (tk2dUIItem itemSelected)
 		{
-			// Claiming only calls GetUserDeck and then closes the popup.
+			// Claiming calls GetUserDeck and then closes the popup through the popup controller,
+			// which clears its flag; the popup is not the controller's current one, so it is destroyed here.
 			Singleton<Manager>.Instance.user.GetUserDeck ();
+			Singleton<Manager>.Instance.popup.ClosePopup ();
 			Destroy (gameObject);
 		}
 		

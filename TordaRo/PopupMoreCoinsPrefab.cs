@@ -3,7 +3,7 @@ using UnityEngine;
 namespace TordaRo
 {
 	/// <summary>
-	/// Unlike the cards popup, tapping an image does not close this popup; the Market opens on its
+	/// As the cards popup, tapping an image closes this popup; the Market opens on its
 	/// coins section.
 	/// </summary>
 	public class PopupMoreCoinsPrefab : MonoBehaviour
@@ -27,6 +27,7 @@ namespace TordaRo
 		private void ImageOnClick(tk2dUIItem itemSelected)
 		{
 			Singleton<Manager>.Instance.deck.DeleteCurrentCharacter();
+			Singleton<Manager>.Instance.popup.ClosePopup();
 			// The coins section is chosen before the Market scene starts loading.
 			Singleton<Manager>.Instance.market.SetCurrentScene("coins");
 			Singleton<Manager>.Instance.LoadSceneAsync("Market");

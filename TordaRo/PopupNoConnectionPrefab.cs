@@ -3,8 +3,7 @@ using UnityEngine;
 namespace TordaRo
 {
 	/// <summary>
-	/// Both the background and the button lead back to MainScene; only the button closes the popup
-	/// first.
+	/// Both the background and the button close the popup and lead back to MainScene.
 	/// </summary>
 	public class PopupNoConnectionPrefab : MonoBehaviour {
 
@@ -18,6 +17,7 @@ namespace TordaRo
 		}
 
 		private void BackgroundOnClick(tk2dUIItem itemSelected) {
+			Manager.Instance.popup.ClosePopup();
 			Manager.Instance.LoadSceneAsync("MainScene");
 		}
 

@@ -59,9 +59,9 @@ namespace TordaRo
 				int lastCoins = lastCounter["coins"].AsInt;
 				int lastCrystals = lastCounter["crystals"].AsInt;
 				int lastEnergy = lastCounter["energy"].AsInt;
-				// A stored energy above 100 is treated as 50, so the comparison below does not
+				// The stored energy is capped at 50 as the shown one, so the comparison below does not
 				// fire a false change animation.
-				if (lastEnergy > 100) {
+				if (lastEnergy > 50) {
 					lastEnergy = 50;
 				}
 

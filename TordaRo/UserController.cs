@@ -1774,11 +1774,9 @@ namespace TordaRo
         public bool isDailyRewardExpired()
         {
             DateTime dateCheck;
-            if (PlayerPrefs.GetString("nextDailyRewardTime").Length > 0)
+            // As in the other check, an unreadable stored time counts as not expired.
+            if (PlayerPrefs.GetString("nextDailyRewardTime").Length > 0 && DateTime.TryParse(PlayerPrefs.GetString("nextDailyRewardTime"), out dateCheck))
             {
-                // Unlike the other check, this uses Parse with no TryParse guard, so an unreadable
-                // stored value throws here.
-                dateCheck = DateTime.Parse(PlayerPrefs.GetString("nextDailyRewardTime"));
                 // The reward counts as expired 12 hours after the next-check time. Example: next
                 // check at 08:00 means expiry at 20:00.
                 dateCheck = dateCheck.AddHours(12);

@@ -365,8 +365,8 @@ namespace TordaRo
 
 		private void UpdateP2Card ()
 		{
-			// roundNumber is taken as 1-based, so round 1 reveals oppCards[0]. This assumes the
-			// server has already advanced the round when the round ends.
+			// roundNumber is already counted on when the round ends, so round 1 reveals oppCards[1];
+			// oppCards[0] is the hand's container.
 			oppCards [controller.roundNumber - 1].GetComponent<CardController> ().setCharacter (controller.GetP2Character ());
 			for (int i = 1; i < 6; i ++) {
 				oppCards [i].SetActive (true);

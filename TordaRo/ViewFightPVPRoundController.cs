@@ -219,10 +219,9 @@ namespace TordaRo
 					flagUserInteractionEnabled = false;
 				}
 			
-				// The instructions stay up for the first 40 seconds of the 120 (160 - 120 = 40 is
-				// never reached, so they hide on the first counting frame). The limit is 2 min 40
-				// s = 160.
-				if(countdownFightSeconds < (60*2+40))
+				// The instructions stay up for the first 40 seconds of the 120: they hide below
+				// 2 min - 40 s = 80.
+				if(countdownFightSeconds < (60*2-40))
 				{
 					instructions.SetActive(false);
 				}
@@ -678,14 +677,13 @@ namespace TordaRo
 			Dorlavo d = controller.getCurrentPlayerDorlavoPlayedInCurrentRound();
 			if( d != null)
 			{
-				// Overwrites the first dorlavo hand slot reference. The object it held before stays
-				// in the scene.
-				p1DorlavoCardDeck1 = (GameObject)Instantiate(dorlavoCardPrefab, startPositionPlayer1, Quaternion.identity);
-				p1DorlavoCardDeck1.transform.localScale = startScale;
-				p1DorlavoCardDeck1.GetComponent<DorlavoCardPrefabController>().setDorlavoCard(d);
-				p1DorlavoCardDeck1.SetActive(true);
+				// A new card is made, as for the character; the hand's slots keep their cards.
+				GameObject currentCard = (GameObject)Instantiate(dorlavoCardPrefab, startPositionPlayer1, Quaternion.identity);
+				currentCard.transform.localScale = startScale;
+				currentCard.GetComponent<DorlavoCardPrefabController>().setDorlavoCard(d);
+				currentCard.SetActive(true);
 				
-				PlayCardInTheField(p1DorlavoCardDeck1, fields[controller.getFieldForCurrentPlayerCardPlayedInCurrentRound(d.idUserDorlavo, "dorlavo")]);
+				PlayCardInTheField(currentCard, fields[controller.getFieldForCurrentPlayerCardPlayedInCurrentRound(d.idUserDorlavo, "dorlavo")]);
 			}
 		}
 

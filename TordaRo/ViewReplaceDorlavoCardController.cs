@@ -135,12 +135,14 @@ namespace TordaRo
 			}
 			
 			Dorlavo C = allDengensNotInDeck[cardNumber] as Dorlavo;
-			// Unlike the character browser, the view stays open after replacing.
+			// As in the character browser, the view closes after replacing.
 			if (this.isEmptyReplace) {
 				Manager.Instance.user.updateDeck( C.idUserDorlavo , "dorlavo" , true );
 			} else {
 				Manager.Instance.user.updateDeck( C.idUserDorlavo , "dorlavo" , false );
 			}
+
+			ButtonCloseOnClick();
 		}
 
 		/////////////////////////////////////////////////////////////////////////////

@@ -160,8 +160,6 @@ namespace TordaRo {
 				btnPush.GetComponent<tk2dSprite>().SetSprite(spriteDisabled);
 			}
 			
-			// The prefix here is "NICKNAME: ", but ChangeNicknameOk writes "PLAYER: ", so the
-			// label text depends on whether the nickname was changed since the last load.
 			lbnNickName.text = "NICKNAME: " + Singleton<Manager>.Instance.user.getUsername().ToUpper();
 			accountID.text = "ACCOUNT ID:  " + Singleton<Manager>.Instance.user.getUserId();
 			userAvatar.GetComponent<UserImageDownloadAndMask>().SetImageURL(Singleton<Manager>.Instance.user.getUserAvatarUrl());
@@ -378,7 +376,7 @@ namespace TordaRo {
 		}
 		
 		private void ChangeNicknameOk() {	
-			lbnNickName.text = "PLAYER: " + Singleton<Manager>.Instance.user.getUsername().ToUpper();
+			lbnNickName.text = "NICKNAME: " + Singleton<Manager>.Instance.user.getUsername().ToUpper();
 		}
 		
 		private void ChangeNicknameError() {

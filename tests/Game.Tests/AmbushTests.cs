@@ -187,6 +187,21 @@ namespace Game.Tests
 			Assert.True(fight.isPerfect() && fight.isUserWinner());
 		}
 
+		// Won 3-1 on a lost last round (a 3-0 lead does not end the fight): the won skill card is fetched.
+		[Fact]
+		public void AFightWonOnALostLastRoundFetchesTheSkillCards()
+		{
+			Play.Start();
+			Play.SignIn();
+			FightAmbushController fight = Manager.Instance.fightAmbush;
+			fight.introJson = JSON.Parse("{\"prize\":{\"skillcard\":1}}");
+			fight.currentRoundJson = JSON.Parse("{\"rr\":{\"win\":-1,\"p2D\":[0]},\"cr\":[3,1]}");
+			Manager.Instance.user.skillcards = null;
+			typeof(FightAmbushController).GetMethod("UpdateFightInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(fight, null);
+			Play.Do("wait 0.1");
+			Assert.NotNull(Manager.Instance.user.skillcards);
+		}
+
 		[Fact]
 		public void EnergyLimitsTheExchangeAndTheChallenge()
 		{

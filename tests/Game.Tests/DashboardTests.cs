@@ -137,6 +137,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AnEnergyAboveFiftyThatDidNotChangeLightsNoFlare()
+		{
+			Play.Start();
+			Play.SignIn();
+			Manager.Instance.user.AddCoins(1);
+			Play.Do("wait 3"); // the flares go out two seconds after a change
+			Manager.Instance.user.profile["counter"]["energy"].Value = "80";
+			Manager.Instance.user.AddCoins(0);
+			Play.Do("wait 0.1");
+			Assert.False(Object.FindObjectOfType<TopBarController>().energyIconFlare.activeSelf);
+		}
+
+		[Fact]
 		public void TheDailyRewardPopupShowsDayOneAndTheTileCountsDown()
 		{
 			Play.Start();
@@ -151,6 +164,10 @@ namespace Game.Tests
 			Assert.Contains("ViewDashboardController/dailyTimer = 23:59:5", screen);
 			Assert.DoesNotContain("DailyRewardPopup(Clone)", screen);
 			Assert.Contains("PopupBar/dailyRewardTimer = 23 h 59 m 5", Play.Do("click btnDailyPrize"));
+			// The countdown ran out on this device while the server has assigned the day: the countdown starts again.
+			Manager.Instance.user.nextDailyRewardTime = System.DateTime.Now;
+			PlayerPrefs.SetString("nextDailyRewardTime", "");
+			Assert.Contains("PopupBar/dailyRewardTimer = 23 h 59 m 5", Play.Do("wait 0.1", "click PopupBar/dailyPrizeButton", "wait 1"));
 		}
 
 		[Fact]
@@ -164,6 +181,9 @@ namespace Game.Tests
 				Manager.Instance.LoadSceneAsync("Dashboard");
 				Assert.Contains("ViewDashboardController/dailyNumberDays = #" + (hours == 1 ? 4 : 1), Play.Do("wait 2"));
 			}
+			PlayerPrefs.SetString("nextDailyRewardTime", "unreadable");
+			Manager.Instance.LoadSceneAsync("Dashboard");
+			Assert.Contains("ViewDashboardController/dailyNumberDays = #4", Play.Do("wait 2"));
 		}
 
 		[Fact]
@@ -203,6 +223,8 @@ namespace Game.Tests
 			Manager.Instance.user.deck = null;
 			Assert.DoesNotContain("LevelUpPopup(Clone)", Play.Do("click btnGetReward"));
 			Assert.Equal(5, Manager.Instance.user.deck["characters"].Count);
+			Play.Do("wait 1");
+			Assert.False(Manager.Instance.popup.isPopupOpened());
 		}
 
 		[Fact]

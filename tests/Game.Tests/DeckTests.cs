@@ -215,6 +215,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AForgingHerosProductionStaysAfterAnEmptySlotIsOpenedAndClosed()
+		{
+			ToDeck();
+			Play.Do("click btnForgeItem", "click viewForge/buttonForge", "click inventoryPiecePrefab(Clone)/buttonForge", "click btnForgeWithCoins", "click cardIconsArray[5]");
+			string screen = Play.Do("click viewReplaceCard/buttonClose", "wait 1");
+			Assert.Contains("menuCardName = AKIRA", screen);
+			Assert.Contains("viewProduction/viewProductionCurrent/speedupBox/labelTime = 00:04:5", screen);
+		}
+
+		[Fact]
 		public void WithNoSpareCardTheMoreCardsPopupOpens()
 		{
 			ToDeck();

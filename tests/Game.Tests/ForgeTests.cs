@@ -43,6 +43,12 @@ namespace Game.Tests
 			string screen = Click(Tile(2004).buttonForge);
 			Assert.Contains("balloonKokoroText = +5 kokoro needed", screen);
 			Assert.DoesNotContain("viewForgeEngine", screen);
+			// The forge engine shows each piece on one tile: the badge follows the piece shown.
+			Play.Do("click inventoryPiecePrefab(Clone)/buttonForge", "click btnForward", "click btnForward");
+			InventoryPiecePrefab shown = Object.FindObjectOfType<ViewForgeEngine>().boxPieceInfo;
+			Assert.True(shown.statusNoKokoro.activeSelf);
+			Play.Do("click btnForward");
+			Assert.False(shown.statusNoKokoro.activeSelf);
 		}
 
 		[Fact]

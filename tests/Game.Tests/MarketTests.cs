@@ -56,6 +56,7 @@ namespace Game.Tests
 			Assert.Contains("ViewMarketCoins/pack1VirtualCurrency = 1000", coins);
 			Assert.Contains("TopBar/coins = 1,000", coins);
 			Assert.Contains("TopBar/crystals = 50", coins);
+			Assert.Contains("button ViewMarketController/graphicLayer/btnPackets", Play.Do("back", "wait 1"));
 		}
 
 		[Fact]
@@ -102,6 +103,7 @@ namespace Game.Tests
 			Assert.False(Manager.Instance.premiumVersion);
 			mp.MpUtils.SetBilledAnswer(mp.MpUtils.Requests.Last(), 0);
 			Assert.Contains("scene Dashboard", Play.Do("wait 2"));
+			Assert.DoesNotContain(Manager.Instance.user.SignUpOk.GetInvocationList(), d => d.Target is PopupGoldAccountPrefab);
 		}
 
 		[Fact]

@@ -25,7 +25,7 @@ namespace Game.Tests
 			Play.Start();
 			Assert.Contains("ViewSettingsController/lbnNickName = NICKNAME: PLAYER5", ToSettings());
 			string screen = Nickname("Hero99");
-			Assert.Contains("ViewSettingsController/lbnNickName = PLAYER: HERO99", screen);
+			Assert.Contains("ViewSettingsController/lbnNickName = NICKNAME: HERO99", screen);
 			Assert.DoesNotContain("ChangeNickPopup", screen);
 			Assert.Contains("ViewDashboardController/username = Hero99", Play.Do("back", "wait 1"));
 		}

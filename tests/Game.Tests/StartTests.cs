@@ -115,16 +115,19 @@ namespace Game.Tests
 			Assert.Contains("market://details?id=com.example.tordaro", EngineHost.OpenedUrls);
 		}
 
-		[Fact]
-		public void NoConnectionOpensItsPopupWhichRestartsAtMainSceneAndSignsInAgain()
+		[Theory]
+		[InlineData("btn")]
+		[InlineData("bg")]
+		public void NoConnectionOpensItsPopupWhichRestartsAtMainSceneAndSignsInAgain(string button)
 		{
 			var server = Play.Start();
 			Play.SignIn();
 			server.Outage = new Dictionary<string, string> { { "API_ERROR_CODE", "err304" } };
 			Assert.Contains("button PopupManagerPrefab/NoConnectionPopup(Clone)/btn", Play.Do("click weeklyPrizeButton"));
 			server.Outage = null;
-			Assert.Contains("scene MainScene", Play.Do("click NoConnectionPopup(Clone)/btn"));
+			Assert.Contains("scene MainScene", Play.Do("click NoConnectionPopup(Clone)/" + button));
 			Assert.Contains("scene Dashboard", Play.Do("wait 3"));
+			Assert.False(Manager.Instance.popup.isPopupOpened());
 		}
 
 		[Theory]

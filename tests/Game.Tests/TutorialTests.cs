@@ -74,6 +74,7 @@ namespace Game.Tests
 			string s = Play.Do("click btnAmbush", "wait 2", "click FightLogAmbushSceneController/btnFindOpponent", "wait 1");
 			Assert.Contains("HelpPopup(Clone)/balloonText = CHALLENGE ONE OF THE SUGGESTED OPPONENTS.", s);
 			Assert.Contains("HelpPopup(Clone)/buttonText = OK", s);
+			Assert.Equal("balloon-character-2", Object.FindObjectOfType<PopupHelpPrefab>().character.CurrentSprite.name);
 			Assert.DoesNotContain("HelpPopup", Play.Do("click HelpPopup(Clone)/button", "wait 1"));
 			Assert.Contains("HelpPopup(Clone)/balloonText", Play.Do("click helpButton/button", "wait 1"));
 			Assert.DoesNotContain("HelpPopup", Play.Do("click helpButton/button", "wait 1"));
