@@ -94,7 +94,7 @@ namespace Game.Tests
 			Play.SignIn();
 			Play.Do("click btnPVP", "wait 2", "click btnFindOpponent", "wait 2", "back", "wait 1");
 			// A new player signs in meanwhile: online, the server lists them first.
-			new System.Net.Http.HttpClient().GetStringAsync(NetworkController.API_URL + "/user/signup/android?idphone=newcomer").Wait();
+			new System.Net.Http.HttpClient().Send(new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, NetworkController.API_URL + "/user/signup/android?idphone=newcomer"));
 			string screen = Play.Do("click btnFindOpponent", "wait 2");
 			Assert.Contains("findOpponentsButton1/username = PLAYER6", screen);
 			Assert.Contains("findOpponentsButton2/username = KAITO", screen);
