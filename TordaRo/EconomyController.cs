@@ -181,6 +181,8 @@ namespace TordaRo
 						
 						if(character.level < piece[2])//Check level
 							continue;
+						if(piece[1] != familyId && piece[1] != 0)// check family
+							continue;
 						if(character.idCharacterBase != piece[4] && piece[4] != 0)// check basePiece
 							continue;
 						

@@ -23,6 +23,7 @@ namespace Game.Tests
 		public void TheForgeListsTheHerosOwnedPiecesAndThePiecesItCanForge()
 		{
 			DeckTests.ToDeck();
+			Manager.Instance.user.items.Add(SimpleJSON.JSON.Parse("{\"id_item\":502,\"quantity\":1}")); // a piece of bloodline 4 only
 			string screen = Play.Do("click btnForgeItem");
 			Assert.Equal(new[] { 264, 261 }, Tiles("viewForgeInventory"));
 			Assert.Contains("viewForgeInventory/inventoryPiecePrefab(Clone)/defendeValue #1 = +1", screen);
